@@ -1,0 +1,1583 @@
+using System.Runtime;
+using System.Runtime.CompilerServices;
+
+internal unsafe partial class Module1
+{
+  internal static void crt(dn* self)
+  {
+    ulong pointer = (ulong) *(long*) self;
+    if (pointer == 0UL)
+      return;
+    Module1.ens((void*) pointer);
+  }
+
+  internal static byte* crv(dn* self, int index)
+  {
+    return (byte*) ((long) index + *(long*) self);
+  }
+
+  internal static void csb(dp* self)
+  {
+    ulong pointer = (ulong) *(long*) self;
+    if (pointer == 0UL)
+      return;
+    Module1.ens((void*) pointer);
+  }
+
+  internal static int* csc(dp* self, int index)
+  {
+    return (int*) (index * 4L + *(long*) self);
+  }
+
+  internal static float* cse(dq* self, int index)
+  {
+    return (float*) (index * 4L + *(long*) self);
+  }
+
+  internal static void csh(dr* self)
+  {
+    ulong pointer = (ulong) *(long*) self;
+    if (pointer == 0UL)
+      return;
+    Module1.ens((void*) pointer);
+  }
+
+  internal static double* csi(dr* self, int index)
+  {
+    return (double*) (index * 8L + *(long*) self);
+  }
+
+  internal static CompX* csk(ds* self, int index)
+  {
+    return (CompX*) (index * 16L + *(long*) self);
+  }
+
+  internal static byte* csm(dt* self, int index)
+  {
+    return (byte*) ((long) index + *(long*) self);
+  }
+
+  internal static void css(du* self)
+  {
+    ulong pointer = (ulong) *(long*) self;
+    if (pointer == 0UL)
+      return;
+    Module1.ens((void*) pointer);
+  }
+
+  internal static int* cst(du* self, int index)
+  {
+    return (int*) (index * 4L + *(long*) self);
+  }
+
+  internal static float* csv(dv* self, int index)
+  {
+    return (float*) (index * 4L + *(long*) self);
+  }
+
+  internal static void csy(dw* self)
+  {
+    ulong pointer = (ulong) *(long*) self;
+    if (pointer == 0UL)
+      return;
+    Module1.ens((void*) pointer);
+  }
+
+  internal static double* csz(dw* self, int index)
+  {
+    return (double*) (index * 8L + *(long*) self);
+  }
+
+  internal static CompX* ctb(dx* self, int index)
+  {
+    return (CompX*) (index * 16L + *(long*) self);
+  }
+
+  internal static void cth(std.ec* self, ulong _Newsize)
+  {
+    Module1.cth(self, _Newsize, (byte) 0);
+  }
+
+  internal static void ctu(std.ea* self, ulong _Newsize)
+  {
+    Module1.ctu(self, _Newsize, 0.0);
+  }
+
+  internal static void cua(std.eb* self, ulong _Newsize)
+  {
+    Module1.cua(self, _Newsize, 0);
+  }
+
+  internal static void cvf(std.eq* self, ulong _Newsize)
+  {
+    Module1.cvf(self, _Newsize, 0U);
+  }
+
+  internal static void cwj(std.eu* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwk(std.ey* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwl(std.fc* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwm(std.fg* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwn(std.fk* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwo(std.fp* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwp(std.ft* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwq(std.fx* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwr(std.gb* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cws(std.gf* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwt(std.gj* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwu(std.gn* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cwv(std.gr* self) => Module1.delete((void*) *(long*) self);
+
+  internal static void cww(std.gv* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.eu* cxd(std.eu* self, std.er* _Al)
+  {
+    std.eu* memory;
+    try
+    {
+      memory = (std.eu*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void cxe(std.gw* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.er* cxf(std.er* self) => self;
+
+  [SpecialName]
+  internal static std.er* cxf(std.er* self, std.er* other) => self;
+
+  internal static std.ey* cxm(std.ey* self, std.ev* _Al)
+  {
+    std.ey* memory;
+    try
+    {
+      memory = (std.ey*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void cxn(std.gx* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.ev* cxo(std.ev* self) => self;
+
+  [SpecialName]
+  internal static std.ev* cxo(std.ev* self, std.ev* other) => self;
+
+  internal static void cxw(std.ea* self, double* _First, double* _Last)
+  {
+  }
+
+  internal static std.fc* cxz(std.fc* self, std.ez* _Al)
+  {
+    std.fc* memory;
+    try
+    {
+      memory = (std.fc*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void cya(std.gz* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.ez* cyb(std.ez* self) => self;
+
+  [SpecialName]
+  internal static std.ez* cyb(std.ez* self, std.ez* other) => self;
+
+  internal static void cyc(std.ez* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static std.fg* cyk(std.fg* self, std.fd* _Al)
+  {
+    std.fg* memory;
+    try
+    {
+      memory = (std.fg*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void cyl(std.hb* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.fd* cym(std.fd* self) => self;
+
+  [SpecialName]
+  internal static std.fd* cym(std.fd* self, std.fd* other) => self;
+
+  internal static std.fk* cyr(std.fk* self, std.fh* _Al)
+  {
+    std.fk* memory;
+    try
+    {
+      memory = (std.fk*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void cys(std.hc* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.fh* cyt(std.fh* self) => self;
+
+  [SpecialName]
+  internal static std.fh* cyt(std.fh* self, std.fh* other) => self;
+
+  internal static std.fp* czc(std.fp* self, std.fl* _Al)
+  {
+    std.fp* memory;
+    try
+    {
+      memory = (std.fp*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void czd(std.he* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.fl* cze(std.fl* self) => self;
+
+  [SpecialName]
+  internal static std.fl* cze(std.fl* self, std.fl* other) => self;
+
+  internal static std.ft* czj(std.ft* self, std.fq* _Al)
+  {
+    std.ft* memory;
+    try
+    {
+      memory = (std.ft*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void czk(std.hf* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.fq* czl(std.fq* self) => self;
+
+  [SpecialName]
+  internal static std.fq* czl(std.fq* self, std.fq* other) => self;
+
+  internal static std.fx* czq(std.fx* self, std.fu* _Al)
+  {
+    std.fx* memory;
+    try
+    {
+      memory = (std.fx*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void czr(std.hg* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.fu* czs(std.fu* self) => self;
+
+  [SpecialName]
+  internal static std.fu* czs(std.fu* self, std.fu* other) => self;
+
+  internal static std.gb* czx(std.gb* self, std.fy* _Al)
+  {
+    std.gb* memory;
+    try
+    {
+      memory = (std.gb*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void czy(std.hh* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.fy* czz(std.fy* self) => self;
+
+  [SpecialName]
+  internal static std.fy* czz(std.fy* self, std.fy* other) => self;
+
+  internal static std.gf* daj(std.gf* self, std.gc* _Al)
+  {
+    std.gf* memory;
+    try
+    {
+      memory = (std.gf*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dak(std.hj* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.gc* dal(std.gc* self) => self;
+
+  [SpecialName]
+  internal static std.gc* dal(std.gc* self, std.gc* other) => self;
+
+  internal static std.gj* daq(std.gj* self, std.gg* _Al)
+  {
+    std.gj* memory;
+    try
+    {
+      memory = (std.gj*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dar(std.hk* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.gg* das(std.gg* self) => self;
+
+  [SpecialName]
+  internal static std.gg* das(std.gg* self, std.gg* other) => self;
+
+  internal static std.gn* dax(std.gn* self, std.gk* _Al)
+  {
+    std.gn* memory;
+    try
+    {
+      memory = (std.gn*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void day(std.hl* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.gk* daz(std.gk* self) => self;
+
+  [SpecialName]
+  internal static std.gk* daz(std.gk* self, std.gk* other) => self;
+
+  internal static std.gr* dbe(std.gr* self, std.go* _Al)
+  {
+    std.gr* memory;
+    try
+    {
+      memory = (std.gr*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dbf(std.hm* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.go* dbg(std.go* self) => self;
+
+  [SpecialName]
+  internal static std.go* dbg(std.go* self, std.go* other) => self;
+
+  internal static std.gv* dbl(std.gv* self, std.gs* _Al)
+  {
+    std.gv* memory;
+    try
+    {
+      memory = (std.gv*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dbm(std.hn* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.gs* dbn(std.gs* self) => self;
+
+  [SpecialName]
+  internal static std.gs* dbn(std.gs* self, std.gs* other) => self;
+
+  internal static void dbt(std.hs* self) => Module1.delete((void*) *(long*) self);
+
+  internal static ulong dbu(std.ec* self) => ulong.MaxValue;
+
+  internal static void dbw(std.ec* self, byte* _First, byte* _Last)
+  {
+  }
+
+  internal static std.gw* dbz(std.gw* self, std.er* _Al)
+  {
+    std.gw* memory;
+    try
+    {
+      memory = (std.gw*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dca(std.er* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static void dcc(std.ht* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dcg(std.dz* self) => 1152921504606846975UL;
+
+  internal static void dci(std.dz* self, CompX* _First, CompX* _Last)
+  {
+  }
+
+  internal static std.gx* dcm(std.gx* self, std.ev* _Al)
+  {
+    std.gx* memory;
+    try
+    {
+      memory = (std.gx*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dcn(std.ev* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dcp(std.ea* self) => 2305843009213693951UL;
+
+  internal static std.gz* dct(std.gz* self, std.ez* _Al)
+  {
+    std.gz* memory;
+    try
+    {
+      memory = (std.gz*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static ulong dcw(std.eb* self) => 4611686018427387903UL;
+
+  internal static void dcy(std.eb* self, int* _First, int* _Last)
+  {
+  }
+
+  internal static std.hb* ddb(std.hb* self, std.fd* _Al)
+  {
+    std.hb* memory;
+    try
+    {
+      memory = (std.hb*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void ddc(std.fd* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dde(std.ed* self) => 384307168202282325UL;
+
+  internal static std.hc* ddj(std.hc* self, std.fh* _Al)
+  {
+    std.hc* memory;
+    try
+    {
+      memory = (std.hc*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void ddk(std.fh* self, std.dz* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong ddn(std.ee* self) => 384307168202282325UL;
+
+  internal static std.he* ddr(std.he* self, std.fl* _Al)
+  {
+    std.he* memory;
+    try
+    {
+      memory = (std.he*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dds(std.fl* self, std.ea* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong ddu(std.ef* self) => 384307168202282325UL;
+
+  internal static std.hf* ddz(std.hf* self, std.fq* _Al)
+  {
+    std.hf* memory;
+    try
+    {
+      memory = (std.hf*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dea(std.fq* self, std.eb* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dec(std.eg* self) => 384307168202282325UL;
+
+  internal static std.hg* deh(std.hg* self, std.fu* _Al)
+  {
+    std.hg* memory;
+    try
+    {
+      memory = (std.hg*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dei(std.fu* self, std.ec* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dek(std.eh* self) => 384307168202282325UL;
+
+  internal static std.hh* dep(std.hh* self, std.fy* _Al)
+  {
+    std.hh* memory;
+    try
+    {
+      memory = (std.hh*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void deq(std.fy* self, std.eq* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static std.hs* dey(std.hs* self, std.hp* _Al)
+  {
+    std.hs* memory;
+    try
+    {
+      memory = (std.hs*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dez(std.ia* self) => Module1.delete((void*) *(long*) self);
+
+  internal static std.hp* dfa(std.hp* self) => self;
+
+  [SpecialName]
+  internal static std.hp* dfa(std.hp* self, std.hp* other) => self;
+
+  internal static ulong dfb(std.ei* self) => 384307168202282325UL;
+
+  internal static std.hj* dfg(std.hj* self, std.gc* _Al)
+  {
+    std.hj* memory;
+    try
+    {
+      memory = (std.hj*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dfh(std.gc* self, std.eg* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dfj(std.ej* self) => 384307168202282325UL;
+
+  internal static std.hk* dfo(std.hk* self, std.gg* _Al)
+  {
+    std.hk* memory;
+    try
+    {
+      memory = (std.hk*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dfp(std.gg* self, std.ef* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dfr(std.ek* self) => 384307168202282325UL;
+
+  internal static std.hl* dfw(std.hl* self, std.gk* _Al)
+  {
+    std.hl* memory;
+    try
+    {
+      memory = (std.hl*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dfx(std.gk* self, std.eh* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dfz(std.el* self) => 384307168202282325UL;
+
+  internal static std.hm* dge(std.hm* self, std.go* _Al)
+  {
+    std.hm* memory;
+    try
+    {
+      memory = (std.hm*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dgf(std.go* self, std.ee* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static ulong dgh(std.em* self) => 384307168202282325UL;
+
+  internal static std.hn* dgm(std.hn* self, std.gs* _Al)
+  {
+    std.hn* memory;
+    try
+    {
+      memory = (std.hn*) Module1.@new(8UL);
+      std._Aux_cont* proxy;
+      std._Aux_cont* allocated = (std._Aux_cont*) memory;
+      bool constructed = false;
+      try
+      {
+        if (memory != null)
+        {
+          *(long*) memory = (long) self;
+          proxy = (std._Aux_cont*) memory;
+          constructed = true;
+        }
+        else
+        {
+          proxy = (std._Aux_cont*) 0L;
+          constructed = true;
+        }
+      }
+      finally
+      {
+        if (!constructed)
+          Module1.delete((void*) allocated, (void*) memory);
+      }
+      *(long*) self = (long) proxy;
+    }
+    catch
+    {
+      throw;
+    }
+    return self;
+  }
+
+  internal static void dgn(std.gs* self, std.ed* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+
+  internal static std.ih* did(std.ih* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ii* die(std.ii* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ij* dif(std.ij* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ik* dig(std.ik* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.il* dih(std.il* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.io* dii(std.io* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ip* dij(std.ip* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.iq* dik(std.iq* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ir* dil(std.ir* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.it* dim(std.it* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.iu* din(std.iu* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.iv* dio(std.iv* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.iw* dip(std.iw* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ix* diq(std.ix* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.iy* dir(std.iy* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.iz* dis(std.iz* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ja* dit(std.ja* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jb* diu(std.jb* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jc* div(std.jc* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jd* diw(std.jd* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.je* dix(std.je* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jf* diy(std.jf* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jg* diz(std.jg* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jh* dja(std.jh* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.ji* djb(std.ji* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static std.jj* djc(std.jj* self)
+  {
+    *(long*) self = 0L;
+    return self;
+  }
+
+  internal static ulong dje(std.er* self) => ulong.MaxValue;
+
+  internal static std.cl* djg(std.cl* self, long _Off)
+  {
+    Module1.dni((std.cn*) self, _Off);
+    return self;
+  }
+
+  internal static ulong djk(std.ev* self) => 1152921504606846975UL;
+
+  internal static ulong djm(std.ez* self) => 2305843009213693951UL;
+
+  internal static ulong djo(std.fd* self) => 4611686018427387903UL;
+
+  internal static ulong djs(std.fh* self) => 384307168202282325UL;
+
+  internal static ulong djt(std.fl* self) => 384307168202282325UL;
+
+  internal static ulong djx(std.fq* self) => 384307168202282325UL;
+
+  internal static ulong dkb(std.fu* self) => 384307168202282325UL;
+
+  internal static ulong dkf(std.fy* self) => 384307168202282325UL;
+
+  internal static ulong dki(std.eq* self) => 4611686018427387903UL;
+
+  internal static void dkj(std.eq* self, uint* _First, uint* _Last)
+  {
+  }
+}

@@ -1,0 +1,1076 @@
+using System;
+using System.Drawing;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    internal static unsafe Bitmap F2UCToBmpWithCompose(Bitmap bmp, en* TR, en* TG, en* TB, byte compose)
+    {
+        Bitmap result;
+        if (Module1.drj(TR) != Module1.drj(TG) || Module1.drj(TG) != Module1.drj(TB))
+        {
+            result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+        }
+        else
+        {
+            if (Module1.drk(TR) != Module1.drk(TG) || Module1.drk(TG) != Module1.drk(TB))
+            {
+                result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            }
+            else
+            {
+                int num = Module1.drj(TR);
+                int num2 = Module1.drk(TR);
+                if (num != bmp.Width || num2 != bmp.Height)
+                {
+                    result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                }
+                else
+                {
+                    if (bmp.PixelFormat != System.Drawing.Imaging.PixelFormat.Format24bppRgb)
+                    {
+                        result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                    }
+                    else
+                    {
+                        Rectangle rectangle = new Rectangle(0, 0, bmp.Width, bmp.Height);
+                        System.Drawing.Imaging.BitmapData bitmapData = null;
+                        bitmapData = bmp.LockBits(rectangle, System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        IntPtr scan = bitmapData.Scan0;
+                        byte[] array = null;
+                        array = new byte[bitmapData.Stride * bitmapData.Height];
+                        System.Runtime.InteropServices.Marshal.Copy(scan, array, 0, bitmapData.Stride * bitmapData.Height);
+                        int num3 = 0;
+                        for (int i = 0; i < num2; i++)
+                        {
+                            int num4 = i * bitmapData.Stride;
+                            for (int j = 0; j < num; j++)
+                            {
+                                int num5 = ((int)compose * *Module1.cww(TR, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
+                                array[num4 + j * 3] = (byte)num5;
+                                int num6 = ((int)compose * *Module1.cww(TG, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
+                                array[num4 + j * 3 + 1] = (byte)num6;
+                                int num7 = ((int)compose * *Module1.cww(TB, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
+                                array[num4 + j * 3 + 2] = (byte)num7;
+                                num3++;
+                            }
+                        }
+                        IntPtr scan2 = bitmapData.Scan0;
+                        System.Runtime.InteropServices.Marshal.Copy(array, 0, scan2, bitmapData.Stride * bitmapData.Height);
+                        bmp.UnlockBits(bitmapData);
+                        Bitmap bitmap = bmp.Clone(rectangle, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+                        result = bitmap;
+                    }
+                }
+            }
+        }
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool F3UCPourAffichage(int Type, cLUT* CLUT, es* VOL, es* VOLR, es* VOLG, es* VOLB, en* IMR, en* IMG, en* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    {
+        bool result;
+        if (Type == 310)
+        {
+            Module1.F3UCPourAffichage(VOLR, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            Module1.F3UCPourAffichage(VOLG, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            Module1.F3UCPourAffichage(VOLB, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            Module1.cta(CLUT, IMR, IMG, IMB);
+            result = true;
+        }
+        else
+        {
+            Module1.F3UCPourAffichage(VOL, IMR, IMG, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+            Module1.cta(CLUT, IMR, IMG, IMB);
+            result = true;
+        }
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool F2UCPourAffichage(en* IM, en* IMR, en* IMG, en* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
+    {
+        bool result = Module1.F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool SendToClipboard(en* I)
+    {
+        int num = Module1.drj(I);
+        int num2 = Module1.drk(I);
+        int num3 = num * num2;
+        byte[] array = null;
+        array = new byte[num3];
+        int i = 0;
+        for (i = 0; i < num3; i++)
+        {
+            array[i] = *Module1.cww(I, i);
+        }
+        System.Windows.Media.Imaging.BitmapSource bitmapSource = null;
+        double dpiX = 96.0;
+        double dpiY = 96.0;
+        bitmapSource = System.Windows.Media.Imaging.BitmapSource.Create(num, num2, dpiX, dpiY, System.Windows.Media.PixelFormats.Gray8, System.Windows.Media.Imaging.BitmapPalettes.Gray256, array, num);
+        bool result;
+        try
+        {
+            System.Windows.Clipboard.SetImage(bitmapSource);
+            Console.WriteLine("SPECIAL CLIPBOARDLOAD CLIPBOARDIMAGE");
+        }
+        catch (Exception)
+        {
+            result = false;
+            return result;
+        }
+        result = true;
+        return result;
+    }
+    internal static unsafe void ctp(std.ds* a, ulong _Newsize)
+    {
+        Module1.ctp(a, _Newsize, 0.0);
+    }
+    internal static unsafe void ctv(std.dt* a, ulong _Newsize)
+    {
+        Module1.ctv(a, _Newsize, 0);
+    }
+    internal static unsafe void cub(std.du* a, ulong _Newsize)
+    {
+        Module1.cub(a, _Newsize, (byte)0);
+    }
+    internal static unsafe void cvh(std.ex* a, ulong _Newsize)
+    {
+        Module1.cvh(a, _Newsize, 0u);
+    }
+    internal static unsafe void cwm(eg* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe byte* cwn(eg* a, int index)
+    {
+        byte* result = (byte*)(*(long*)a + index);
+        return result;
+    }
+    internal static unsafe void cwp(ej* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe double* cwq(ej* a, int index)
+    {
+        double* result = (double*)(*(long*)a + index * 8L);
+        return result;
+    }
+    internal static unsafe void cwu(en* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe byte* cww(en* a, int index)
+    {
+        byte* result = (byte*)(*(long*)a + index);
+        return result;
+    }
+    internal static unsafe void cxc(eo* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe int* cxd(eo* a, int index)
+    {
+        int* result = (int*)(*(long*)a + index * 4L);
+        return result;
+    }
+    internal static unsafe void cxg(ep* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe float* cxh(ep* a, int index)
+    {
+        float* result = (float*)(*(long*)a + index * 4L);
+        return result;
+    }
+    internal static unsafe void cxk(eq* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe double* cxl(eq* a, int index)
+    {
+        double* result = (double*)(*(long*)a + index * 8L);
+        return result;
+    }
+    internal static unsafe CompX* cxn(er* a, int index)
+    {
+        CompX* result = (CompX*)(*(long*)a + index * 16L);
+        return result;
+    }
+    internal static unsafe byte* cxp(es* a, int index)
+    {
+        byte* result = (byte*)(*(long*)a + index);
+        return result;
+    }
+    internal static unsafe void cxv(et* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe int* cxw(et* a, int index)
+    {
+        int* result = (int*)(*(long*)a + index * 4L);
+        return result;
+    }
+    internal static unsafe float* cxy(eu* a, int index)
+    {
+        float* result = (float*)(*(long*)a + index * 4L);
+        return result;
+    }
+    internal static unsafe void cyb(ev* a)
+    {
+        if (*(long*)a != 0L)
+        {
+            Module1.eoy((void*)*(long*)a);
+        }
+    }
+    internal static unsafe double* cyc(ev* a, int index)
+    {
+        double* result = (double*)(*(long*)a + index * 8L);
+        return result;
+    }
+    internal static unsafe CompX* cye(ew* a, int index)
+    {
+        CompX* result = (CompX*)(*(long*)a + index * 16L);
+        return result;
+    }
+    internal static unsafe void cyg(std.fo* a)
+    {
+        Module1.cza((std.hp*)a);
+    }
+    internal static unsafe void cyh(std.fs* a)
+    {
+        Module1.czn((std.hr*)a);
+    }
+    internal static unsafe void cyi(std.fw* a)
+    {
+        Module1.czy((std.ht*)a);
+    }
+    internal static unsafe void cyj(std.ga* a)
+    {
+        Module1.daj((std.hv*)a);
+    }
+    internal static unsafe void cyk(std.ge* a)
+    {
+        Module1.daq((std.hw*)a);
+    }
+    internal static unsafe void cyl(std.gi* a)
+    {
+        Module1.dbb((std.hy*)a);
+    }
+    internal static unsafe void cym(std.gm* a)
+    {
+        Module1.dbi((std.hz*)a);
+    }
+    internal static unsafe void cyn(std.gq* a)
+    {
+        Module1.dbs((std.ia*)a);
+    }
+    internal static unsafe void cyo(std.gu* a)
+    {
+        Module1.dca((std.ib*)a);
+    }
+    internal static unsafe void cyp(std.gy* a)
+    {
+        Module1.dcm((std.ie*)a);
+    }
+    internal static unsafe void cyq(std.hc* a)
+    {
+        Module1.dct((std.ig*)a);
+    }
+    internal static unsafe void cyr(std.hg* a)
+    {
+        Module1.dda((std.ih*)a);
+    }
+    internal static unsafe void cys(std.hk* a)
+    {
+        Module1.ddh((std.ii*)a);
+    }
+    internal static unsafe void cyt(std.ho* a)
+    {
+        Module1.ddo((std.ij*)a);
+    }
+    internal static unsafe std.fk* czb(std.fk* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.fk* czb(std.fk* a, std.fk* b)
+    {
+        return a;
+    }
+    internal static unsafe std.fp* czo(std.fp* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.fp* czo(std.fp* a, std.fp* b)
+    {
+        return a;
+    }
+    internal static unsafe void czp(std.fp* a, double* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.ft* czz(std.ft* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ft* czz(std.ft* a, std.ft* b)
+    {
+        return a;
+    }
+    internal static unsafe std.fx* dak(std.fx* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.fx* dak(std.fx* a, std.fx* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gb* dar(std.gb* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gb* dar(std.gb* a, std.gb* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gf* dbc(std.gf* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gf* dbc(std.gf* a, std.gf* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gj* dbj(std.gj* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gj* dbj(std.gj* a, std.gj* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gn* dbt(std.gn* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gn* dbt(std.gn* a, std.gn* b)
+    {
+        return a;
+    }
+    internal static unsafe void dbu(std.gn* a, std.du* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.gr* dcb(std.gr* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gr* dcb(std.gr* a, std.gr* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gv* dcn(std.gv* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gv* dcn(std.gv* a, std.gv* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gz* dcu(std.gz* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gz* dcu(std.gz* a, std.gz* b)
+    {
+        return a;
+    }
+    internal static unsafe std.hd* ddb(std.hd* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.hd* ddb(std.hd* a, std.hd* b)
+    {
+        return a;
+    }
+    internal static unsafe std.hh* ddi(std.hh* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.hh* ddi(std.hh* a, std.hh* b)
+    {
+        return a;
+    }
+    internal static unsafe std.hl* ddp(std.hl* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.hl* ddp(std.hl* a, std.hl* b)
+    {
+        return a;
+    }
+    internal static unsafe void ddv(std.iv* a)
+    {
+        Module1.dgw((std.je*)a);
+    }
+    internal static unsafe void ded(std.fk* a, CompX* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe CompX* dee(std.fk* a, ulong _Count)
+    {
+        CompX* result = Module1.dth(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void def(std.iy* a, std._Aux_cont* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe double* del(std.fp* a, ulong _Count)
+    {
+        double* result = Module1.dtm(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void det(std.ft* a, int* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe int* deu(std.ft* a, ulong _Count)
+    {
+        int* result = Module1.dtt(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dfb(std.fx* a, byte* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe byte* dfc(std.fx* a, ulong _Count)
+    {
+        byte* result = Module1.dua(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dfj(std.gb* a, std.dr* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dr* dfk(std.gb* a, ulong _Count)
+    {
+        std.dr* result = Module1.duh(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dfr(std.gf* a, std.ds* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.ds* dfs(std.gf* a, ulong _Count)
+    {
+        std.ds* result = Module1.dun(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dfz(std.gj* a, std.dt* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dt* dga(std.gj* a, ulong _Count)
+    {
+        std.dt* result = Module1.duu(_Count, 0L);
+        return result;
+    }
+    internal static unsafe std.du* dgg(std.gn* a, ulong _Count)
+    {
+        std.du* result = Module1.duz(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dgn(std.gr* a, std.ex* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.ex* dgo(std.gr* a, ulong _Count)
+    {
+        std.ex* result = Module1.dvg(_Count, 0L);
+        return result;
+    }
+    internal static unsafe std.ir* dgx(std.ir* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.ir* dgx(std.ir* a, std.ir* b)
+    {
+        return a;
+    }
+    internal static unsafe void dhe(std.gv* a, std.dy* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dy* dhf(std.gv* a, ulong _Count)
+    {
+        std.dy* result = Module1.dvr(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dhm(std.gz* a, std.dx* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dx* dhn(std.gz* a, ulong _Count)
+    {
+        std.dx* result = Module1.dvy(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dhu(std.hd* a, std.dz* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dz* dhv(std.hd* a, ulong _Count)
+    {
+        std.dz* result = Module1.dwf(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dic(std.hh* a, std.dw* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dw* did(std.hh* a, ulong _Count)
+    {
+        std.dw* result = Module1.dwm(_Count, 0L);
+        return result;
+    }
+    internal static unsafe void dik(std.hl* a, std.dv* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe std.dv* dil(std.hl* a, ulong _Count)
+    {
+        std.dv* result = Module1.dwt(_Count, 0L);
+        return result;
+    }
+    internal static unsafe std.hq* dir(std.hq* a, double* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.dip((std.cv*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.hs* dit(std.hs* a, int* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.dno((std.cw*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.hu* diy(std.hu* a, byte* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.diw((std.cx*)a, _Ptr, _Pvector);
+        return a;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool djd(std.cz* a, std.cz* _Right)
+    {
+        bool result = (!Module1.dnt(a, _Right)) ? true : false;
+        return result;
+    }
+    internal static unsafe std.hx* dje(std.hx* a, std.ds* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.djb((std.cz*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.ic* djl(std.ic* a, std.dy* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.djj((std.dd*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.ik* djr(std.ik* a, sbyte** _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.dog((std.di*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.jj* dke(std.jj* a)
+    {
+        Module1.dkr((std.jw*)a);
+        return a;
+    }
+    internal static unsafe std.jk* dkf(std.jk* a)
+    {
+        Module1.dks((std.jx*)a);
+        return a;
+    }
+    internal static unsafe std.jl* dkg(std.jl* a)
+    {
+        Module1.dkt((std.jy*)a);
+        return a;
+    }
+    internal static unsafe std.jm* dkh(std.jm* a)
+    {
+        Module1.dku((std.jz*)a);
+        return a;
+    }
+    internal static unsafe std.jn* dki(std.jn* a)
+    {
+        Module1.dkv((std.ka*)a);
+        return a;
+    }
+    internal static unsafe std.jo* dkj(std.jo* a)
+    {
+        Module1.dkw((std.kb*)a);
+        return a;
+    }
+    internal static unsafe std.jp* dkk(std.jp* a)
+    {
+        Module1.dkx((std.kc*)a);
+        return a;
+    }
+    internal static unsafe std.jq* dkl(std.jq* a)
+    {
+        Module1.dky((std.kd*)a);
+        return a;
+    }
+    internal static unsafe std.jr* dkm(std.jr* a)
+    {
+        Module1.dkz((std.ke*)a);
+        return a;
+    }
+    internal static unsafe std.js* dkn(std.js* a)
+    {
+        Module1.dla((std.kf*)a);
+        return a;
+    }
+    internal static unsafe std.jt* dko(std.jt* a)
+    {
+        Module1.dlb((std.kg*)a);
+        return a;
+    }
+    internal static unsafe std.ju* dkp(std.ju* a)
+    {
+        Module1.dlc((std.kh*)a);
+        return a;
+    }
+    internal static unsafe std.jv* dkq(std.jv* a)
+    {
+        Module1.dld((std.ki*)a);
+        return a;
+    }
+    internal static unsafe std.jw* dkr(std.jw* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.jx* dks(std.jx* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.jy* dkt(std.jy* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.jz* dku(std.jz* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.ka* dkv(std.ka* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.kb* dkw(std.kb* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.kc* dkx(std.kc* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.kd* dky(std.kd* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.ke* dkz(std.ke* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.kf* dla(std.kf* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.kg* dlb(std.kg* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.kh* dlc(std.kh* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe std.ki* dld(std.ki* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe ulong dlg(std.fk* a)
+    {
+        ulong num = 1152921504606846975uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe std._Aux_cont* dlh(std.iy* a, ulong _Count)
+    {
+        std._Aux_cont* result = Module1.dwx(_Count, 0L);
+        return result;
+    }
+    internal static unsafe ulong dlj(std.fp* a)
+    {
+        ulong num = 2305843009213693951uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dll(std.ft* a)
+    {
+        ulong num = 4611686018427387903uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dln(std.fx* a)
+    {
+        ulong num = 18446744073709551615uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dlr(std.gb* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dls(std.gf* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dlw(std.gj* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dlz(std.gn* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dmd(std.gr* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe void dml(std.ir* a, uint* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe uint* dmm(std.ir* a, ulong _Count)
+    {
+        uint* result = Module1.dxf(_Count, 0L);
+        return result;
+    }
+    internal static unsafe ulong dmo(std.gv* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dms(std.gz* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dmw(std.hd* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dna(std.hh* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe ulong dne(std.hl* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe void dni(std.kj* a, sbyte** _Ptr, ulong __unnamed001)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+    internal static unsafe sbyte** dnj(std.kj* a, ulong _Count)
+    {
+        sbyte** result = Module1.dxl(_Count, 0L);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnk(std.cu* a, std.cu* _Right)
+    {
+        bool result = ((!Module1.dpm(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnl(std.cv* a, std.cv* _Right)
+    {
+        bool result = ((!Module1.dpo(a, _Right)) ? true : false);
+        return result;
+    }
+    internal static unsafe std.hq* dnm(std.hq* a, long _Off)
+    {
+        Module1.dpn((std.cv*)a, _Off);
+        std.hq* result = a;
+        return result;
+    }
+    internal static unsafe std.hs* dnn(std.hs* a, long _Off)
+    {
+        Module1.dpp((std.cw*)a, _Off);
+        std.hs* result = a;
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnp(std.cw* a, std.cw* _Right)
+    {
+        bool result = ((!Module1.dpq(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnq(std.cx* a, std.cx* _Right)
+    {
+        bool result = ((!Module1.dps(a, _Right)) ? true : false);
+        return result;
+    }
+    internal static unsafe std.hu* dnr(std.hu* a, long _Off)
+    {
+        Module1.dpr((std.cx*)a, _Off);
+        std.hu* result = a;
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dns(std.cy* a, std.cy* _Right)
+    {
+        bool result = ((!Module1.dpu(a, _Right)) ? true : false);
+        return result;
+    }
+    internal static unsafe std.hx* dnu(std.hx* a, long _Off)
+    {
+        Module1.dpv((std.cz*)a, _Off);
+        std.hx* result = a;
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnv(std.da* a, std.da* _Right)
+    {
+        bool result = ((!Module1.dpx(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnw(std.db* a, std.db* _Right)
+    {
+        bool result = ((!Module1.dpz(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dnx(std.dc* a, std.dc* _Right)
+    {
+        bool result = ((!Module1.dqb(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dny(std.dd* a, std.dd* _Right)
+    {
+        bool result = ((!Module1.dqd(a, _Right)) ? true : false);
+        return result;
+    }
+    internal static unsafe std.ic* dnz(std.ic* a, long _Off)
+    {
+        Module1.dqc((std.dd*)a, _Off);
+        std.ic* result = a;
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool doa(std.de* a, std.de* _Right)
+    {
+        bool result = ((!Module1.dqf(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dob(std.df* a, std.df* _Right)
+    {
+        bool result = ((!Module1.dqh(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dod(std.dg* a, std.dg* _Right)
+    {
+        bool result = ((!Module1.dqj(a, _Right)) ? true : false);
+        return result;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool doe(std.dh* a, std.dh* _Right)
+    {
+        bool result = ((!Module1.dql(a, _Right)) ? true : false);
+        return result;
+    }
+}
