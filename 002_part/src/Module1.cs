@@ -99,7 +99,7 @@ internal partial class Module1
         {
             return 0;
         }
-        if (W <= 0 || H < 0 || Z < 0)
+        if (W <= 0 || H <= 0 || Z <= 0)
         {
             return 0;
         }
@@ -648,7 +648,7 @@ internal partial class Module1
         machineName = machineName.ToUpper();
         string host = machineName + userName;
         string hostCopy = host.Substring(0, host.Length);
-        return host == hostCopy;
+        return nc == host;
     }
 
     internal static sbyte CryptageA(sbyte car)
