@@ -231,7 +231,7 @@ namespace Resize
             {
                 string directoryName = Path.GetDirectoryName(fnOUT);
                 string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fnOUT);
-                fnOUT = directoryName + @"\" + fileNameWithoutExtension + "-" + width.ToString() + "-" + height.ToString() + "-" + depth.ToString() + ".raw";
+                fnOUT = Path.Combine(directoryName, fileNameWithoutExtension + "-" + width.ToString() + "-" + height.ToString() + "-" + depth.ToString() + ".raw");
             }
             try
             {
@@ -268,7 +268,7 @@ namespace Resize
             {
                 string directoryName = Path.GetDirectoryName(fnOUT);
                 string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fnOUT);
-                fnOUT = directoryName + @"\" + fileNameWithoutExtension + "-" + width.ToString() + "-" + height.ToString() + "-" + depth.ToString() + ".raw";
+                fnOUT = Path.Combine(directoryName, fileNameWithoutExtension + "-" + width.ToString() + "-" + height.ToString() + "-" + depth.ToString() + ".raw");
             }
             try
             {

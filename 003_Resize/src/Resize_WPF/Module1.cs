@@ -448,7 +448,7 @@ internal partial class Module1
         {
             string output_path = Path.GetDirectoryName(fnOUT);
             string s_f = Path.GetFileNameWithoutExtension(fnOUT);
-            fnOUT = output_path + @"\" + s_f + "-" + w.ToString() + "-" + h.ToString() + "-" + d.ToString() + ".raw";
+            fnOUT = Path.Combine(output_path, s_f + "-" + w.ToString() + "-" + h.ToString() + "-" + d.ToString() + ".raw");
         }
 
         BinaryWriter writer = null;

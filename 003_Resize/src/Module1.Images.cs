@@ -1,0 +1,240 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    // Image buffers: operator new, zeroed; freed by eoy.
+    internal static unsafe void* NewZeroed(long n)
+    {
+        byte* p = (byte*)@new((ulong)n);
+        for (long i = 0; i < n; i++)
+        {
+            p[i] = 0;
+        }
+        return p;
+    }
+
+    internal static unsafe void eoy(void* p)
+    {
+        if (p != null)
+        {
+            delete(p);
+        }
+    }
+
+    // Frees the old buffer of an image (pointer at offset 0, then W, H, Z), allocates W*H*Z elements, sets the sizes.
+    private static unsafe void ResizeImage(void* T, int size, int dims, int W, int H, int Z)
+    {
+        eoy(*(void**)T);
+        *(void**)T = NewZeroed((long)W * H * Z * size);
+        int* s = (int*)((byte*)T + 8);
+        s[0] = W;
+        if (dims > 1) s[1] = H;
+        if (dims > 2) s[2] = Z;
+    }
+
+    internal static unsafe void Resize(eg* T, int W) { ResizeImage(T, 1, 1, W, 1, 1); }
+    internal static unsafe void Resize(en* T, int W, int H) { ResizeImage(T, 1, 2, W, H, 1); }
+    internal static unsafe void Resize(eo* T, int W, int H) { ResizeImage(T, 4, 2, W, H, 1); }
+    internal static unsafe void Resize(ep* T, int W, int H) { ResizeImage(T, 4, 2, W, H, 1); }
+    internal static unsafe void Resize(eq* T, int W, int H) { ResizeImage(T, 8, 2, W, H, 1); }
+    internal static unsafe void Resize(er* T, int W, int H) { ResizeImage(T, 16, 2, W, H, 1); }
+    internal static unsafe void Resize(es* T, int W, int H, int Z) { ResizeImage(T, 1, 3, W, H, Z); }
+    internal static unsafe void Resize(et* T, int W, int H, int Z) { ResizeImage(T, 4, 3, W, H, Z); }
+    internal static unsafe void Resize(eu* T, int W, int H, int Z) { ResizeImage(T, 4, 3, W, H, Z); }
+    internal static unsafe void Resize(ev* T, int W, int H, int Z) { ResizeImage(T, 8, 3, W, H, Z); }
+    internal static unsafe void Resize(ew* T, int W, int H, int Z) { ResizeImage(T, 16, 3, W, H, Z); }
+
+    internal static unsafe int drj(en* a) { return a->W; }
+    internal static unsafe int drk(en* a) { return a->H; }
+    internal static unsafe int drj(es* a) { return a->W; }
+    internal static unsafe int drk(es* a) { return a->H; }
+    internal static unsafe int drn(es* a) { return a->Z; }
+    internal static unsafe int drl(eo* a) { return a->W; }
+    internal static unsafe int drm(eo* a) { return a->H; }
+    internal static unsafe int drl(et* a) { return a->W; }
+    internal static unsafe int drm(et* a) { return a->H; }
+    internal static unsafe int dro(et* a) { return a->Z; }
+
+    // Int or float values to bytes: linear stretch of min..max to 0..255; a flat image gives 0.
+    private static unsafe void Etirement(int* vi, float* vf, long n, byte* o)
+    {
+        double min = double.MaxValue, max = double.MinValue;
+        for (long i = 0; i < n; i++)
+        {
+            double v = vi != null ? vi[i] : vf[i];
+            min = Math.Min(min, v);
+            max = Math.Max(max, v);
+        }
+        for (long i = 0; i < n; i++)
+        {
+            double v = vi != null ? vi[i] : vf[i];
+            o[i] = max > min ? (byte)((v - min) * 255.0 / (max - min)) : (byte)0;
+        }
+    }
+
+    internal static unsafe void F2ItoF2UC(eo* I, en* O) { Etirement(I->Data, null, (long)I->W * I->H, O->Data); }
+    internal static unsafe void F2FtoF2UC(ep* I, en* O) { Etirement(null, I->Data, (long)I->W * I->H, O->Data); }
+
+    internal static unsafe void F3ItoF3UC(et* I, es* O)
+    {
+        Resize(O, I->W, I->H, I->Z);
+        Etirement(I->Data, null, (long)I->W * I->H * I->Z, O->Data);
+    }
+
+    internal static unsafe void F3FtoF3UC(eu* I, es* O)
+    {
+        Resize(O, I->W, I->H, I->Z);
+        Etirement(null, I->Data, (long)I->W * I->H * I->Z, O->Data);
+    }
+
+    // Display: the output planes are WB x HB. Output pixel (u, v) shows the source pixel
+    // (decalX + u/scale, decalY + v/scale) (nearest, 0 outside); with a step f > 1 one sample
+    // is taken for each f x f block. A volume shows its slice number Plan3D across axis Axe3D
+    // (0: z, the slice is x by y; 1: y, x by z; 2: x, y by z). cta passes each plane through
+    // the table of its colour.
+    private static unsafe void Affiche(byte* src, long origine, long da, long db, int sw, int sh, en* IM, int WB, int HB, int decalX, int decalY, double scale, int f)
+    {
+        if (IM->W != WB || IM->H != HB) Resize(IM, WB, HB);
+        if (f < 1) f = 1;
+        for (int v = 0; v < HB; v++)
+        {
+            int b = (int)Math.Floor(decalY + (v - v % f) / scale);
+            for (int u = 0; u < WB; u++)
+            {
+                int a = (int)Math.Floor(decalX + (u - u % f) / scale);
+                IM->Data[v * WB + u] = (a >= 0 && a < sw && b >= 0 && b < sh) ? src[origine + a * da + b * db] : (byte)0;
+            }
+        }
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool F3UCPourAffichage(es* VOL, en* IM, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    {
+        long W = VOL->W, WH = (long)VOL->W * VOL->H;
+        int prof = Axe3D == 0 ? VOL->Z : Axe3D == 1 ? VOL->H : VOL->W;
+        bool dedans = Plan3D >= 0 && Plan3D < prof;
+        if (Axe3D == 0)
+            Affiche(VOL->Data, Plan3D * WH, 1, W, dedans ? VOL->W : 0, VOL->H, IM, WB, HB, decalX, decalY, scale, fAcc);
+        else if (Axe3D == 1)
+            Affiche(VOL->Data, Plan3D * W, 1, WH, dedans ? VOL->W : 0, VOL->Z, IM, WB, HB, decalX, decalY, scale, fAcc);
+        else
+            Affiche(VOL->Data, Plan3D, W, WH, dedans ? VOL->H : 0, VOL->Z, IM, WB, HB, decalX, decalY, scale, fAcc);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool F3UCPourAffichage(es* VOL, en* IMR, en* IMG, en* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    {
+        F3UCPourAffichage(VOL, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+        F3UCPourAffichage(VOL, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+        F3UCPourAffichage(VOL, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
+        return true;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool F2UCPourAffichage(en* IR, en* IG, en* IB, en* IMR, en* IMG, en* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
+    {
+        Affiche(IR->Data, 0, 1, IR->W, IR->W, IR->H, IMR, WB, HB, decalX, decalY, s, fact);
+        Affiche(IG->Data, 0, 1, IG->W, IG->W, IG->H, IMG, WB, HB, decalX, decalY, s, fact);
+        Affiche(IB->Data, 0, 1, IB->W, IB->W, IB->H, IMB, WB, HB, decalX, decalY, s, fact);
+        return cta(CLUT, IMR, IMG, IMB);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cta(cLUT* CLUT, en* R, en* G, en* B)
+    {
+        for (int i = 0; i < R->W * R->H; i++)
+        {
+            R->Data[i] = CLUT->R[R->Data[i]];
+            G->Data[i] = CLUT->G[G->Data[i]];
+            B->Data[i] = CLUT->B[B->Data[i]];
+        }
+        return true;
+    }
+
+    // RAW files: elements as they lie in memory, row after row, plane after plane, in a file whose
+    // name ends -W-H-Z (as V3UCToRaw writes with indicWHZ). A load takes W, H, Z from the name
+    // (Z is 1 for a plane) and refuses a file that does not hold W*H*Z elements.
+    private static unsafe bool LoadRaw(string fn, void* T, int size, int dims)
+    {
+        string[] t = Path.GetFileNameWithoutExtension(fn).Split('-');
+        int n = t.Length;
+        int W = n > 3 ? global::Resize.Module1.GetIntFromStr(t[n - 3]) : 0;
+        int H = n > 3 ? global::Resize.Module1.GetIntFromStr(t[n - 2]) : 0;
+        int Z = n > 3 ? global::Resize.Module1.GetIntFromStr(t[n - 1]) : 0;
+        byte[] b = File.ReadAllBytes(fn);
+        if (W <= 0 || H <= 0 || Z <= 0 || (dims == 2 && Z != 1) || b.Length != (long)W * H * Z * size)
+        {
+            return false;
+        }
+        ResizeImage(T, size, dims, W, H, Z);
+        Marshal.Copy(b, 0, (IntPtr)(*(void**)T), b.Length);
+        return true;
+    }
+
+    private static unsafe bool SaveRaw(void* T, int size, string fn)
+    {
+        int* s = (int*)((byte*)T + 8);
+        byte[] b = new byte[(long)s[0] * s[1] * size];
+        Marshal.Copy((IntPtr)(*(void**)T), b, 0, b.Length);
+        File.WriteAllBytes(fn, b);
+        return true;
+    }
+
+    internal static unsafe bool dxn(string fn, en* R) { return LoadRaw(fn, R, 1, 2); }
+    internal static unsafe bool dxo(string fn, eo* R) { return LoadRaw(fn, R, 4, 2); }
+    internal static unsafe bool dxp(string fn, ep* R) { return LoadRaw(fn, R, 4, 2); }
+    internal static unsafe bool dxq(string fn, eq* R) { return LoadRaw(fn, R, 8, 2); }
+    internal static unsafe bool dxr(string fn, es* R) { return LoadRaw(fn, R, 1, 3); }
+    internal static unsafe bool dxs(string fn, et* R) { return LoadRaw(fn, R, 4, 3); }
+    internal static unsafe bool dxt(string fn, eu* R) { return LoadRaw(fn, R, 4, 3); }
+    internal static unsafe bool dxu(string fn, ev* R) { return LoadRaw(fn, R, 8, 3); }
+    internal static unsafe bool dxv(string fn, ew* R) { return LoadRaw(fn, R, 16, 3); }
+    internal static unsafe bool LoadF2CX_2(string fn, F2CX* I) { return LoadRaw(fn, I, 16, 2); }
+
+    internal static unsafe bool dxw(en* R, string fn) { return SaveRaw(R, 1, fn); }
+    internal static unsafe bool dxx(eo* R, string fn) { return SaveRaw(R, 4, fn); }
+    internal static unsafe bool dxy(eq* R, string fn) { return SaveRaw(R, 8, fn); }
+    internal static unsafe bool dxz(ep* R, string fn) { return SaveRaw(R, 4, fn); }
+
+    internal static unsafe bool SaveRGBF2UC_2(F2UC* IR, F2UC* IG, F2UC* IB, string fn)
+    {
+        return F2UCToBmp(IR, IG, IB, fn);
+    }
+
+    // The file through GetBitmap, then the R, G, B and grey planes as BmpToV2UC reads them.
+    internal static unsafe bool LoadRGBF2UC_2(string fn, F2UC* IR, F2UC* IG, F2UC* IB, F2UC* I)
+    {
+        Bitmap bmp = GetBitmap(fn);
+        if (bmp == null)
+        {
+            return false;
+        }
+        int w = bmp.Width, h = bmp.Height;
+        Resize(IR, w, h);
+        Resize(IG, w, h);
+        Resize(IB, w, h);
+        Resize(I, w, h);
+        System.Drawing.Imaging.BitmapData d = bmp.LockBits(new Rectangle(0, 0, w, h), System.Drawing.Imaging.ImageLockMode.ReadOnly, bmp.PixelFormat);
+        byte[] bits = new byte[d.Stride * h];
+        Marshal.Copy(d.Scan0, bits, 0, bits.Length);
+        bmp.UnlockBits(d);
+        int pas = bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format24bppRgb ? 3 : bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed ? 1 : 4;
+        int c = pas == 1 ? 0 : 1;
+        for (int y = 0; y < h; y++)
+        {
+            for (int x = 0; x < w; x++)
+            {
+                int pos = y * d.Stride + x * pas, k = y * w + x;
+                IR->Data[k] = bits[pos];
+                IG->Data[k] = bits[pos + c];
+                IB->Data[k] = bits[pos + 2 * c];
+                I->Data[k] = (byte)((IR->Data[k] + IG->Data[k] + IB->Data[k]) / 3);
+            }
+        }
+        return true;
+    }
+}
