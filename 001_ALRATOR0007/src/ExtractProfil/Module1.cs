@@ -55,13 +55,13 @@ internal partial class Module1
 		}
 		return BmpToI(bitmap, W, H);
 	}
-	internal static unsafe System.Drawing.Bitmap V2UCToBmp(std.eg* TR)
+	internal static unsafe System.Drawing.Bitmap V2UCToBmp(std.VectorVectorUC* TR)
 	{
 		System.Drawing.Bitmap bitmap  =V2UCToBmp(TR, TR, TR);
 		return bitmap;
 	}
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool V2UCToBmp(std.eg* TR, string fnOUT)
+	internal static unsafe bool V2UCToBmp(std.VectorVectorUC* TR, string fnOUT)
 	{
 		bool result=V2UCToBmp(TR, TR, TR, fnOUT);
 		return result;
@@ -692,19 +692,19 @@ internal partial class Module1
 	{
 		Module1.SauvegardeForceDotCUR(sw, crosssize, crosssize, Minute, Intensity, _tt, tR, tG, tB, tA);
 	}
-	internal static unsafe void SauvegardeCUR(string fn, std.ea* tabMinute, std.ea* tabIntensity, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
+	internal static unsafe void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
 	{
 		Module1.SauvegardeCUR(fn, tabMinute, tabIntensity, 2, 0, 0, 0, 255, notnew);
 	}
-	internal static unsafe void SauvegardeCUR(System.IO.StreamWriter sw, std.ea* tabMinute, std.ea* tabIntensity)
+	internal static unsafe void SauvegardeCUR(System.IO.StreamWriter sw, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity)
 	{
 		Module1.SauvegardeCUR(sw, tabMinute, tabIntensity, 2, 0, 0, 0, 255);
 	}
-	internal static unsafe void SauvegardeForceDotCUR(string fn, std.ea* tabMinute, std.ea* tabIntensity, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
+	internal static unsafe void SauvegardeForceDotCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
 	{
 		Module1.SauvegardeForceDotCUR(fn, tabMinute, tabIntensity, 2, 0, 0, 0, 255, notnew);
 	}
-	internal static unsafe void SauvegardeForceDotCUR(System.IO.StreamWriter sw, std.ea* tabMinute, std.ea* tabIntensity)
+	internal static unsafe void SauvegardeForceDotCUR(System.IO.StreamWriter sw, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity)
 	{
 		Module1.SauvegardeForceDotCUR(sw, tabMinute, tabIntensity, 2, 0, 0, 0, 255);
 	}

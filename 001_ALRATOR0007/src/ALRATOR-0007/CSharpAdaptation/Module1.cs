@@ -425,7 +425,7 @@ internal partial class Module1
                 return true;
             }
 
-            return true;
+            fs.Close(); return false;
         }
         catch (Exception)
         {
@@ -597,7 +597,7 @@ internal partial class Module1
             return 0;
         }
 
-        if ((W > 0) && (H >= 0) && (Z >= 0))
+        if ((W > 0) && (H > 0) && (Z > 0))
         {
             int type = 0;
             try
