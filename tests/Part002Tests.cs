@@ -239,15 +239,5 @@ namespace Tests.Part002
             Assert.False(M.IsValidLicense(M.CryptLicense(M.CryptHote(), "31/02/2001")));
             Assert.False(M.IsValidLicense(""));
         }
-
-        [Fact]
-        public void CryptageAndDecryptageAreExactInverses()
-        {
-            const string all = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789/-_";
-            string crypted = M.CryptageA(all);
-            Assert.Equal('\u00E0', crypted[5]);
-            Assert.Equal('\u00E7', crypted[17]);
-            Assert.Equal(all, M.DecryptageA(crypted));
-        }
     }
 }

@@ -1,0 +1,492 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    internal static bool jl;
+
+    internal static bool jo;
+
+    internal static bool jn;
+
+    internal static bool jx;
+
+    internal static int jp;
+
+    internal static unsafe std._Fac_node* nc;
+
+    // The process-wide exit list: size in entries, encoded begin and end.
+    internal static ulong pu;
+
+    internal static unsafe void* pv;
+
+    internal static unsafe void* pw;
+
+    internal static int _fmode;
+
+    internal static int _commode;
+
+    internal static int __globallocalestatus;
+
+    internal static int __defaultmatherr;
+
+    internal static __enative_startup_state __native_startup_state;
+
+    // Not inside DllMain.
+    internal static uint __native_dllmain_reason = uint.MaxValue;
+
+    internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+    // The module constructor: initialises the C++ module when the assembly loads.
+    [ModuleInitializer]
+    internal static unsafe void ModuleConstructor()
+    {
+        d.LanguageSupport languageSupport;
+        ConstructLanguageSupport(&languageSupport);
+        try
+        {
+            Initialize(&languageSupport);
+        }
+        finally
+        {
+            DestroyLanguageSupport(&languageSupport);
+        }
+    }
+
+    // No native per-process or native start-up code is linked in.
+    internal static bool bxk()
+    {
+        return false;
+    }
+
+    internal static bool bxl()
+    {
+        return false;
+    }
+
+    internal static unsafe void bxo()
+    {
+        DomainCallback(null);
+    }
+
+    internal static unsafe void byc(d.LanguageSupport* languageSupport)
+    {
+        vtablesState = Progress.State.Finished;
+        if (AppDomain.CurrentDomain.IsDefaultAppDomain())
+        {
+            InitializeDefaultDomain(languageSupport);
+        }
+        perProcessState = Progress.State.Started;
+        _initatexit_m();
+        perProcessState = Progress.State.Finished;
+        perAppDomainState = Progress.State.Started;
+        _initatexit_app_domain();
+        perAppDomainState = Progress.State.Finished;
+        RegisterUnloadEvents(languageSupport);
+        unloadRegistered = 1;
+        moduleInitialized = true;
+        jn = true;
+    }
+
+    internal static unsafe void byf()
+    {
+        ExitDefaultDomain(null);
+    }
+
+    internal static unsafe void _exit_callback()
+    {
+        RunExitList(ref pv, ref pw, ref pu);
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+    }
+
+    // Calls the entries last first, then frees the list and releases the lock.
+    private static unsafe void RunExitList(ref void* begin, ref void* end, ref ulong size)
+    {
+        if (size == 0)
+        {
+            return;
+        }
+        void** first = (void**)_decode_pointer(begin);
+        try
+        {
+            for (void** entry = (void**)_decode_pointer(end) - 1; entry >= first; entry--)
+            {
+                void* function = _decode_pointer(*entry);
+                *entry = _encoded_null();
+                if (function != null)
+                {
+                    ((delegate*<void>)function)();
+                }
+            }
+        }
+        finally
+        {
+            Marshal.FreeHGlobal((IntPtr)first);
+            begin = null;
+            end = null;
+            size = 0;
+            ReleaseLock();
+        }
+    }
+
+    internal static unsafe int _atexit_m_appdomain(delegate*<void> function)
+    {
+        if (__exit_list_size_app_domain == 0)
+        {
+            return -1;
+        }
+        EnterLock();
+        try
+        {
+            void** first = (void**)_decode_pointer(__onexitbegin_app_domain);
+            ulong used = (ulong)((void**)_decode_pointer(__onexitend_app_domain) - first);
+            if (used == __exit_list_size_app_domain)
+            {
+                __exit_list_size_app_domain *= 2;
+                first = (void**)Marshal.ReAllocHGlobal((IntPtr)first, (IntPtr)(long)(__exit_list_size_app_domain * (ulong)sizeof(void*)));
+                __onexitbegin_app_domain = _encode_pointer(first);
+            }
+            first[used] = _encode_pointer(function);
+            __onexitend_app_domain = _encode_pointer(first + used + 1);
+            return 0;
+        }
+        finally
+        {
+            ExitLock();
+        }
+    }
+
+    // The lock object, held through a GCHandle in lockHandle.
+    internal static unsafe void bzr(object value)
+    {
+        lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+    }
+
+    internal static unsafe object bzs()
+    {
+        return lockHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
+    }
+
+    internal static unsafe void bzt()
+    {
+        if (lockHandle != null)
+        {
+            GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
+            lockHandle = null;
+        }
+    }
+
+    // ~_Fac_node: releases its facet (at offset 8).
+    internal static unsafe void bzi(std._Fac_node* node)
+    {
+        delete(ReleaseFacet((std.locale.facet*)node->_Facptr));
+    }
+
+    internal static void bzn()
+    {
+    }
+
+    // Vectors: the proxy at 0, then first / last / end at 24 / 32 / 40.
+    private static unsafe byte** First(void* vector)
+    {
+        return (byte**)((byte*)vector + 24);
+    }
+
+    private static unsafe byte** Last(void* vector)
+    {
+        return (byte**)((byte*)vector + 32);
+    }
+
+    private static unsafe byte** End(void* vector)
+    {
+        return (byte**)((byte*)vector + 40);
+    }
+
+    private static unsafe ulong Count(void* vector, int size)
+    {
+        return (ulong)(*Last(vector) - *First(vector)) / (ulong)size;
+    }
+
+    // resize(count, value) for elements of size bytes.
+    private static unsafe void ResizeVector(void* vector, ulong count, void* value, int size)
+    {
+        ulong old = Count(vector, size);
+        if (count > (ulong)(*End(vector) - *First(vector)) / (ulong)size)
+        {
+            byte* data = (byte*)@new(count * (ulong)size);
+            Buffer.MemoryCopy(*First(vector), data, count * (ulong)size, old * (ulong)size);
+            delete(*First(vector));
+            *First(vector) = data;
+            *End(vector) = data + count * (ulong)size;
+        }
+        for (ulong i = old; i < count; i++)
+        {
+            Buffer.MemoryCopy(value, *First(vector) + i * (ulong)size, size, size);
+        }
+        *Last(vector) = *First(vector) + count * (ulong)size;
+    }
+
+    internal static unsafe void cbf(std.dc* vector, ulong count, double value)
+    {
+        ResizeVector(vector, count, &value, sizeof(double));
+    }
+
+    internal static unsafe void cbl(std.dd* vector, ulong count, int value)
+    {
+        ResizeVector(vector, count, &value, sizeof(int));
+    }
+
+    internal static unsafe void cbr(std.de* vector, ulong count, byte value)
+    {
+        ResizeVector(vector, count, &value, sizeof(byte));
+    }
+
+    internal static unsafe void ccw(std.dr* vector, ulong count, uint value)
+    {
+        ResizeVector(vector, count, &value, sizeof(uint));
+    }
+
+    internal static unsafe byte* cbt(std.de* vector, ulong index)
+    {
+        return *First(vector) + index;
+    }
+
+    internal static unsafe std.de* ccq(std.di* vector, ulong index)
+    {
+        return (std.de*)*First(vector) + index;
+    }
+
+    // H rows of W zero bytes.
+    internal static unsafe void Resize(std.di* T, int W, int H)
+    {
+        if ((ulong)H < Count(T, sizeof(std.de)))
+        {
+            DestroyElements(ccq(T, (ulong)H), (std.de*)*Last(T), null);
+        }
+        std.de empty = default(std.de);
+        ResizeVector(T, (ulong)H, &empty, sizeof(std.de));
+        for (int y = 0; y < H; y++)
+        {
+            cbr(ccq(T, (ulong)y), (ulong)W, 0);
+        }
+    }
+
+    internal static unsafe int GetW(std.di* T)
+    {
+        return GetH(T) == 0 ? 0 : (int)Count(ccq(T, 0), sizeof(byte));
+    }
+
+    internal static unsafe int GetH(std.di* T)
+    {
+        return (int)Count(T, sizeof(std.de));
+    }
+
+    // Destroys the vectors in [first, last): their elements (vectors themselves at depth 2), buffers and proxies.
+    private static unsafe void DestroyVectors(void* first, void* last, int depth)
+    {
+        for (byte* vector = (byte*)first; vector < (byte*)last; vector += 48)
+        {
+            if (depth > 1)
+            {
+                DestroyVectors(*First(vector), *Last(vector), depth - 1);
+            }
+            delete(*First(vector));
+            delete(*(void**)vector);
+        }
+    }
+
+    internal static unsafe void cyj(std.db* first, std.db* last, std.ei* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void cyp(std.dc* first, std.dc* last, std.em* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void cyw(std.dd* first, std.dd* last, std.eq* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void czd(std.de* first, std.de* last, std.eu* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void czk(std.dr* first, std.dr* last, std.ey* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void czv(std.di* first, std.di* last, std.fc* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void dac(std.dh* first, std.dh* last, std.fg* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void daj(std.dj* first, std.dj* last, std.fk* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void daq(std.dg* first, std.dg* last, std.fp* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void dax(std.df* first, std.df* last, std.ft* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+
+    // Copy constructor: a new buffer with the source's elements (of size bytes; vectors of inner-size elements when inner > 0).
+    private static unsafe void CopyVector(void* target, void* source, int size, int inner)
+    {
+        ulong bytes = (ulong)(*Last(source) - *First(source));
+        byte* data = (byte*)@new(bytes);
+        *(void**)target = null;
+        *First(target) = data;
+        *Last(target) = data + bytes;
+        *End(target) = data + bytes;
+        if (inner == 0)
+        {
+            Buffer.MemoryCopy(*First(source), data, bytes, bytes);
+            return;
+        }
+        for (ulong i = 0; i < bytes; i += (ulong)size)
+        {
+            CopyVector(data + i, *First(source) + i, inner, 0);
+        }
+    }
+
+    internal static unsafe void cav(std.db* target, std.db* source) => CopyVector(target, source, sizeof(CompX), 0);
+    internal static unsafe void cba(std.dc* target, std.dc* source) => CopyVector(target, source, sizeof(double), 0);
+    internal static unsafe void cbj(std.dd* target, std.dd* source) => CopyVector(target, source, sizeof(int), 0);
+    internal static unsafe void cbp(std.de* target, std.de* source) => CopyVector(target, source, sizeof(byte), 0);
+    internal static unsafe void chq(std.dr* target, std.dr* source) => CopyVector(target, source, sizeof(uint), 0);
+    internal static unsafe void ccm(std.di* target, std.di* source) => CopyVector(target, source, sizeof(std.de), sizeof(byte));
+    internal static unsafe void cch(std.dh* target, std.dh* source) => CopyVector(target, source, sizeof(std.dd), sizeof(int));
+    internal static unsafe void ccr(std.dj* target, std.dj* source) => CopyVector(target, source, sizeof(std.dr), sizeof(uint));
+    internal static unsafe void cca(std.dg* target, std.dg* source) => CopyVector(target, source, sizeof(std.dc), sizeof(double));
+    internal static unsafe void cbv(std.df* target, std.df* source) => CopyVector(target, source, sizeof(std.db), sizeof(CompX));
+
+    // swap: exchanges first / last / end; each proxy stays with its container.
+    private static unsafe void SwapVectors(void* left, void* right)
+    {
+        Swap(First(left), First(right));
+        Swap(Last(left), Last(right));
+        Swap(End(left), End(right));
+    }
+
+    internal static unsafe void dqs(std.db* left, std.db* right) => SwapVectors(left, right);
+    internal static unsafe void dqt(std.dc* left, std.dc* right) => SwapVectors(left, right);
+    internal static unsafe void dqu(std.dd* left, std.dd* right) => SwapVectors(left, right);
+    internal static unsafe void dqv(std.de* left, std.de* right) => SwapVectors(left, right);
+    internal static unsafe void dqw(std.df* left, std.df* right) => SwapVectors(left, right);
+    internal static unsafe void dqx(std.dg* left, std.dg* right) => SwapVectors(left, right);
+    internal static unsafe void dqy(std.dh* left, std.dh* right) => SwapVectors(left, right);
+    internal static unsafe void dqz(std.di* left, std.di* right) => SwapVectors(left, right);
+    internal static unsafe void dra(std.dj* left, std.dj* right) => SwapVectors(left, right);
+    internal static unsafe void drb(std.dr* left, std.dr* right) => SwapVectors(left, right);
+
+    // Iterator +=: the element pointer sits at offset 8.
+    private static unsafe void* Advance(void* iterator, long offset, int size)
+    {
+        *(byte**)((byte*)iterator + 8) += offset * size;
+        return iterator;
+    }
+
+    internal static unsafe void* cvb(std.cj* iterator, long offset) => Advance(iterator, offset, sizeof(double));
+    internal static unsafe void* cvd(std.ci* iterator, long offset) => Advance(iterator, offset, sizeof(CompX));
+    internal static unsafe void* cvf(std.ck* iterator, long offset) => Advance(iterator, offset, sizeof(int));
+    internal static unsafe void* cvh(std.cl* iterator, long offset) => Advance(iterator, offset, sizeof(byte));
+    internal static unsafe void* cvj(std.cm* iterator, long offset) => Advance(iterator, offset, sizeof(std.db));
+    internal static unsafe void* cvl(std.cn* iterator, long offset) => Advance(iterator, offset, sizeof(std.dc));
+    internal static unsafe void* cvm(std.co* iterator, long offset) => Advance(iterator, offset, sizeof(std.dd));
+    internal static unsafe void* cvo(std.cp* iterator, long offset) => Advance(iterator, offset, sizeof(std.de));
+    internal static unsafe void* cvq(std.cq* iterator, long offset) => Advance(iterator, offset, sizeof(std.dr));
+    internal static unsafe void* cvs(std.cr* iterator, long offset) => Advance(iterator, offset, sizeof(std.di));
+    internal static unsafe void* cvu(std.cs* iterator, long offset) => Advance(iterator, offset, sizeof(std.dh));
+    internal static unsafe void* cvw(std.ct* iterator, long offset) => Advance(iterator, offset, sizeof(std.dj));
+    internal static unsafe void* cvy(std.cu* iterator, long offset) => Advance(iterator, offset, sizeof(std.dg));
+    internal static unsafe void* cwa(std.cv* iterator, long offset) => Advance(iterator, offset, sizeof(std.df));
+    internal static unsafe void* cwc(std.cw* iterator, long offset) => Advance(iterator, offset, sizeof(sbyte*));
+    internal static unsafe void* cwd(std.cx* iterator, long offset) => Advance(iterator, offset, sizeof(uint));
+
+    // Three planes into a 24 bpp bitmap; 1x1 when their sizes differ or are empty.
+    internal static unsafe Bitmap V2UCToBmp(std.di* TR, std.di* TG, std.di* TB)
+    {
+        int w = GetW(TR);
+        int h = GetH(TR);
+        if (w != GetW(TG) || w != GetW(TB) || h != GetH(TG) || h != GetH(TB) || w <= 0 || h <= 0)
+        {
+            return new Bitmap(1, 1, PixelFormat.Format24bppRgb);
+        }
+        return PlanesToBmp(TR, TG, TB, w, h);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool V2UCToBmp(std.di* TR, std.di* TG, std.di* TB, string fnOUT)
+    {
+        int w = GetW(TR);
+        int h = GetH(TR);
+        if (w != GetW(TG) || w != GetW(TB) || h != GetH(TG) || h != GetH(TB))
+        {
+            return false;
+        }
+        Bitmap bmp;
+        try
+        {
+            bmp = PlanesToBmp(TR, TG, TB, w, h);
+        }
+        catch (ArgumentException)
+        {
+            return false;
+        }
+        try
+        {
+            bmp.Save(fnOUT, ImageFormat.Bmp);
+        }
+        catch (ExternalException)
+        {
+            return false;
+        }
+        return true;
+    }
+
+    private static unsafe Bitmap PlanesToBmp(std.di* TR, std.di* TG, std.di* TB, int w, int h)
+    {
+        Bitmap bmp = new Bitmap(w, h, PixelFormat.Format24bppRgb);
+        BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
+        byte[] bits = new byte[data.Stride * h];
+        for (int y = 0; y < h; y++)
+        {
+            for (int x = 0; x < w; x++)
+            {
+                int pos = y * data.Stride + x * 3;
+                bits[pos] = *cbt(ccq(TR, (ulong)y), (ulong)x);
+                bits[pos + 1] = *cbt(ccq(TG, (ulong)y), (ulong)x);
+                bits[pos + 2] = *cbt(ccq(TB, (ulong)y), (ulong)x);
+            }
+        }
+        Marshal.Copy(bits, 0, data.Scan0, bits.Length);
+        bmp.UnlockBits(data);
+        return bmp;
+    }
+
+    // W*H ints row by row, each the packed ARGB of its pixel; the caller frees the buffer with Marshal.FreeHGlobal.
+    internal static unsafe int* BmpToI(Bitmap bmp, int* W, int* H)
+    {
+        *W = bmp.Width;
+        *H = bmp.Height;
+        int* pixels = (int*)Marshal.AllocHGlobal(*W * *H * sizeof(int));
+        for (int y = 0; y < *H; y++)
+        {
+            for (int x = 0; x < *W; x++)
+            {
+                pixels[y * *W + x] = bmp.GetPixel(x, y).ToArgb();
+            }
+        }
+        return pixels;
+    }
+
+    // A curve: width (1 for 0), colour, then one "x y" line per point when both vectors have the same size.
+    internal static unsafe void SauvegardeCUR(string fn, std.dc* tabMinute, std.dc* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
+    {
+        StreamWriter srout = new StreamWriter(fn, notnew);
+        CultureInfo culture = CultureInfo.CreateSpecificCulture("fr-FR");
+        srout.WriteLine("NEW");
+        srout.WriteLine((_tt == 0 ? 1 : _tt).ToString());
+        srout.WriteLine(tR.ToString());
+        srout.WriteLine(tG.ToString());
+        srout.WriteLine(tB.ToString());
+        srout.WriteLine(tA.ToString());
+        ulong count = Count(tabMinute, sizeof(double));
+        if (count == Count(tabIntensity, sizeof(double)))
+        {
+            for (ulong i = 0; i < count; i++)
+            {
+                double* x = (double*)*First(tabMinute) + i;
+                double* y = (double*)*First(tabIntensity) + i;
+                srout.WriteLine(x->ToString(culture) + " " + y->ToString(culture));
+            }
+        }
+        srout.Close();
+    }
+}
