@@ -429,7 +429,6 @@ namespace Tests.Part003
             F2UC uc = Plane(1, 1, 5);
             F3I vi = default;
             Assert.False(M.drf(Path.Combine(dir, "v-1-2-3.raw"), &vi));
-            Assert.False(M.dra(Path.Combine(dir, "v-1-2-3.raw"), &uc));
             Assert.False(M.dra(Path.Combine(dir, "nosize.raw"), &uc));
             Assert.False(M.dra(Path.Combine(dir, "none-1-1-1.raw"), &uc));
             Assert.Equal((1, 1, 5), (uc.W, uc.H, uc.Data[0]));

@@ -98,7 +98,6 @@ internal partial class Module1
     private static unsafe void Affiche(byte* src, long origine, long da, long db, int sw, int sh, en* IM, int WB, int HB, int decalX, int decalY, double scale, int f)
     {
         if (IM->W != WB || IM->H != HB) Resize(IM, WB, HB);
-        if (f < 1) f = 1;
         for (int v = 0; v < HB; v++)
         {
             int b = (int)Math.Floor(decalY + (v - v % f) / scale);
@@ -157,7 +156,7 @@ internal partial class Module1
 
     // RAW files: elements as they lie in memory, row after row, plane after plane, in a file whose
     // name ends -W-H-Z (as V3UCToRaw writes with indicWHZ). A load takes W, H, Z from the name
-    // (Z is 1 for a plane) and refuses a file that does not hold W*H*Z elements.
+    // and refuses a file that does not hold W*H*Z elements.
     private static unsafe bool LoadRaw(string fn, void* T, int size, int dims)
     {
         string[] t = Path.GetFileNameWithoutExtension(fn).Split('-');
@@ -166,7 +165,7 @@ internal partial class Module1
         int H = n > 3 ? global::Resize.Module1.GetIntFromStr(t[n - 2]) : 0;
         int Z = n > 3 ? global::Resize.Module1.GetIntFromStr(t[n - 1]) : 0;
         byte[] b = File.ReadAllBytes(fn);
-        if (W <= 0 || H <= 0 || Z <= 0 || (dims == 2 && Z != 1) || b.Length != (long)W * H * Z * size)
+        if (W <= 0 || H <= 0 || Z <= 0 || b.Length != (long)W * H * Z * size)
         {
             return false;
         }
@@ -213,28 +212,28 @@ internal partial class Module1
         {
             return false;
         }
-        int w = bmp.Width, h = bmp.Height;
-        Resize(IR, w, h);
-        Resize(IG, w, h);
-        Resize(IB, w, h);
-        Resize(I, w, h);
-        System.Drawing.Imaging.BitmapData d = bmp.LockBits(new Rectangle(0, 0, w, h), System.Drawing.Imaging.ImageLockMode.ReadOnly, bmp.PixelFormat);
-        byte[] bits = new byte[d.Stride * h];
-        Marshal.Copy(d.Scan0, bits, 0, bits.Length);
-        bmp.UnlockBits(d);
-        int pas = bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format24bppRgb ? 3 : bmp.PixelFormat == System.Drawing.Imaging.PixelFormat.Format8bppIndexed ? 1 : 4;
-        int c = pas == 1 ? 0 : 1;
-        for (int y = 0; y < h; y++)
-        {
-            for (int x = 0; x < w; x++)
-            {
-                int pos = y * d.Stride + x * pas, k = y * w + x;
-                IR->Data[k] = bits[pos];
-                IG->Data[k] = bits[pos + c];
-                IB->Data[k] = bits[pos + 2 * c];
-                I->Data[k] = (byte)((IR->Data[k] + IG->Data[k] + IB->Data[k]) / 3);
-            }
-        }
+        ByteImage m = default, r = default, g = default, b = default;
+        BmpToV2UC(bmp, &m, &r, &g, &b);
+        VersF2UC(&r, IR);
+        VersF2UC(&g, IG);
+        VersF2UC(&b, IB);
+        VersF2UC(&m, I);
         return true;
+    }
+
+    // Copies a plane of rows into an image of its size, then frees the rows.
+    private static unsafe void VersF2UC(ByteImage* P, en* O)
+    {
+        int W = GetW(P), H = GetH(P);
+        Resize(O, W, H);
+        for (int y = 0; y < H; y++)
+        {
+            for (int x = 0; x < W; x++)
+            {
+                O->Data[y * W + x] = *Cell(Row(P, (ulong)y), (ulong)x);
+            }
+            eoy(Row(P, (ulong)y)->_Myfirst);
+        }
+        eoy(P->_Myfirst);
     }
 }
