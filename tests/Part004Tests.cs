@@ -189,6 +189,7 @@ namespace Tests.Part004
             Assert.False(M.V2UCToBmp(&r, &g, &r, TempFile(".bmp")));
             Assert.Equal(1, M.V2UCToBmp(&r, &r, &g).Width);
             Assert.Equal(1, M.V2UCToBmp(&empty).Height);
+            Assert.False(M.V2UCToBmp(&empty, TempFile(".bmp")));
             M.Resize(&r, 3, 1);
             Assert.Equal(1, M.GetH(&r));
             Assert.Equal(0, At(&r, 0, 2));

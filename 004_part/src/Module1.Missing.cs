@@ -178,11 +178,8 @@ internal partial class Module1
 
     internal static unsafe void bzt()
     {
-        if (lockHandle != null)
-        {
-            GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
-            lockHandle = null;
-        }
+        GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
+        lockHandle = null;
     }
 
     // ~_Fac_node: releases its facet (at offset 8).
@@ -300,7 +297,7 @@ internal partial class Module1
                 DestroyVectors(*First(vector), *Last(vector), depth - 1);
             }
             delete(*First(vector));
-            delete(*(void**)vector);
+            FreeProxy((std.dv*)vector);
         }
     }
 
@@ -320,7 +317,7 @@ internal partial class Module1
     {
         ulong bytes = (ulong)(*Last(source) - *First(source));
         byte* data = (byte*)@new(bytes);
-        *(void**)target = null;
+        AllocateProxy((std.dv*)target, null);
         *First(target) = data;
         *Last(target) = data + bytes;
         *End(target) = data + bytes;
