@@ -113,6 +113,16 @@ namespace Tests.Part001
             Assert.Equal(new[] { "NEW", "1", "1", "2", "3", "4", "0,5 1,25" }, Part(lines, 9, 7));
             Assert.Equal(new[] { "0 2", "1 2", "0.5 2", "0.5 2.5", "0.5 1.5", "0.75" }, Part(lines, 22, 6));
             Assert.Equal(new[] { "NEW", "2", "0", "0", "0", "255", "NEW", "3", "9", "9", "9", "9", "0.5 1.25" }, Part(lines, 28, 20));
+            string[] text = Cur("fr-FR", fn =>
+            {
+                fixed (byte* tx = new byte[] { (byte)'t', 0 })
+                {
+                    M.SauvegardeForceDotCUR(fn, (sbyte*)tx, 6.5, 1, 2, 3, 4, 5, 0.5, 0.25, false);
+                    using (var sw = new StreamWriter(fn, true))
+                        M.SauvegardeForceDotCUR(sw, (sbyte*)tx, 7.5, 1, 2, 3, 4, 5, 0.5, 0.25);
+                }
+            });
+            Assert.Equal(new[] { "NEWTEXT", "6.5", "0.5 0.25", "NEWTEXT", "7.5", "0.5 0.25" }, new[] { text[0], text[1], text[7], text[9], text[10], text[16] });
         }
 
         [Fact]
@@ -152,7 +162,7 @@ namespace Tests.Part001
             Bitmap bmp = M.F2UCToBmp(&r, &g, &b);
             Assert.Equal((3, 2), (bmp.Width, bmp.Height));
             Color c = bmp.GetPixel(2, 1);
-            Assert.Equal((15, 110, 215), ((int)c.B, (int)c.G, (int)c.R));
+            Assert.Equal((15, 110, 215), ((int)c.R, (int)c.G, (int)c.B));
             Assert.Equal((1, 1), (M.F2UCToBmp(&r, &small, &b).Width, M.F2UCToBmp(&r, &g, &small).Height));
             string fb = Temp(".bmp"), fp = Temp(".png"), ft = Temp(".tif"), fg = Temp(".bmp");
             try
@@ -163,7 +173,7 @@ namespace Tests.Part001
                 Assert.True(M.F2UCToBmp(&r, fg));
                 foreach (string f in new[] { fb, fp, ft })
                     using (var back = new Bitmap(f))
-                        Assert.Equal(Color.FromArgb(215, 110, 15).ToArgb(), back.GetPixel(2, 1).ToArgb());
+                        Assert.Equal(Color.FromArgb(15, 110, 215).ToArgb(), back.GetPixel(2, 1).ToArgb());
                 using (var grey = new Bitmap(fg))
                 {
                     Assert.Equal(PixelFormat.Format8bppIndexed, grey.PixelFormat);
@@ -197,7 +207,7 @@ namespace Tests.Part001
                 bmp.SetPixel(2, 1, Color.FromArgb(255, 30, 60, 90));
                 VVUC im = default, ir = default, ig = default, ib = default;
                 Assert.True(M.BmpToV2UC(bmp, &im, &ir, &ig, &ib));
-                Assert.Equal((90, 60, 30, 60), (*ir.Row(1)->At(2), *ig.Row(1)->At(2), *ib.Row(1)->At(2), *im.Row(1)->At(2)));
+                Assert.Equal((30, 60, 90, 60), (*ir.Row(1)->At(2), *ig.Row(1)->At(2), *ib.Row(1)->At(2), *im.Row(1)->At(2)));
                 Assert.Equal(bmp.GetPixel(2, 1).ToArgb(), M.V2UCToBmp(&ir, &ig, &ib).GetPixel(2, 1).ToArgb());
             }
             VVUC gm = default, gr = default, gg = default, gb = default, other = default;

@@ -119,7 +119,7 @@ internal unsafe partial class Module1
         return bmp;
     }
 
-    // TR to byte 0, TG to byte 1, TB to byte 2; 1x1 when the sizes differ.
+    // TB to byte 0, TG to byte 1, TR to byte 2; 1x1 when the sizes differ.
     internal static Bitmap F2UCToBmp(F2UC* TR, F2UC* TG, F2UC* TB)
     {
         int iw = TR->W, ih = TR->H;
@@ -127,7 +127,7 @@ internal unsafe partial class Module1
         {
             return new Bitmap(1, 1, PixelFormat.Format24bppRgb);
         }
-        F2UC*[] plans = { TR, TG, TB };
+        F2UC*[] plans = { TB, TG, TR };
         return Remplit(iw, ih, PixelFormat.Format24bppRgb, 3, (k, x, y) => *plans[k]->At(y * iw + x)).Clone(new Rectangle(0, 0, iw, ih), PixelFormat.Format32bppPArgb);
     }
 
@@ -236,14 +236,14 @@ internal unsafe partial class Module1
         return GetW(TG) == w && GetW(TB) == w && GetH(TG) == h && GetH(TB) == h && w > 0 && h > 0;
     }
 
-    // 24 bpp, plane R to byte 0 as BmpToV2UC reads it; 1x1 when the sizes differ.
+    // 24 bpp, plane R to byte 2 as BmpToV2UC reads it; 1x1 when the sizes differ.
     internal static Bitmap V2UCToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB)
     {
         if (!MemeTaille(TR, TG, TB))
         {
             return new Bitmap(1, 1, PixelFormat.Format24bppRgb);
         }
-        std.VectorVectorUC*[] plans = { TR, TG, TB };
+        std.VectorVectorUC*[] plans = { TB, TG, TR };
         return Remplit(GetW(TR), GetH(TR), PixelFormat.Format24bppRgb, 3, (k, x, y) => *plans[k]->Row((ulong)y)->At((ulong)x));
     }
 

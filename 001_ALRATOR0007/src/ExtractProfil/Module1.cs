@@ -31,7 +31,11 @@ internal partial class Module1
 			}
 			catch (System.IO.FileFormatException)
 			{
-				bitmap = new System.Drawing.Bitmap(fileStream);
+				fileStream.Seek(0L, System.IO.SeekOrigin.Begin);
+				memoryStream = new System.IO.MemoryStream();
+				fileStream.CopyTo(memoryStream);
+				memoryStream.Seek(0L, System.IO.SeekOrigin.Begin);
+				bitmap = new System.Drawing.Bitmap(memoryStream);
 				fileStream.Close();
 			}
 		}
@@ -366,7 +370,7 @@ internal partial class Module1
 		checked
 		{
 			double textSize=size;
-			streamWriter.WriteLine(textSize.ToString());
+			streamWriter.WriteLine(textSize.ToString(provider));
 			byte red=tR;
 			streamWriter.WriteLine(red.ToString());
 			byte green=tG;
@@ -397,7 +401,7 @@ internal partial class Module1
 		checked
 		{
 			double textSize=size;
-			sw.WriteLine(textSize.ToString());
+			sw.WriteLine(textSize.ToString(provider));
 			byte red=tR;
 			sw.WriteLine(red.ToString());
 			byte green=tG;

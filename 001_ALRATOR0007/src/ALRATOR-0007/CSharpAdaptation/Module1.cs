@@ -88,11 +88,11 @@ internal partial class Module1
                     pos = 0;
                     while (pos < length)
                     {
-                        *IR->At(pixel) = pixels[pos];
+                        *IB->At(pixel) = pixels[pos];
                         pos++;
                         *IG->At(pixel) = pixels[pos];
                         pos++;
-                        *IB->At(pixel) = pixels[pos];
+                        *IR->At(pixel) = pixels[pos];
 
                         gray = (*IR->At(pixel) + *IG->At(pixel) + *IB->At(pixel)) / 3;
                         *IM->At(pixel) = (byte)gray;
@@ -154,11 +154,11 @@ internal partial class Module1
                     pos = 0;
                     while (pos < length)
                     {
-                        *IR->At(pixel) = pixels[pos];
+                        *IB->At(pixel) = pixels[pos];
                         pos++;
                         *IG->At(pixel) = pixels[pos];
                         pos++;
-                        *IB->At(pixel) = pixels[pos];
+                        *IR->At(pixel) = pixels[pos];
                         pos++;
 
                         gray = (*IR->At(pixel) + *IG->At(pixel) + *IB->At(pixel)) / 3;
@@ -221,7 +221,7 @@ internal partial class Module1
                     pos = 0;
                     while (pos < size)
                     {
-                        *IF->At(pos) = (int)pixels[pos];
+                        *IF->At(pos) = pixels[pos];
                         pos++;
                     }
 
@@ -282,6 +282,7 @@ internal partial class Module1
                 byte[] pixels = null;
                 int voxel = 0;
                 int plane = 0;
+                int red = frame.Format == PixelFormats.Rgb24 ? 0 : 2;
                 while (plane < count)
                 {
                     frame = tiff.Frames[plane];
@@ -299,11 +300,11 @@ internal partial class Module1
                     pos = 0;
                     while (pos < size * 3)
                     {
-                        *VUCR->At(voxel) = pixels[pos];
+                        *VUCR->At(voxel) = pixels[pos + red];
                         pos++;
                         *VUCG->At(voxel) = pixels[pos];
                         pos++;
-                        *VUCB->At(voxel) = pixels[pos];
+                        *VUCB->At(voxel) = pixels[pos - red];
 
                         gray = (*VUCR->At(voxel) + *VUCG->At(voxel) + *VUCB->At(voxel)) / 3;
                         *VUC->At(voxel) = (byte)gray;
@@ -341,11 +342,11 @@ internal partial class Module1
                     pos = 0;
                     while (pos < size * 4)
                     {
-                        *VUCR->At(voxel) = pixels[pos];
+                        *VUCB->At(voxel) = pixels[pos];
                         pos++;
                         *VUCG->At(voxel) = pixels[pos];
                         pos++;
-                        *VUCB->At(voxel) = pixels[pos];
+                        *VUCR->At(voxel) = pixels[pos];
                         pos++;
 
                         gray = (*VUCR->At(voxel) + *VUCG->At(voxel) + *VUCB->At(voxel)) / 3;
@@ -691,9 +692,9 @@ internal partial class Module1
                 int pos = bd.Stride * row;
                 for (int col = 0; col < width; col++)
                 {
-                    *IR->Row((ulong)row)->At((ulong)col) = array[pos];
+                    *IR->Row((ulong)row)->At((ulong)col) = array[pos + 2];
                     *IG->Row((ulong)row)->At((ulong)col) = array[pos + 1];
-                    *IB->Row((ulong)row)->At((ulong)col) = array[pos + 2];
+                    *IB->Row((ulong)row)->At((ulong)col) = array[pos];
                     pos += 3;
                 }
             }
@@ -708,9 +709,9 @@ internal partial class Module1
                 int pos = bd.Stride * row;
                 for (int col = 0; col < width; col++)
                 {
-                    *IR->Row((ulong)row)->At((ulong)col) = array[pos];
+                    *IR->Row((ulong)row)->At((ulong)col) = array[pos + 2];
                     *IG->Row((ulong)row)->At((ulong)col) = array[pos + 1];
-                    *IB->Row((ulong)row)->At((ulong)col) = array[pos + 2];
+                    *IB->Row((ulong)row)->At((ulong)col) = array[pos];
                     pos += 4;
                 }
             }
@@ -776,8 +777,8 @@ internal partial class Module1
         FileStream fs = System.IO.File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
             BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        W[0] = (int)tiff.Frames[0].Width;
-        H[0] = (int)tiff.Frames[0].Height;
+        W[0] = tiff.Frames[0].PixelWidth;
+        H[0] = tiff.Frames[0].PixelHeight;
         Z[0] = tiff.Frames.Count;
         fs.Close();
         return true;
@@ -875,7 +876,10 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bmp = new Bitmap(fs);
+                fs.Seek(0, SeekOrigin.Begin);
+                fs.CopyTo(stream);
+                stream.Seek(0, SeekOrigin.Begin);
+                bmp = new Bitmap(stream);
                 fs.Close();
             }
         }
