@@ -113,13 +113,17 @@ namespace Tests.Part002
             dj im = default, r = default, g = default, b = default;
             Assert.True(M.BmpToV2UC(Bmp(PixelFormat.Format24bppRgb, 30, 20, 10, 3, 6, 9), &im, &r, &g, &b));
             Assert.Equal(new[] { 2, 1 }, new[] { M.GetW(&im), M.GetH(&im) });
-            Assert.Equal(new byte[] { 30, 20, 10, 20, 3, 6, 9, 6 },
+            Assert.Equal(new byte[] { 10, 20, 30, 20, 9, 6, 3, 6 },
                 new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0), At(&im, 0, 0), At(&r, 0, 1), At(&g, 0, 1), At(&b, 0, 1), At(&im, 0, 1) });
             Assert.True(M.BmpToV2UC(Bmp(PixelFormat.Format32bppArgb, 30, 20, 10, 255, 3, 6, 9, 255), &im, &r, &g, &b));
-            Assert.Equal(new byte[] { 30, 20, 10, 20, 3, 6, 9, 6 },
+            Assert.Equal(new byte[] { 10, 20, 30, 20, 9, 6, 3, 6 },
                 new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0), At(&im, 0, 0), At(&r, 0, 1), At(&g, 0, 1), At(&b, 0, 1), At(&im, 0, 1) });
             Assert.True(M.BmpToV2UC(Bmp(PixelFormat.Format8bppIndexed, 7, 200), &im, &r, &g, &b));
             Assert.Equal(new byte[] { 7, 7, 7, 7, 200, 200 }, new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0), At(&im, 0, 0), At(&im, 0, 1), At(&b, 0, 1) });
+            var px = new Bitmap(1, 1, PixelFormat.Format24bppRgb);
+            px.SetPixel(0, 0, Color.FromArgb(200, 100, 50));
+            Assert.True(M.BmpToV2UC(px, &im, &r, &g, &b));
+            Assert.Equal(new byte[] { 200, 100, 50 }, new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0) });
         }
 
         [Fact]
@@ -130,8 +134,9 @@ namespace Tests.Part002
             dj im2 = default, r2 = default, g2 = default, b2 = default;
             Bitmap bmp = M.V2UCToBmp(&r, &g, &b);
             Assert.Equal(new[] { 2, 1 }, new[] { bmp.Width, bmp.Height });
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
             M.BmpToV2UC(bmp, &im2, &r2, &g2, &b2);
-            Assert.Equal(new byte[] { 30, 20, 10, 3, 6, 9 }, new[] { At(&r2, 0, 0), At(&g2, 0, 0), At(&b2, 0, 0), At(&r2, 0, 1), At(&g2, 0, 1), At(&b2, 0, 1) });
+            Assert.Equal(new byte[] { 10, 20, 30, 9, 6, 3 }, new[] { At(&r2, 0, 0), At(&g2, 0, 0), At(&b2, 0, 0), At(&r2, 0, 1), At(&g2, 0, 1), At(&b2, 0, 1) });
             string fn = Temp(".bmp");
             try
             {
@@ -140,7 +145,7 @@ namespace Tests.Part002
                 {
                     M.BmpToV2UC(read, &im2, &r2, &g2, &b2);
                 }
-                Assert.Equal(new byte[] { 30, 20, 10, 20, 3, 6, 9, 6 },
+                Assert.Equal(new byte[] { 10, 20, 30, 20, 9, 6, 3, 6 },
                     new[] { At(&r2, 0, 0), At(&g2, 0, 0), At(&b2, 0, 0), At(&im2, 0, 0), At(&r2, 0, 1), At(&g2, 0, 1), At(&b2, 0, 1), At(&im2, 0, 1) });
                 Assert.True(M.V2UCToBmp(&im, fn));
             }

@@ -88,9 +88,9 @@ internal partial class Module1
             byte* pixel = (byte*)bitmapData.Scan0 + i * bitmapData.Stride;
             for (int j = 0; j < w; j++, pixel += 3)
             {
-                pixel[0] = *cdw(cet(TR, (ulong)i), (ulong)j);
+                pixel[0] = *cdw(cet(TB, (ulong)i), (ulong)j);
                 pixel[1] = *cdw(cet(TG, (ulong)i), (ulong)j);
-                pixel[2] = *cdw(cet(TB, (ulong)i), (ulong)j);
+                pixel[2] = *cdw(cet(TR, (ulong)i), (ulong)j);
             }
         }
         bmp.UnlockBits(bitmapData);

@@ -183,9 +183,9 @@ internal partial class Module1
                         count = W;
                         do
                         {
-                            *cdw(cet(IR, rowIndex), column) = pixels[offset - 2];
+                            *cdw(cet(IR, rowIndex), column) = pixels[offset];
                             *cdw(cet(IG, rowIndex), column) = pixels[offset - 1];
-                            *cdw(cet(IB, rowIndex), column) = pixels[offset];
+                            *cdw(cet(IB, rowIndex), column) = pixels[offset - 2];
                             offset += 3;
                             column++;
                             count--;
@@ -214,9 +214,9 @@ internal partial class Module1
                         count = W;
                         do
                         {
-                            *cdw(cet(IR, rowIndex), column) = pixels[offset - 2];
+                            *cdw(cet(IR, rowIndex), column) = pixels[offset];
                             *cdw(cet(IG, rowIndex), column) = pixels[offset - 1];
-                            *cdw(cet(IB, rowIndex), column) = pixels[offset];
+                            *cdw(cet(IB, rowIndex), column) = pixels[offset - 2];
                             offset += 4;
                             column++;
                             count--;
@@ -313,8 +313,8 @@ internal partial class Module1
         }
         FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = (int)((BitmapSource)tiffBitmapDecoder.Frames[0]).Width;
-        *H = (int)((BitmapSource)tiffBitmapDecoder.Frames[0]).Height;
+        *W = ((BitmapSource)tiffBitmapDecoder.Frames[0]).PixelWidth;
+        *H = ((BitmapSource)tiffBitmapDecoder.Frames[0]).PixelHeight;
         *Z = tiffBitmapDecoder.Frames.Count;
         fileStream.Close();
         return true;
@@ -388,7 +388,11 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bitmap = new Bitmap(fileStream);
+                MemoryStream memoryStream = new MemoryStream();
+                fileStream.Seek(0L, SeekOrigin.Begin);
+                fileStream.CopyTo(memoryStream);
+                memoryStream.Seek(0L, SeekOrigin.Begin);
+                bitmap = new Bitmap(memoryStream);
                 fileStream.Close();
             }
             return BmpToV2UC(bitmap, IM, IR, IG, IB);
@@ -443,7 +447,11 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bitmap = new Bitmap(fileStream);
+                MemoryStream memoryStream = new MemoryStream();
+                fileStream.Seek(0L, SeekOrigin.Begin);
+                fileStream.CopyTo(memoryStream);
+                memoryStream.Seek(0L, SeekOrigin.Begin);
+                bitmap = new Bitmap(memoryStream);
                 fileStream.Close();
             }
             return BmpToI(bitmap, W, H);
