@@ -109,7 +109,7 @@ namespace Tests.Part003
             F2UC r = Plane(2, 1, 10, 20), g = Plane(2, 1, 30, 40), b = Plane(2, 1, 50, 60);
             Bitmap rgb = M.F2UCToBmp(&r, &g, &b);
             Assert.Equal(new Size(2, 1), rgb.Size);
-            Assert.Equal(new byte[] { 10, 30, 50, 20, 40, 60 }, Row0(rgb, PixelFormat.Format24bppRgb, 6));
+            Assert.Equal(new byte[] { 50, 30, 10, 60, 40, 20 }, Row0(rgb, PixelFormat.Format24bppRgb, 6));
             Bitmap grey = M.F2UCToBmp(&g);
             Assert.Equal(PixelFormat.Format8bppIndexed, grey.PixelFormat);
             Assert.Equal(Color.FromArgb(255, 77, 77, 77), grey.Palette.Entries[77]);
@@ -122,7 +122,7 @@ namespace Tests.Part003
                 using (var back = new Bitmap(fn))
                 {
                     Assert.Equal(new Size(2, 1), back.Size);
-                    Assert.Equal(ext == "g.bmp" ? 40 : 60, back.GetPixel(1, 0).R);
+                    Assert.Equal(ext == "g.bmp" ? 40 : 20, back.GetPixel(1, 0).R);
                 }
                 File.Delete(fn);
             }
@@ -136,7 +136,7 @@ namespace Tests.Part003
             var bmp = new Bitmap(1, 1, PixelFormat.Format24bppRgb);
             bmp.SetPixel(0, 0, Color.FromArgb(0, 100, 200));
             Bitmap c = M.F2UCToBmpWithCompose(bmp, &r, &g, &b, 51);
-            Assert.Equal(new byte[] { (51 * 255 + 204 * 200) / 255, (204 * 100) / 255, 51 * 100 / 255 }, Row0(c, PixelFormat.Format24bppRgb, 3));
+            Assert.Equal(new byte[] { (51 * 100 + 204 * 200) / 255, (204 * 100) / 255, 51 * 255 / 255 }, Row0(c, PixelFormat.Format24bppRgb, 3));
         }
 
         // Job 3
@@ -319,13 +319,15 @@ namespace Tests.Part003
             BytePlane im = default, r = default, g = default, b = default;
             Assert.True(M.BmpToV2UC(bmp, &im, &r, &g, &b));
             Assert.Equal((2, 1), (M.GetW(&r), M.GetH(&r)));
-            Assert.Equal(new byte[] { 10, 20, 30, 20, 60 }, new[] { *M.Cell(M.Row(&r, 0), 0), *M.Cell(M.Row(&g, 0), 0), *M.Cell(M.Row(&b, 0), 0), *M.Cell(M.Row(&im, 0), 0), *M.Cell(M.Row(&im, 0), 1) });
+            Assert.Equal(new byte[] { 30, 20, 10, 20, 60 }, new[] { *M.Cell(M.Row(&r, 0), 0), *M.Cell(M.Row(&g, 0), 0), *M.Cell(M.Row(&b, 0), 0), *M.Cell(M.Row(&im, 0), 0), *M.Cell(M.Row(&im, 0), 1) });
             Bitmap back = M.V2UCToBmp(&r, &g, &b);
             Assert.Equal(Color.FromArgb(90, 60, 30).ToArgb(), back.GetPixel(1, 0).ToArgb());
             Assert.Equal(20, M.V2UCToBmp(&im).GetPixel(0, 0).G);
             string fn = Temp(".bmp");
             Assert.True(M.V2UCToBmp(&im, fn));
             using (var saved = new Bitmap(fn)) Assert.Equal(60, saved.GetPixel(1, 0).B);
+            Assert.True(M.V2UCToBmp(&r, &g, &b, fn));
+            using (var saved = new Bitmap(fn)) Assert.Equal(90, saved.GetPixel(1, 0).R);
             File.Delete(fn);
             DoubleVector d = Vec(1.5, -2), empty = default;
             Assert.Equal(new[] { 1.5, -2 }, M.ToCLIArray(&d));
@@ -371,6 +373,19 @@ namespace Tests.Part003
             M.SauvegardeARW(fn, &min, &inten);
             Assert.Equal(new[] { (1.5).ToString() + ";" + (10.0).ToString(), (2.0).ToString() + ";" + (20.25).ToString() }, Lines(fn));
             Assert.Equal("", M.LectureTITRECUR(fn));
+            var cu = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            try
+            {
+                fixed (sbyte* t = new sbyte[] { 84, 0 })
+                {
+                    M.SauvegardeForceDotCUR(fn, t, 7.5, 1, 2, 3, 4, 0, 1.5, 2.5, false);
+                    using (var sw = new StreamWriter(fn, true)) M.SauvegardeForceDotCUR(sw, t, 8.5, 1, 2, 3, 4, 0, 1.5, 2.5);
+                }
+            }
+            finally { System.Globalization.CultureInfo.CurrentCulture = cu; }
+            l = Lines(fn);
+            Assert.Equal(("7.5", "1.5 2.5", "8.5"), (l[1], l[7], l[10]));
         }
 
         // Job 9

@@ -35,8 +35,8 @@ internal partial class Module1
         fs = File.Open(fn, FileMode.Open, FileAccess.Read);
         decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
 
-        *W = (int)decoder.Frames[0].Width;
-        *H = (int)decoder.Frames[0].Height;
+        *W = (int)decoder.Frames[0].PixelWidth;
+        *H = (int)decoder.Frames[0].PixelHeight;
         *Z = decoder.Frames.Count;
         fs.Close();
 
@@ -140,9 +140,9 @@ internal partial class Module1
                 for (j = 0; j < w; j++)
                 {
                     pos = startOffset + j * 3;
-                    *IR->at((ulong)i)->at((ulong)j) = bitmapBits[pos];
+                    *IB->at((ulong)i)->at((ulong)j) = bitmapBits[pos];
                     *IG->at((ulong)i)->at((ulong)j) = bitmapBits[pos + 1];
-                    *IB->at((ulong)i)->at((ulong)j) = bitmapBits[pos + 2];
+                    *IR->at((ulong)i)->at((ulong)j) = bitmapBits[pos + 2];
                 }
             }
         if (bmp.PixelFormat == PixelFormat.Format32bppRgb || bmp.PixelFormat == PixelFormat.Format32bppArgb)
@@ -152,9 +152,9 @@ internal partial class Module1
                 for (j = 0; j < w; j++)
                 {
                     pos = startOffset + j * 4;
-                    *IR->at((ulong)i)->at((ulong)j) = bitmapBits[pos];
+                    *IB->at((ulong)i)->at((ulong)j) = bitmapBits[pos];
                     *IG->at((ulong)i)->at((ulong)j) = bitmapBits[pos + 1];
-                    *IB->at((ulong)i)->at((ulong)j) = bitmapBits[pos + 2];
+                    *IR->at((ulong)i)->at((ulong)j) = bitmapBits[pos + 2];
                 }
             }
         if (bmp.PixelFormat == PixelFormat.Format8bppIndexed)
@@ -223,7 +223,11 @@ internal partial class Module1
             }
             catch (System.IO.FileFormatException)
             {
-                bmp = new Bitmap(fs);
+                fs.Seek(0, SeekOrigin.Begin);
+                ms = new MemoryStream();
+                fs.CopyTo(ms);
+                ms.Seek(0, SeekOrigin.Begin);
+                bmp = new Bitmap(ms);
                 fs.Close();
             }
 
@@ -287,7 +291,11 @@ internal partial class Module1
             }
             catch (System.IO.FileFormatException)
             {
-                bmp = new Bitmap(fs);
+                fs.Seek(0, SeekOrigin.Begin);
+                ms = new MemoryStream();
+                fs.CopyTo(ms);
+                ms.Seek(0, SeekOrigin.Begin);
+                bmp = new Bitmap(ms);
                 fs.Close();
             }
 
@@ -350,9 +358,9 @@ internal partial class Module1
             for (j = 0; j < w; j++)
             {
                 pos = startOffset + j * 3;
-                bitmapBits[pos] = *TR->at((ulong)i)->at((ulong)j);
+                bitmapBits[pos] = *TB->at((ulong)i)->at((ulong)j);
                 bitmapBits[pos + 1] = *TG->at((ulong)i)->at((ulong)j);
-                bitmapBits[pos + 2] = *TB->at((ulong)i)->at((ulong)j);
+                bitmapBits[pos + 2] = *TR->at((ulong)i)->at((ulong)j);
             }
         }
 
@@ -405,9 +413,9 @@ internal partial class Module1
             for (j = 0; j < w; j++)
             {
                 pos = startOffset + j * 3;
-                bitmapBits[pos] = *TR->at((ulong)i)->at((ulong)j);
+                bitmapBits[pos] = *TB->at((ulong)i)->at((ulong)j);
                 bitmapBits[pos + 1] = *TG->at((ulong)i)->at((ulong)j);
-                bitmapBits[pos + 2] = *TB->at((ulong)i)->at((ulong)j);
+                bitmapBits[pos + 2] = *TR->at((ulong)i)->at((ulong)j);
             }
         }
 

@@ -99,9 +99,9 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cww(IR, j) = I_UC[i]; i++;
+                        *cww(IB, j) = I_UC[i]; i++;
                         *cww(IG, j) = I_UC[i]; i++;
-                        *cww(IB, j) = I_UC[i];
+                        *cww(IR, j) = I_UC[i];
                         int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
                         *(sbyte*)cww(IM, j) = (sbyte)(iv);
                         j++;
@@ -149,9 +149,9 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 4; i++)
                     {
-                        *cww(IR, j) = I_UCs[i]; i++;
-                        *cww(IG, j) = I_UCs[i]; i++;
                         *cww(IB, j) = I_UCs[i]; i++;
+                        *cww(IG, j) = I_UCs[i]; i++;
+                        *cww(IR, j) = I_UCs[i]; i++;
                         int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
                         *(sbyte*)cww(IM, j) = (sbyte)(iv);
                         j++;
@@ -198,7 +198,7 @@ internal partial class Module1
                     Resize(IB, iw, ih);
 
                     for (i = 0; i < tn; i++)
-                        *cxh(IF, i) = (int)I_F[i];
+                        *cxh(IF, i) = I_F[i];
                     F2FtoF2UC(IF, IR);
 
                     for (i = 0; i < tn; i++)
@@ -267,9 +267,9 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cxp(VUCR, BanNUMz) = I_UC[i]; i++;
+                        *cxp(VUCB, BanNUMz) = I_UC[i]; i++;
                         *cxp(VUCG, BanNUMz) = I_UC[i]; i++;
-                        *cxp(VUCB, BanNUMz) = I_UC[i];
+                        *cxp(VUCR, BanNUMz) = I_UC[i];
                         int iv = (int)((*cxp(VUCR, BanNUMz) + *cxp(VUCG, BanNUMz) + *cxp(VUCB, BanNUMz)) / 3);
                         *(sbyte*)cxp(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
@@ -333,9 +333,9 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 4; i++)
                     {
-                        *cxp(VUCR, BanNUMz) = I_UCp[i]; i++;
-                        *cxp(VUCG, BanNUMz) = I_UCp[i]; i++;
                         *cxp(VUCB, BanNUMz) = I_UCp[i]; i++;
+                        *cxp(VUCG, BanNUMz) = I_UCp[i]; i++;
+                        *cxp(VUCR, BanNUMz) = I_UCp[i]; i++;
                         int iv = (int)((*cxp(VUCR, BanNUMz) + *cxp(VUCG, BanNUMz) + *cxp(VUCB, BanNUMz)) / 3);
                         *(sbyte*)cxp(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
@@ -702,9 +702,9 @@ internal partial class Module1
         for (i = 0; i < ih * bmd.Stride; i += (bmd.Stride))
             for (locs = i; locs < (i + (iw * 3)); locs++)
             {
-                tbv[locs] = *cww(TR, j); locs++;
+                tbv[locs] = *cww(TB, j); locs++;
                 tbv[locs] = *cww(TG, j); locs++;
-                tbv[locs] = *cww(TB, j++);
+                tbv[locs] = *cww(TR, j++);
             }
 
         Iptr = bmd.Scan0;

@@ -1129,7 +1129,11 @@ unsafe internal partial class Module1
 			}
 			catch (FileFormatException)
 			{
-				Bm = new Bitmap(fs);
+				fs.Seek(0, SeekOrigin.Begin);
+				ms = new MemoryStream();
+				fs.CopyTo(ms);
+				ms.Seek(0, SeekOrigin.Begin);
+				Bm = new Bitmap(ms);
 				fs.Close();
 			}
 		}

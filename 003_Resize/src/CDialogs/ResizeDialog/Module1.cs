@@ -46,11 +46,11 @@ internal partial class Module1
                             int num4 = i * bitmapData.Stride;
                             for (int j = 0; j < num; j++)
                             {
-                                int num5 = ((int)compose * *Module1.cww(TR, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
+                                int num5 = ((int)compose * *Module1.cww(TB, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
                                 array[num4 + j * 3] = (byte)num5;
                                 int num6 = ((int)compose * *Module1.cww(TG, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
                                 array[num4 + j * 3 + 1] = (byte)num6;
-                                int num7 = ((int)compose * *Module1.cww(TB, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
+                                int num7 = ((int)compose * *Module1.cww(TR, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
                                 array[num4 + j * 3 + 2] = (byte)num7;
                                 num3++;
                             }

@@ -151,7 +151,7 @@ unsafe partial class Module1
         byte tb = tB;
         byte tg = tG;
         byte tr = tR;
-        sw.WriteLine(tt.ToString());
+        sw.WriteLine(tt.ToString(cultureInfo));
         sw.WriteLine(tr.ToString());
         sw.WriteLine(tg.ToString());
         sw.WriteLine(tb.ToString());
@@ -182,7 +182,7 @@ unsafe partial class Module1
        byte tb = tB;
        byte tg = tG;
        byte tr = tR;
-       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tt.ToString(cultureInfo));
        sw.WriteLine(tr.ToString());
        sw.WriteLine(tg.ToString());
        sw.WriteLine(tb.ToString());
