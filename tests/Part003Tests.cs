@@ -266,6 +266,11 @@ namespace Tests.Part003
             Assert.Equal(new byte[] { 1, 2 }, Bytes(duo));
             Assert.True(M.Quatro(&a, &b, &c, &e, &quatro));
             Assert.Equal(new byte[] { 1, 2, 3, 4 }, Bytes(quatro));
+            F2UC wide = Plane(2, 1, 5, 6), trio = Plane(3, 1, 0, 0, 0), six = Plane(3, 2, 0, 0, 0, 0, 0, 0);
+            Assert.True(M.Duo(&wide, &c, &trio));
+            Assert.Equal(new byte[] { 5, 6, 3 }, Bytes(trio));
+            Assert.True(M.Quatro(&wide, &a, &b, &wide, &six));
+            Assert.Equal(new byte[] { 5, 6, 1, 2, 5, 6 }, Bytes(six));
             F2UC big = Plane(4, 4, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15), small = Plane(2, 2, 0, 0, 0, 0);
             Assert.True(M.Extract(&big, &small, 0, 0, 4, 0, 0, 4, 4, 4));
             Assert.Equal(new byte[] { 0, 2, 8, 10 }, Bytes(small));

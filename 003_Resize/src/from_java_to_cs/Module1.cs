@@ -683,7 +683,7 @@ unsafe internal partial class Module1
 		else
 		{
 			MiseAEchelle(PI0, R, 0, 0, -1, -1, 0, Module1.GetW(PI0), 0, -1, 64);
-			MiseAEchelle(PI1, R, Module1.GetW(PI0), 0, -1, -1, Module1.GetW(PI1), -1, 0, -1, 64);
+			MiseAEchelle(PI1, R, Module1.GetW(PI0), 0, -1, -1, Module1.GetW(PI0), -1, 0, -1, 64);
 			iOut = true;
 		}
 		return iOut;
@@ -711,9 +711,9 @@ unsafe internal partial class Module1
 		else
 		{
 			MiseAEchelle(PI0, R, 0, 0, -1, -1, 0, Module1.GetW(PI0), 0, Module1.GetH(PI0), 64);
-			MiseAEchelle(PI1, R, Module1.GetW(PI1), 0, -1, -1, Module1.GetW(PI1), -1, 0, Module1.GetH(PI1), 64);
-			MiseAEchelle(PI2, R, 0, Module1.GetH(PI2), -1, -1, 0, Module1.GetW(PI2), Module1.GetH(PI2), -1, 64);
-			MiseAEchelle(PI3, R, Module1.GetW(PI3), Module1.GetH(PI3), -1, -1, Module1.GetW(PI3), -1, Module1.GetH(PI3), -1, 64);
+			MiseAEchelle(PI1, R, Module1.GetW(PI0), 0, -1, -1, Module1.GetW(PI0), -1, 0, Module1.GetH(PI1), 64);
+			MiseAEchelle(PI2, R, 0, Module1.GetH(PI0), -1, -1, 0, Module1.GetW(PI2), Module1.GetH(PI0), -1, 64);
+			MiseAEchelle(PI3, R, Module1.GetW(PI2), Module1.GetH(PI1), -1, -1, Module1.GetW(PI2), -1, Module1.GetH(PI1), -1, 64);
 			iOut = true;
 		}
 		return iOut;
