@@ -42,19 +42,22 @@ namespace Tests.F2LibPart
             var p = Planes();
             Assert.True(M.BmpToF2UC(Colour24(), p[0], p[1], p[2], p[3]));
             Assert.Equal(new byte[] { 100, 50, 50, 60 }, p[0].Data);
+            Assert.Equal(new byte[] { 200, 50, 50, 30 }, p[1].Data);
+            Assert.Equal(new byte[] { 0, 50, 50, 90 }, p[3].Data);
             Assert.Equal(2, p[3].W); Assert.Equal(2, p[3].H);
 
             var argb = Bmp(PixelFormat.Format32bppArgb,
                 new byte[] { 0, 100, 200, 255, 9, 9, 9, 255 }, new byte[] { 3, 3, 3, 255, 90, 60, 30, 255 });
             var idx = Bmp(PixelFormat.Format8bppIndexed, new byte[] { 7, 1 }, new byte[] { 2, 250 });
-            foreach (var (fn, im) in new[] {
-                (Save(argb, ImageFormat.Png), new byte[] { 100, 9, 3, 60 }),
-                (Save(idx, ImageFormat.Bmp), new byte[] { 7, 1, 2, 250 }) })
+            foreach (var (fn, im, r) in new[] {
+                (Save(argb, ImageFormat.Png), new byte[] { 100, 9, 3, 60 }, new byte[] { 200, 9, 3, 30 }),
+                (Save(idx, ImageFormat.Bmp), new byte[] { 7, 1, 2, 250 }, new byte[] { 7, 1, 2, 250 }) })
             {
                 p = Planes();
                 Assert.True(M.BmpToF2UC(fn, p[0], p[1], p[2], p[3]));
                 File.Delete(fn);
                 Assert.Equal(im, p[0].Data);
+                Assert.Equal(r, p[1].Data);
             }
             Assert.Equal(new byte[] { 7, 1, 2, 250 }, p[3].Data);
         }
@@ -68,6 +71,15 @@ namespace Tests.F2LibPart
             File.Delete(fn);
             Assert.True(isrgb);
             Assert.Equal(new byte[] { 100, 50, 50, 60 }, p[0].Data);
+            Assert.Equal(new byte[] { 200, 50, 50, 30 }, p[1].Data);
+            Assert.Equal(new byte[] { 0, 50, 50, 90 }, p[3].Data);
+
+            fn = Save(Bmp(PixelFormat.Format32bppArgb, new byte[] { 50, 100, 200, 255, 0, 0, 255, 255 },
+                new byte[] { 9, 9, 9, 255, 9, 9, 9, 255 }), ImageFormat.Png);
+            Assert.True(M.BitmapToF2UC(fn, p[0], p[1], p[2], p[3], out isrgb));
+            File.Delete(fn);
+            Assert.Equal(new byte[] { 200, 255, 9, 9 }, p[1].Data);
+            Assert.Equal(new byte[] { 50, 0, 9, 9 }, p[3].Data);
 
             fn = Save(Bmp(PixelFormat.Format8bppIndexed, new byte[] { 4, 5 }, new byte[] { 6, 7 }), ImageFormat.Bmp);
             Assert.True(M.BitmapToF2UC(fn, p[0], p[1], p[2], p[3], out isrgb));

@@ -55,9 +55,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*3;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -75,9 +75,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*4;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -238,9 +238,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*3;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -259,9 +259,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*4;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -406,9 +406,9 @@ internal partial class Module1
              indxR=0;
              for (int indx=0; indx<alen*3; indx++)
              {
-                 IR[indxR]=a24[indx]; indx++;
+                 IB[indxR]=a24[indx]; indx++;
                  IG[indxR]=a24[indx]; indx++;
-                 IB[indxR]=a24[indx]; 
+                 IR[indxR]=a24[indx]; 
                  v1=(IB[indxR]+IG[indxR]+IR[indxR])/3;
                  IM[indxR]=(byte)v1;
                  indxR++;
@@ -450,9 +450,9 @@ internal partial class Module1
              indxR=0;
              for (int indx=0; indx<alen*4; indx++)
              {
-                 IR[indxR]=a24[indx]; indx++;
-                 IG[indxR]=a24[indx]; indx++;
                  IB[indxR]=a24[indx]; indx++;
+                 IG[indxR]=a24[indx]; indx++;
+                 IR[indxR]=a24[indx]; indx++;
                  v1=(IB[indxR]+IG[indxR]+IR[indxR])/3;
                  IM[indxR]=(byte)v1;
                  indxR++;
