@@ -149,7 +149,10 @@ internal partial class Module1
             System.IO.FileMode.Open,
             System.IO.FileAccess.Read,
             System.IO.FileShare.ReadWrite);
-        bmp=new Bitmap(fsA);
+        System.IO.MemoryStream stream=new System.IO.MemoryStream();
+        fsA.CopyTo(stream);
+        stream.Seek(0,System.IO.SeekOrigin.Begin);
+        bmp=new Bitmap(stream);
 
         fsA.Close();
         return BmpToF2UC(bmp,IM,IR,IG,IB); 
@@ -178,7 +181,10 @@ internal partial class Module1
                         System.IO.FileMode.Open,
                         System.IO.FileAccess.Read,
                         System.IO.FileShare.ReadWrite);
-            bmp=new Bitmap(fs);
+            System.IO.MemoryStream stream=new System.IO.MemoryStream();
+            fs.CopyTo(stream);
+            stream.Seek(0,System.IO.SeekOrigin.Begin);
+            bmp=new Bitmap(stream);
             fs.Close();
         }
         catch(Exception x1)
@@ -496,7 +502,7 @@ internal partial class Module1
              Resize(IB,width,height);
              for (int indx=0; indx<alen; indx++)
              {
-                 IF[indx]=(int)af[indx];
+                 IF[indx]=af[indx];
              }
              F2FtoF2UC(IF,IR);
              for (int indx=0; indx<alen; indx++)
