@@ -138,14 +138,21 @@ namespace Tests.Part004
             Assert.True(M.BmpToV2UC(Picture(PixelFormat.Format24bppRgb), &m, &r, &g, &b));
             Assert.Equal(2, M.GetH(&r));
             Assert.Equal(3, M.GetW(&r));
-            Assert.Equal(50, At(&r, 1, 2));
+            Assert.Equal(52, At(&r, 1, 2));
             Assert.Equal(51, At(&g, 1, 2));
-            Assert.Equal(52, At(&b, 1, 2));
+            Assert.Equal(50, At(&b, 1, 2));
             Assert.Equal(51, At(&m, 1, 2));
 
             Assert.True(M.BmpToV2UC(Picture(PixelFormat.Format32bppArgb), &m, &r, &g, &b));
-            Assert.Equal(40, At(&r, 1, 1));
-            Assert.Equal(42, At(&b, 1, 1));
+            Assert.Equal(42, At(&r, 1, 1));
+            Assert.Equal(40, At(&b, 1, 1));
+
+            Bitmap colour = new Bitmap(1, 1, PixelFormat.Format24bppRgb);
+            colour.SetPixel(0, 0, Color.FromArgb(200, 100, 50));
+            Assert.True(M.BmpToV2UC(colour, &m, &r, &g, &b));
+            Assert.Equal(200, At(&r, 0, 0));
+            Assert.Equal(100, At(&g, 0, 0));
+            Assert.Equal(50, At(&b, 0, 0));
 
             Assert.True(M.BmpToV2UC(Picture(PixelFormat.Format8bppIndexed), &m, &r, &g, &b));
             Assert.Equal(30, At(&m, 1, 0));
@@ -160,8 +167,10 @@ namespace Tests.Part004
             Bitmap bmp = M.V2UCToBmp(&r, &g, &b);
             Plane m2 = default, r2 = default, g2 = default, b2 = default;
             M.BmpToV2UC(bmp, &m2, &r2, &g2, &b2);
-            Assert.Equal(50, At(&r2, 1, 2));
-            Assert.Equal(52, At(&b2, 1, 2));
+            Assert.Equal(52, At(&r2, 1, 2));
+            Assert.Equal(50, At(&b2, 1, 2));
+            Assert.Equal(52, bmp.GetPixel(2, 1).R);
+            Assert.Equal(50, bmp.GetPixel(2, 1).B);
 
             string fn = TempFile(".bmp");
             try

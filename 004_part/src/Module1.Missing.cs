@@ -437,9 +437,9 @@ internal partial class Module1
             for (int x = 0; x < w; x++)
             {
                 int pos = y * data.Stride + x * 3;
-                bits[pos] = *cbt(ccq(TR, (ulong)y), (ulong)x);
+                bits[pos] = *cbt(ccq(TB, (ulong)y), (ulong)x);
                 bits[pos + 1] = *cbt(ccq(TG, (ulong)y), (ulong)x);
-                bits[pos + 2] = *cbt(ccq(TB, (ulong)y), (ulong)x);
+                bits[pos + 2] = *cbt(ccq(TR, (ulong)y), (ulong)x);
             }
         }
         Marshal.Copy(bits, 0, data.Scan0, bits.Length);

@@ -1025,9 +1025,9 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
                     *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset + 2];
+                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset += 3;
                 }
             }
@@ -1039,9 +1039,9 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
                     *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset + 2];
+                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset += 4;
                 }
             }
@@ -1097,8 +1097,8 @@ internal partial class Module1
         }
         FileStream stream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = (int)tiffBitmapDecoder.Frames[0].Width;
-        *H = (int)tiffBitmapDecoder.Frames[0].Height;
+        *W = (int)tiffBitmapDecoder.Frames[0].PixelWidth;
+        *H = (int)tiffBitmapDecoder.Frames[0].PixelHeight;
         *Z = tiffBitmapDecoder.Frames.Count;
         stream.Close();
         return true;
@@ -1172,7 +1172,11 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bitmap = new System.Drawing.Bitmap(stream);
+                MemoryStream stream3 = new MemoryStream();
+                stream.Seek(0, SeekOrigin.Begin);
+                stream.CopyTo(stream3);
+                stream3.Seek(0, SeekOrigin.Begin);
+                bitmap = new System.Drawing.Bitmap(stream3);
                 stream.Close();
             }
         }
@@ -1227,7 +1231,11 @@ internal partial class Module1
             }
             catch (FileFormatException)
             {
-                bitmap = new System.Drawing.Bitmap(stream);
+                MemoryStream stream3 = new MemoryStream();
+                stream.Seek(0, SeekOrigin.Begin);
+                stream.CopyTo(stream3);
+                stream3.Seek(0, SeekOrigin.Begin);
+                bitmap = new System.Drawing.Bitmap(stream3);
                 stream.Close();
             }
         }
