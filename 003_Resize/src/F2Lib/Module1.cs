@@ -55,9 +55,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*3;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -75,9 +75,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*4;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -149,7 +149,10 @@ internal partial class Module1
             System.IO.FileMode.Open,
             System.IO.FileAccess.Read,
             System.IO.FileShare.ReadWrite);
-        bmp=new Bitmap(fsA);
+        System.IO.MemoryStream stream=new System.IO.MemoryStream();
+        fsA.CopyTo(stream);
+        stream.Seek(0,System.IO.SeekOrigin.Begin);
+        bmp=new Bitmap(stream);
 
         fsA.Close();
         return BmpToF2UC(bmp,IM,IR,IG,IB); 
@@ -178,7 +181,10 @@ internal partial class Module1
                         System.IO.FileMode.Open,
                         System.IO.FileAccess.Read,
                         System.IO.FileShare.ReadWrite);
-            bmp=new Bitmap(fs);
+            System.IO.MemoryStream stream=new System.IO.MemoryStream();
+            fs.CopyTo(stream);
+            stream.Seek(0,System.IO.SeekOrigin.Begin);
+            bmp=new Bitmap(stream);
             fs.Close();
         }
         catch(Exception x1)
@@ -238,9 +244,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*3;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -259,9 +265,9 @@ internal partial class Module1
                 for (x=0; x<pw; x++)
                 {
                     indx= indxm+x*4;
-                    IR[index]=bmpBytes[indx];
+                    IB[index]=bmpBytes[indx];
                     IG[index]=bmpBytes[indx+1];
-                    IB[index]=bmpBytes[indx+2];
+                    IR[index]=bmpBytes[indx+2];
                     index++;
                 }
             }
@@ -406,9 +412,9 @@ internal partial class Module1
              indxR=0;
              for (int indx=0; indx<alen*3; indx++)
              {
-                 IR[indxR]=a24[indx]; indx++;
+                 IB[indxR]=a24[indx]; indx++;
                  IG[indxR]=a24[indx]; indx++;
-                 IB[indxR]=a24[indx]; 
+                 IR[indxR]=a24[indx]; 
                  v1=(IB[indxR]+IG[indxR]+IR[indxR])/3;
                  IM[indxR]=(byte)v1;
                  indxR++;
@@ -450,9 +456,9 @@ internal partial class Module1
              indxR=0;
              for (int indx=0; indx<alen*4; indx++)
              {
-                 IR[indxR]=a24[indx]; indx++;
-                 IG[indxR]=a24[indx]; indx++;
                  IB[indxR]=a24[indx]; indx++;
+                 IG[indxR]=a24[indx]; indx++;
+                 IR[indxR]=a24[indx]; indx++;
                  v1=(IB[indxR]+IG[indxR]+IR[indxR])/3;
                  IM[indxR]=(byte)v1;
                  indxR++;
@@ -496,7 +502,7 @@ internal partial class Module1
              Resize(IB,width,height);
              for (int indx=0; indx<alen; indx++)
              {
-                 IF[indx]=(int)af[indx];
+                 IF[indx]=af[indx];
              }
              F2FtoF2UC(IF,IR);
              for (int indx=0; indx<alen; indx++)
