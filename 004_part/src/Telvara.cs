@@ -953,7 +953,7 @@ internal partial class Module1
             int result = 0;
             try
             {
-                binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open));
+                binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
                 result = ((int)binaryReader.BaseStream.Length / (W * H * Z));
             }
             catch (EndOfStreamException)

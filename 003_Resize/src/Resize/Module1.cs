@@ -169,7 +169,7 @@ namespace Resize
             int bytesPerVoxel = 0;
             try
             {
-                stream = File.Open(fnIN, FileMode.Open);
+                stream = File.Open(fnIN, FileMode.Open, FileAccess.Read);
                 reader = new BinaryReader(stream);
                 bytesPerVoxel = (int) reader.BaseStream.Length / (W * H * Z);
             }

@@ -604,7 +604,7 @@ internal partial class Module1
             try
             {
 
-                br = new System.IO.BinaryReader(File.Open(fnIN, FileMode.Open));
+                br = new System.IO.BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
 
                 type = (int)br.BaseStream.Length / (W * H * Z);
             }
