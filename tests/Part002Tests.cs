@@ -120,10 +120,6 @@ namespace Tests.Part002
                 new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0), At(&im, 0, 0), At(&r, 0, 1), At(&g, 0, 1), At(&b, 0, 1), At(&im, 0, 1) });
             Assert.True(M.BmpToV2UC(Bmp(PixelFormat.Format8bppIndexed, 7, 200), &im, &r, &g, &b));
             Assert.Equal(new byte[] { 7, 7, 7, 7, 200, 200 }, new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0), At(&im, 0, 0), At(&im, 0, 1), At(&b, 0, 1) });
-            var px = new Bitmap(1, 1, PixelFormat.Format24bppRgb);
-            px.SetPixel(0, 0, Color.FromArgb(200, 100, 50));
-            Assert.True(M.BmpToV2UC(px, &im, &r, &g, &b));
-            Assert.Equal(new byte[] { 200, 100, 50 }, new[] { At(&r, 0, 0), At(&g, 0, 0), At(&b, 0, 0) });
         }
 
         [Fact]

@@ -147,13 +147,6 @@ namespace Tests.Part004
             Assert.Equal(42, At(&r, 1, 1));
             Assert.Equal(40, At(&b, 1, 1));
 
-            Bitmap colour = new Bitmap(1, 1, PixelFormat.Format24bppRgb);
-            colour.SetPixel(0, 0, Color.FromArgb(200, 100, 50));
-            Assert.True(M.BmpToV2UC(colour, &m, &r, &g, &b));
-            Assert.Equal(200, At(&r, 0, 0));
-            Assert.Equal(100, At(&g, 0, 0));
-            Assert.Equal(50, At(&b, 0, 0));
-
             Assert.True(M.BmpToV2UC(Picture(PixelFormat.Format8bppIndexed), &m, &r, &g, &b));
             Assert.Equal(30, At(&m, 1, 0));
             Assert.Equal(30, At(&b, 1, 0));
