@@ -7,10 +7,10 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using Xunit;
 using M = P002::Module1;
-using dd = P002::std.dd;
-using de = P002::std.de;
-using df = P002::std.df;
-using dj = P002::std.dj;
+using VectorDouble = P002::std.VectorDouble;
+using VectorInt = P002::std.VectorInt;
+using VectorUC = P002::std.VectorUC;
+using VectorVectorUC = P002::std.VectorVectorUC;
 
 namespace Tests.Part002
 {
@@ -28,7 +28,7 @@ namespace Tests.Part002
             return b;
         }
 
-        static byte At(dj* T, int y, int x) => *M.cdw(M.cet(T, (ulong)y), (ulong)x);
+        static byte At(VectorVectorUC* T, int y, int x) => *M.cdw(M.cet(T, (ulong)y), (ulong)x);
 
         static string[] Lines(string fn)
         {
@@ -86,9 +86,9 @@ namespace Tests.Part002
         [Fact]
         public void ResizeOfTheThreeVectorsKeepsValuesAndZeroesNewOnes()
         {
-            de i = default;
-            df b = default;
-            dd d = default;
+            VectorInt i = default;
+            VectorUC b = default;
+            VectorDouble d = default;
             M.Resize(&i, 2);
             M.Resize(&b, 2);
             M.Resize(&d, 2);
@@ -110,7 +110,7 @@ namespace Tests.Part002
         [Fact]
         public void BmpToV2UCSplitsColourPlanesAndAveragesGrey()
         {
-            dj im = default, r = default, g = default, b = default;
+            VectorVectorUC im = default, r = default, g = default, b = default;
             Assert.True(M.BmpToV2UC(Bmp(PixelFormat.Format24bppRgb, 30, 20, 10, 3, 6, 9), &im, &r, &g, &b));
             Assert.Equal(new[] { 2, 1 }, new[] { M.GetW(&im), M.GetH(&im) });
             Assert.Equal(new byte[] { 10, 20, 30, 20, 9, 6, 3, 6 },
@@ -125,9 +125,9 @@ namespace Tests.Part002
         [Fact]
         public void V2UCToBmpRoundTripsThroughBitmapAndBmpFile()
         {
-            dj im = default, r = default, g = default, b = default;
+            VectorVectorUC im = default, r = default, g = default, b = default;
             M.BmpToV2UC(Bmp(PixelFormat.Format24bppRgb, 30, 20, 10, 3, 6, 9), &im, &r, &g, &b);
-            dj im2 = default, r2 = default, g2 = default, b2 = default;
+            VectorVectorUC im2 = default, r2 = default, g2 = default, b2 = default;
             Bitmap bmp = M.V2UCToBmp(&r, &g, &b);
             Assert.Equal(new[] { 2, 1 }, new[] { bmp.Width, bmp.Height });
             Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), bmp.GetPixel(0, 0).ToArgb());
@@ -154,7 +154,7 @@ namespace Tests.Part002
         [Fact]
         public void V2UCToBmpRefusesPlanesOfDifferentOrZeroSize()
         {
-            dj small = default, wide = default, tall = default, empty = default;
+            VectorVectorUC small = default, wide = default, tall = default, empty = default;
             M.Resize(&small, 2, 1);
             M.Resize(&wide, 3, 1);
             M.Resize(&tall, 2, 2);
@@ -172,7 +172,7 @@ namespace Tests.Part002
         public void SauvegardeCURWritesEachKindAndTitleReadsBack()
         {
             string fn = Temp(".cur");
-            dd x = default, y = default;
+            VectorDouble x = default, y = default;
             M.Resize(&x, 2);
             M.Resize(&y, 2);
             x._Myfirst[0] = 1.5;
@@ -202,7 +202,7 @@ namespace Tests.Part002
         public void SauvegardeCURVectorsOfDifferentSizesWriteHeaderOnly()
         {
             string fn = Temp(".cur");
-            dd x = default, y = default;
+            VectorDouble x = default, y = default;
             M.Resize(&x, 2);
             M.Resize(&y, 1);
             M.SauvegardeCUR(fn, &x, &y, 0, 1, 2, 3, 4, false);

@@ -23,57 +23,57 @@ internal partial class Module1
         return first;
     }
 
-    internal unsafe static void cdo(std.de* T, ulong n, int v)
+    internal unsafe static void cdo(std.VectorInt* T, ulong n, int v)
     {
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, n, v);
     }
 
-    internal unsafe static void cdu(std.df* T, ulong n, byte v)
+    internal unsafe static void cdu(std.VectorUC* T, ulong n, byte v)
     {
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, n, v);
     }
 
-    internal unsafe static void cdi(std.dd* T, ulong n, double v)
+    internal unsafe static void cdi(std.VectorDouble* T, ulong n, double v)
     {
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, n, v);
     }
 
-    internal unsafe static std.df* cet(std.dj* T, ulong row)
+    internal unsafe static std.VectorUC* cet(std.VectorVectorUC* T, ulong row)
     {
         return T->_Myfirst + row;
     }
 
-    internal unsafe static byte* cdw(std.df* T, ulong col)
+    internal unsafe static byte* cdw(std.VectorUC* T, ulong col)
     {
         return T->_Myfirst + col;
     }
 
-    internal unsafe static void Resize(std.dj* T, int W, int H)
+    internal unsafe static void Resize(std.VectorVectorUC* T, int W, int H)
     {
-        T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, (ulong)H, default(std.df));
+        T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, (ulong)H, default(std.VectorUC));
         for (ulong row = 0; row < (ulong)H; row++)
         {
             Resize(cet(T, row), W);
         }
     }
 
-    internal unsafe static int GetH(std.dj* I)
+    internal unsafe static int GetH(std.VectorVectorUC* I)
     {
         return (int)I->_Mysize;
     }
 
-    internal unsafe static int GetW(std.dj* I)
+    internal unsafe static int GetW(std.VectorVectorUC* I)
     {
         return I->_Mysize == 0 ? 0 : (int)I->_Myfirst->_Mysize;
     }
 
     // three planes of the same size, not empty
-    private unsafe static bool MemeTailleV2UC(std.dj* TR, std.dj* TG, std.dj* TB)
+    private unsafe static bool MemeTailleV2UC(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB)
     {
         return GetW(TR) == GetW(TG) && GetW(TG) == GetW(TB) && GetH(TR) == GetH(TG) && GetH(TG) == GetH(TB) && GetW(TR) > 0 && GetH(TR) > 0;
     }
 
-    internal unsafe static Bitmap V2UCToBmp(std.dj* TR, std.dj* TG, std.dj* TB)
+    internal unsafe static Bitmap V2UCToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB)
     {
         if (!MemeTailleV2UC(TR, TG, TB))
         {
@@ -98,7 +98,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool V2UCToBmp(std.dj* TR, std.dj* TG, std.dj* TB, string fnOUT)
+    internal unsafe static bool V2UCToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB, string fnOUT)
     {
         if (!MemeTailleV2UC(TR, TG, TB))
         {
@@ -115,7 +115,7 @@ internal partial class Module1
         return true;
     }
 
-    internal unsafe static void SauvegardeCUR(string fn, std.dd* tabMinute, std.dd* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
+    internal unsafe static void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         StreamWriter streamWriter = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");

@@ -10,17 +10,17 @@ using System.Xml;
 
 internal partial class Module1
 {
-    internal unsafe static void Resize(std.de* T, int W)
+    internal unsafe static void Resize(std.VectorInt* T, int W)
     {
         cdo(T, (ulong)W, 0);
     }
 
-    internal unsafe static void Resize(std.df* T, int W)
+    internal unsafe static void Resize(std.VectorUC* T, int W)
     {
         cdu(T, (ulong)W, (byte)0);
     }
 
-    internal unsafe static void Resize(std.dd* T, int W)
+    internal unsafe static void Resize(std.VectorDouble* T, int W)
     {
         cdi(T, (ulong)W, 0.0);
     }
@@ -148,7 +148,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BmpToV2UC(Bitmap bmp, std.dj* IM, std.dj* IR, std.dj* IG, std.dj* IB)
+    internal unsafe static bool BmpToV2UC(Bitmap bmp, std.VectorVectorUC* IM, std.VectorVectorUC* IR, std.VectorVectorUC* IG, std.VectorVectorUC* IB)
     {
         int W = bmp.Width;
         int H = bmp.Height;
@@ -320,7 +320,7 @@ internal partial class Module1
         return true;
     }
 
-    internal unsafe static int TiffMPToV2UC(string fn, int* number, std.dj* IM, std.dj* IMR, std.dj* IMG, std.dj* IMB)
+    internal unsafe static int TiffMPToV2UC(string fn, int* number, std.VectorVectorUC* IM, std.VectorVectorUC* IMR, std.VectorVectorUC* IMG, std.VectorVectorUC* IMB)
     {
         if (!File.Exists(fn))
         {
@@ -358,7 +358,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BmpToV2UC(string fnIN, std.dj* IM, std.dj* IR, std.dj* IG, std.dj* IB)
+    internal unsafe static bool BmpToV2UC(string fnIN, std.VectorVectorUC* IM, std.VectorVectorUC* IR, std.VectorVectorUC* IG, std.VectorVectorUC* IB)
     {
         FileStream fileStream = null;
         if (!File.Exists(fnIN))
@@ -476,13 +476,13 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static Bitmap V2UCToBmp(std.dj* TR)
+    internal unsafe static Bitmap V2UCToBmp(std.VectorVectorUC* TR)
     {
         return V2UCToBmp(TR, TR, TR);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool V2UCToBmp(std.dj* TR, string fnOUT)
+    internal unsafe static bool V2UCToBmp(std.VectorVectorUC* TR, string fnOUT)
     {
         return V2UCToBmp(TR, TR, TR, fnOUT);
     }
@@ -564,7 +564,7 @@ internal partial class Module1
         streamWriter.Close();
     }
 
-    internal unsafe static void SauvegardeCUR(string fn, std.dd* tabMinute, std.dd* tabIntensity, [MarshalAs(UnmanagedType.U1)] bool notnew)
+    internal unsafe static void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         SauvegardeCUR(fn, tabMinute, tabIntensity, 2, 0, 0, 0, byte.MaxValue, notnew);
     }
