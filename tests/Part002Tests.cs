@@ -28,7 +28,7 @@ namespace Tests.Part002
             return b;
         }
 
-        static byte At(VectorVectorUC* T, int y, int x) => *M.cdw(M.cet(T, (ulong)y), (ulong)x);
+        static byte At(VectorVectorUC* T, int y, int x) => *M.At(M.At(T, (ulong)y), (ulong)x);
 
         static string[] Lines(string fn)
         {

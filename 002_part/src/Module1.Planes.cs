@@ -23,27 +23,27 @@ internal partial class Module1
         return first;
     }
 
-    internal unsafe static void cdo(std.VectorInt* T, ulong n, int v)
+    internal unsafe static void resize(std.VectorInt* T, ulong n, int v)
     {
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, n, v);
     }
 
-    internal unsafe static void cdu(std.VectorUC* T, ulong n, byte v)
+    internal unsafe static void resize(std.VectorUC* T, ulong n, byte v)
     {
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, n, v);
     }
 
-    internal unsafe static void cdi(std.VectorDouble* T, ulong n, double v)
+    internal unsafe static void resize(std.VectorDouble* T, ulong n, double v)
     {
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, n, v);
     }
 
-    internal unsafe static std.VectorUC* cet(std.VectorVectorUC* T, ulong row)
+    internal unsafe static std.VectorUC* At(std.VectorVectorUC* T, ulong row)
     {
         return T->_Myfirst + row;
     }
 
-    internal unsafe static byte* cdw(std.VectorUC* T, ulong col)
+    internal unsafe static byte* At(std.VectorUC* T, ulong col)
     {
         return T->_Myfirst + col;
     }
@@ -53,7 +53,7 @@ internal partial class Module1
         T->_Myfirst = ResizeVector(T->_Myfirst, &T->_Mysize, (ulong)H, default(std.VectorUC));
         for (ulong row = 0; row < (ulong)H; row++)
         {
-            Resize(cet(T, row), W);
+            Resize(At(T, row), W);
         }
     }
 
@@ -88,9 +88,9 @@ internal partial class Module1
             byte* pixel = (byte*)bitmapData.Scan0 + i * bitmapData.Stride;
             for (int j = 0; j < w; j++, pixel += 3)
             {
-                pixel[0] = *cdw(cet(TB, (ulong)i), (ulong)j);
-                pixel[1] = *cdw(cet(TG, (ulong)i), (ulong)j);
-                pixel[2] = *cdw(cet(TR, (ulong)i), (ulong)j);
+                pixel[0] = *At(At(TB, (ulong)i), (ulong)j);
+                pixel[1] = *At(At(TG, (ulong)i), (ulong)j);
+                pixel[2] = *At(At(TR, (ulong)i), (ulong)j);
             }
         }
         bmp.UnlockBits(bitmapData);

@@ -12,17 +12,17 @@ internal partial class Module1
 {
     internal unsafe static void Resize(std.VectorInt* T, int W)
     {
-        cdo(T, (ulong)W, 0);
+        resize(T, (ulong)W, 0);
     }
 
     internal unsafe static void Resize(std.VectorUC* T, int W)
     {
-        cdu(T, (ulong)W, (byte)0);
+        resize(T, (ulong)W, (byte)0);
     }
 
     internal unsafe static void Resize(std.VectorDouble* T, int W)
     {
-        cdi(T, (ulong)W, 0.0);
+        resize(T, (ulong)W, 0.0);
     }
 
     internal static XmlNodeList GetTag(XmlDocument doc, string TagName)
@@ -183,9 +183,9 @@ internal partial class Module1
                         count = W;
                         do
                         {
-                            *cdw(cet(IR, rowIndex), column) = pixels[offset];
-                            *cdw(cet(IG, rowIndex), column) = pixels[offset - 1];
-                            *cdw(cet(IB, rowIndex), column) = pixels[offset - 2];
+                            *At(At(IR, rowIndex), column) = pixels[offset];
+                            *At(At(IG, rowIndex), column) = pixels[offset - 1];
+                            *At(At(IB, rowIndex), column) = pixels[offset - 2];
                             offset += 3;
                             column++;
                             count--;
@@ -214,9 +214,9 @@ internal partial class Module1
                         count = W;
                         do
                         {
-                            *cdw(cet(IR, rowIndex), column) = pixels[offset];
-                            *cdw(cet(IG, rowIndex), column) = pixels[offset - 1];
-                            *cdw(cet(IB, rowIndex), column) = pixels[offset - 2];
+                            *At(At(IR, rowIndex), column) = pixels[offset];
+                            *At(At(IG, rowIndex), column) = pixels[offset - 1];
+                            *At(At(IB, rowIndex), column) = pixels[offset - 2];
                             offset += 4;
                             column++;
                             count--;
@@ -245,10 +245,10 @@ internal partial class Module1
                         count = W;
                         do
                         {
-                            *cdw(cet(IR, rowIndex), column) = pixels[offset];
-                            *cdw(cet(IG, rowIndex), column) = pixels[offset];
-                            *cdw(cet(IB, rowIndex), column) = pixels[offset];
-                            *cdw(cet(IM, rowIndex), column) = pixels[offset];
+                            *At(At(IR, rowIndex), column) = pixels[offset];
+                            *At(At(IG, rowIndex), column) = pixels[offset];
+                            *At(At(IB, rowIndex), column) = pixels[offset];
+                            *At(At(IM, rowIndex), column) = pixels[offset];
                             offset++;
                             column++;
                             count--;
@@ -276,9 +276,9 @@ internal partial class Module1
                     count = W;
                     do
                     {
-                        int red = *cdw(cet(IR, rowIndex), column);
-                        int redGreen = *cdw(cet(IG, rowIndex), column) + red;
-                        *cdw(cet(IM, rowIndex), column) = (byte)((*cdw(cet(IB, rowIndex), column) + redGreen) / 3);
+                        int red = *At(At(IR, rowIndex), column);
+                        int redGreen = *At(At(IG, rowIndex), column) + red;
+                        *At(At(IM, rowIndex), column) = (byte)((*At(At(IB, rowIndex), column) + redGreen) / 3);
                         column++;
                         count--;
                     }
