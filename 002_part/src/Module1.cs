@@ -17,7 +17,7 @@ internal partial class Module1
 
     internal unsafe static void Resize(std.VectorUC* T, int W)
     {
-        resize(T, (ulong)W, (byte)0);
+        resize(T, (ulong)W, 0);
     }
 
     internal unsafe static void Resize(std.VectorDouble* T, int W)
@@ -70,14 +70,12 @@ internal partial class Module1
 
     internal static string GetStrFromTagAttribute(XmlDocument doc, string TagName, string AttributeName)
     {
-        XmlNode xmlNode = GetTag(doc, TagName)[0];
-        return GetAttribute(xmlNode, AttributeName);
+        return GetAttribute(GetTag(doc, TagName)[0], AttributeName);
     }
 
     internal static int GetIntFromTagAttribute(XmlDocument doc, string TagName, string AttributeName)
     {
-        XmlNode xmlNode = GetTag(doc, TagName)[0];
-        string attribute = GetAttribute(xmlNode, AttributeName);
+        string attribute = GetAttribute(GetTag(doc, TagName)[0], AttributeName);
         int result = 0;
         int.TryParse(attribute, NumberStyles.Any, CultureInfo.CreateSpecificCulture("fr-FR"), out result);
         return result;
@@ -85,8 +83,7 @@ internal partial class Module1
 
     internal static double GetDoubleFromTagAttribute(XmlDocument doc, string TagName, string AttributeName)
     {
-        XmlNode xmlNode = GetTag(doc, TagName)[0];
-        string attribute = GetAttribute(xmlNode, AttributeName);
+        string attribute = GetAttribute(GetTag(doc, TagName)[0], AttributeName);
         double result = 0.0;
         double.TryParse(attribute, NumberStyles.Any, CultureInfo.CreateSpecificCulture("fr-FR"), out result);
         return result;
@@ -158,7 +155,6 @@ internal partial class Module1
         Resize(IB, W, H);
         Resize(IM, W, H);
         BitmapData bitmapData = bmp.LockBits(rect, ImageLockMode.ReadWrite, bmp.PixelFormat);
-        _ = bitmapData.Scan0;
         byte[] pixels = new byte[bitmapData.Stride * bitmapData.Height];
         Marshal.Copy(bitmapData.Scan0, pixels, 0, bitmapData.Stride * bitmapData.Height);
         int row;
@@ -276,9 +272,7 @@ internal partial class Module1
                     count = W;
                     do
                     {
-                        int red = *At(At(IR, rowIndex), column);
-                        int redGreen = *At(At(IG, rowIndex), column) + red;
-                        *At(At(IM, rowIndex), column) = (byte)((*At(At(IB, rowIndex), column) + redGreen) / 3);
+                        *At(At(IM, rowIndex), column) = (byte)((*At(At(IR, rowIndex), column) + *At(At(IG, rowIndex), column) + *At(At(IB, rowIndex), column)) / 3);
                         column++;
                         count--;
                     }
@@ -313,8 +307,8 @@ internal partial class Module1
         }
         FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = ((BitmapSource)tiffBitmapDecoder.Frames[0]).PixelWidth;
-        *H = ((BitmapSource)tiffBitmapDecoder.Frames[0]).PixelHeight;
+        *W = tiffBitmapDecoder.Frames[0].PixelWidth;
+        *H = tiffBitmapDecoder.Frames[0].PixelHeight;
         *Z = tiffBitmapDecoder.Frames.Count;
         fileStream.Close();
         return true;
@@ -513,8 +507,7 @@ internal partial class Module1
     {
         StreamWriter streamWriter = new StreamWriter(fn, notnew);
         streamWriter.WriteLine("NEWTITRE");
-        string value = new string(titre);
-        streamWriter.WriteLine(value);
+        streamWriter.WriteLine(new string(titre));
         streamWriter.Close();
     }
 
@@ -535,8 +528,7 @@ internal partial class Module1
         streamWriter.WriteLine(tA.ToString());
         streamWriter.WriteLine(type.ToString());
         streamWriter.WriteLine(posX.ToString(cultureInfo) + ' ' + posY.ToString(cultureInfo));
-        string text = new string(TX);
-        streamWriter.WriteLine(text);
+        streamWriter.WriteLine(new string(TX));
         streamWriter.Close();
     }
 
