@@ -33,10 +33,9 @@ internal partial class Module1
 
 
 
-        IntPtr ptr=BmpData.Scan0;
         if (BmpData.Stride*BmpData.Height<1) return false;
         bmpBytes=new
-            byte[(int)(BmpData.Stride*BmpData.Height)];
+            byte[BmpData.Stride*BmpData.Height];
         System.Runtime.InteropServices.Marshal.Copy
             (BmpData.Scan0,bmpBytes,0,BmpData.Stride*BmpData.Height);
 
@@ -187,7 +186,7 @@ internal partial class Module1
             bmp=new Bitmap(stream);
             fs.Close();
         }
-        catch(Exception x1)
+        catch(Exception)
         {
             return false;
         }
@@ -223,9 +222,8 @@ internal partial class Module1
             bmp.LockBits(bmprec,
             System.Drawing.Imaging.ImageLockMode.ReadWrite,
             bmp.PixelFormat);
-        IntPtr ptr=BmpData.Scan0;
         bmpBytes=new
-            byte[(int)(BmpData.Stride*BmpData.Height)];
+            byte[BmpData.Stride*BmpData.Height];
         System.Runtime.InteropServices.Marshal.Copy
             (BmpData.Scan0,bmpBytes,0,BmpData.Stride*BmpData.Height);
 
@@ -294,14 +292,14 @@ internal partial class Module1
         else if (bmp.PixelFormat==
                   System.Drawing.Imaging.PixelFormat.Format1bppIndexed)
         {
-            bmp1=(System.Drawing.Bitmap)bmp.Clone(bmprec,
+            bmp1=bmp.Clone(bmprec,
                 System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
             BmpData1=
             bmp1.LockBits(bmprec,
             System.Drawing.Imaging.ImageLockMode.ReadWrite,
             bmp1.PixelFormat);
             bmpBytes1=new
-            byte[(int)(BmpData1.Stride*BmpData1.Height)];
+            byte[BmpData1.Stride*BmpData1.Height];
             System.Runtime.InteropServices.Marshal.Copy
                 (BmpData1.Scan0,bmpBytes1,0,
                 BmpData1.Stride*BmpData1.Height);
