@@ -46,7 +46,7 @@ internal partial class Module1
     [ModuleInitializer]
     internal static unsafe void ModuleConstructor()
     {
-        d.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         ConstructLanguageSupport(&languageSupport);
         try
         {
@@ -74,7 +74,7 @@ internal partial class Module1
         DomainCallback(null);
     }
 
-    internal static unsafe void byc(d.LanguageSupport* languageSupport)
+    internal static unsafe void byc(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         vtablesState = Progress.State.Finished;
         if (AppDomain.CurrentDomain.IsDefaultAppDomain())

@@ -12,7 +12,7 @@ using System.Threading;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Xml;
-using d;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {
@@ -409,16 +409,16 @@ internal partial class Module1
         nativeState = Progress.State.Uninitialized;
     }
 
-    internal static unsafe void InitializeDefaultDomain(d.LanguageSupport* languageSupport)
+    internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        SetHandleTarget((g*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         bxo();
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void RegisterUnloadEvents(d.LanguageSupport* languageSupport)
+    internal unsafe static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        SetHandleTarget((g*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(OnDomainUnload);
     }
 
@@ -458,7 +458,7 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void Cleanup(d.LanguageSupport* languageSupport, Exception innerException)
+    internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* languageSupport, Exception innerException)
     {
         try
         {
@@ -481,13 +481,13 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void Initialize(d.LanguageSupport* languageSupport)
+    internal unsafe static void Initialize(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         bool counted = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetHandleTarget((g*)languageSupport, "The C++ module failed to load.\n");
+            SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -505,7 +505,7 @@ internal partial class Module1
             {
                 Cleanup(languageSupport, ex);
             }
-            ThrowModuleLoadException(GetHandleTarget((g*)languageSupport), ex);
+            ThrowModuleLoadException(GetHandleTarget((GcrootString*)languageSupport), ex);
         }
         catch
         {
@@ -513,23 +513,23 @@ internal partial class Module1
             {
                 Cleanup(languageSupport, null);
             }
-            ThrowModuleLoadException(GetHandleTarget((g*)languageSupport), null);
+            ThrowModuleLoadException(GetHandleTarget((GcrootString*)languageSupport), null);
         }
     }
 
-    internal unsafe static d.LanguageSupport* ConstructLanguageSupport(d.LanguageSupport* languageSupport)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        AllocateHandle((g*)languageSupport);
+        AllocateHandle((GcrootString*)languageSupport);
         return languageSupport;
     }
 
-    internal unsafe static void DestroyLanguageSupport(d.LanguageSupport* languageSupport)
+    internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        FreeHandle((g*)languageSupport);
+        FreeHandle((GcrootString*)languageSupport);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static g* AllocateHandle(g* handle)
+    internal unsafe static GcrootString* AllocateHandle(GcrootString* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(void**)handle = pointer.ToPointer();
@@ -537,7 +537,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeHandle(g* handle)
+    internal unsafe static void FreeHandle(GcrootString* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Free();
@@ -545,14 +545,14 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static g* SetHandleTarget(g* handle, string value)
+    internal unsafe static GcrootString* SetHandleTarget(GcrootString* handle, string value)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Target = value;
         return handle;
     }
 
-    internal unsafe static string GetHandleTarget(g* handle)
+    internal unsafe static string GetHandleTarget(GcrootString* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         return (string)gcHandle.Target;

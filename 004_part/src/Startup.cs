@@ -1,15 +1,15 @@
 // The C++ module start-up types (CRT implementation details) this part uses.
-namespace d
+namespace CrtImplementationDetails
 {
     // Offset 0: the GCHandle of the message reported when loading fails.
     internal struct LanguageSupport
     {
-        private g _message;
+        private GcrootString _message;
     }
 }
 
 // gcroot<String^>: one GCHandle.
-internal unsafe struct g
+internal unsafe struct GcrootString
 {
     private void* _handle;
 }
