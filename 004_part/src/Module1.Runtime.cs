@@ -8,24 +8,24 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static bool jl;
+    internal static bool perProcessInitialized;
 
-    internal static bool jo;
+    internal static bool nativeInitialized;
 
-    internal static bool jn;
+    internal static bool initializationComplete;
 
-    internal static bool jx;
+    internal static bool nativeInitializedFromCctor;
 
-    internal static int jp;
+    internal static int domainCount;
 
-    internal static unsafe std._Fac_node* nc;
+    internal static unsafe std._Fac_node* _Fac_head;
 
     // The process-wide exit list: size in entries, encoded begin and end.
-    internal static ulong pu;
+    internal static ulong __exit_list_size;
 
-    internal static unsafe void* pv;
+    internal static unsafe void* __onexitbegin_m;
 
-    internal static unsafe void* pw;
+    internal static unsafe void* __onexitend_m;
 
     internal static int _fmode;
 
@@ -59,22 +59,22 @@ internal partial class Module1
     }
 
     // No native per-process or native start-up code is linked in.
-    internal static bool bxk()
+    internal static bool HasPerProcess()
     {
         return false;
     }
 
-    internal static bool bxl()
+    internal static bool HasNative()
     {
         return false;
     }
 
-    internal static unsafe void bxo()
+    internal static unsafe void CallDomainCallback()
     {
         DomainCallback(null);
     }
 
-    internal static unsafe void byc(CrtImplementationDetails.LanguageSupport* languageSupport)
+    internal static unsafe void _Initialize(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         vtablesState = Progress.State.Finished;
         if (AppDomain.CurrentDomain.IsDefaultAppDomain())
@@ -90,17 +90,17 @@ internal partial class Module1
         RegisterUnloadEvents(languageSupport);
         unloadRegistered = 1;
         moduleInitialized = true;
-        jn = true;
+        initializationComplete = true;
     }
 
-    internal static unsafe void byf()
+    internal static unsafe void CallExitDefaultDomain()
     {
         ExitDefaultDomain(null);
     }
 
     internal static unsafe void _exit_callback()
     {
-        RunExitList(ref pv, ref pw, ref pu);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size);
     }
 
     internal static unsafe void _app_exit_callback()
@@ -166,24 +166,24 @@ internal partial class Module1
     }
 
     // The lock object, held through a GCHandle in lockHandle.
-    internal static unsafe void bzr(object value)
+    internal static unsafe void AllocateLockHandle(object value)
     {
         lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
-    internal static unsafe object bzs()
+    internal static unsafe object GetLockObject()
     {
         return lockHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(lockHandle)).Target;
     }
 
-    internal static unsafe void bzt()
+    internal static unsafe void FreeLockHandle()
     {
         GCHandle.FromIntPtr(new IntPtr(lockHandle)).Free();
         lockHandle = null;
     }
 
     // ~_Fac_node: releases its facet (at offset 8).
-    internal static unsafe void bzi(std._Fac_node* node)
+    internal static unsafe void Destroy(std._Fac_node* node)
     {
         delete(ReleaseFacet((std.locale.facet*)node->_Facptr));
     }

@@ -365,13 +365,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsModuleInitialization()
     {
-        return (bxk() && !jl) || (bxl() && !jo && __native_startup_state == __enative_startup_state.__uninitialized);
+        return (HasPerProcess() && !perProcessInitialized) || (HasNative() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInitializationComplete()
     {
-        return jn;
+        return initializationComplete;
     }
 
     internal static void ResetUnloadRegistered()
@@ -412,7 +412,7 @@ internal partial class Module1
     internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bxo();
+        CallDomainCallback();
     }
 
     [DebuggerStepThrough]
@@ -430,14 +430,14 @@ internal partial class Module1
     internal static unsafe int ExitDefaultDomain(void* cookie)
     {
         _exit_callback();
-        jl = false;
-        if (jx)
+        perProcessInitialized = false;
+        if (nativeInitializedFromCctor)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            jx = false;
+            nativeInitializedFromCctor = false;
         }
-        jo = false;
+        nativeInitialized = false;
         return 0;
     }
 
@@ -447,11 +447,11 @@ internal partial class Module1
     {
         if (unloadRegistered != 0 && Interlocked.Exchange(ref exitCallbackRun, 1) == 0)
         {
-            bool lastDomain = Interlocked.Decrement(ref jp) == 0;
+            bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
             _app_exit_callback();
             if (lastDomain)
             {
-                byf();
+                CallExitDefaultDomain();
             }
         }
     }
@@ -462,11 +462,11 @@ internal partial class Module1
     {
         try
         {
-            bool lastDomain = Interlocked.Decrement(ref jp) == 0;
+            bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallbacks();
             if (lastDomain)
             {
-                byf();
+                CallExitDefaultDomain();
             }
         }
         catch (Exception ex)
@@ -494,10 +494,10 @@ internal partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref jp);
+                Interlocked.Increment(ref domainCount);
                 counted = true;
             }
-            byc(languageSupport);
+            _Initialize(languageSupport);
         }
         catch (Exception ex)
         {
@@ -589,10 +589,10 @@ internal partial class Module1
                 AcquireNativeLock(lockKind);
                 locked = true;
             }
-            while (nc != null)
+            while (_Fac_head != null)
             {
-                node = nc;
-                nc = *(std._Fac_node**)nc;
+                node = _Fac_head;
+                _Fac_head = *(std._Fac_node**)_Fac_head;
                 DeleteFacNode(node, 1u);
             }
         }
@@ -607,7 +607,7 @@ internal partial class Module1
 
     internal unsafe static void* DeleteFacNode(std._Fac_node* node, uint flags)
     {
-        bzi(node);
+        Destroy(node);
         if ((flags & 1) != 0)
         {
             delete(node);
@@ -646,14 +646,14 @@ internal partial class Module1
     internal unsafe static void SetLockObject(object value)
     {
         lockHandle = null;
-        bzr(value);
+        AllocateLockHandle(value);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockCreated()
     {
-        return bzs() != null;
+        return GetLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -663,7 +663,7 @@ internal partial class Module1
         {
             object lockObject = new object();
             lockHandle = null;
-            bzr(lockObject);
+            AllocateLockHandle(lockObject);
             lockCount = 0;
         }
         lockCount++;
@@ -675,20 +675,20 @@ internal partial class Module1
         lockCount--;
         if (lockCount == 0)
         {
-            bzt();
+            FreeLockHandle();
         }
     }
 
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(bzs());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
-        Monitor.Exit(bzs());
+        Monitor.Exit(GetLockObject());
     }
 
     [DebuggerStepThrough]
@@ -698,7 +698,7 @@ internal partial class Module1
         bool entered = false;
         if (IsLockCreated())
         {
-            Monitor.Enter(bzs());
+            Monitor.Enter(GetLockObject());
             entered = true;
         }
         return entered;
@@ -711,7 +711,7 @@ internal partial class Module1
         bool exited = false;
         if (IsLockCreated())
         {
-            Monitor.Exit(bzs());
+            Monitor.Exit(GetLockObject());
             exited = true;
         }
         return exited;
@@ -731,7 +731,7 @@ internal partial class Module1
         lockCount--;
         if (lockCount == 0)
         {
-            bzt();
+            FreeLockHandle();
         }
     }
 
@@ -743,9 +743,9 @@ internal partial class Module1
         if (InitializeLock() == created)
         {
             IntPtr memory = Marshal.AllocHGlobal(256);
-            pv = (delegate*<void>*)_encode_pointer(memory.ToPointer());
-            pw = pv;
-            pu = 32uL;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(memory.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
         return result;
