@@ -8,11 +8,11 @@ using System.Runtime.InteropServices;
 using System.Xml;
 using Xunit;
 using M = P004::Module1;
-using Plane = P004::std.di;
-using Bytes = P004::std.de;
-using Doubles = P004::std.dc;
-using Ints = P004::std.dd;
-using UInts = P004::std.dr;
+using Plane = P004::std.VectorVectorUC;
+using Bytes = P004::std.VectorUC;
+using Doubles = P004::std.VectorDouble;
+using Ints = P004::std.VectorInt;
+using UInts = P004::std.VectorUInt;
 
 namespace Tests.Part004
 {

@@ -232,59 +232,59 @@ internal partial class Module1
         *Last(vector) = *First(vector) + count * (ulong)size;
     }
 
-    internal static unsafe void cbf(std.dc* vector, ulong count, double value)
+    internal static unsafe void cbf(std.VectorDouble* vector, ulong count, double value)
     {
         ResizeVector(vector, count, &value, sizeof(double));
     }
 
-    internal static unsafe void cbl(std.dd* vector, ulong count, int value)
+    internal static unsafe void cbl(std.VectorInt* vector, ulong count, int value)
     {
         ResizeVector(vector, count, &value, sizeof(int));
     }
 
-    internal static unsafe void cbr(std.de* vector, ulong count, byte value)
+    internal static unsafe void cbr(std.VectorUC* vector, ulong count, byte value)
     {
         ResizeVector(vector, count, &value, sizeof(byte));
     }
 
-    internal static unsafe void ccw(std.dr* vector, ulong count, uint value)
+    internal static unsafe void ccw(std.VectorUInt* vector, ulong count, uint value)
     {
         ResizeVector(vector, count, &value, sizeof(uint));
     }
 
-    internal static unsafe byte* cbt(std.de* vector, ulong index)
+    internal static unsafe byte* cbt(std.VectorUC* vector, ulong index)
     {
         return *First(vector) + index;
     }
 
-    internal static unsafe std.de* ccq(std.di* vector, ulong index)
+    internal static unsafe std.VectorUC* ccq(std.VectorVectorUC* vector, ulong index)
     {
-        return (std.de*)*First(vector) + index;
+        return (std.VectorUC*)*First(vector) + index;
     }
 
     // H rows of W zero bytes.
-    internal static unsafe void Resize(std.di* T, int W, int H)
+    internal static unsafe void Resize(std.VectorVectorUC* T, int W, int H)
     {
-        if ((ulong)H < Count(T, sizeof(std.de)))
+        if ((ulong)H < Count(T, sizeof(std.VectorUC)))
         {
-            DestroyElements(ccq(T, (ulong)H), (std.de*)*Last(T), null);
+            DestroyElements(ccq(T, (ulong)H), (std.VectorUC*)*Last(T), null);
         }
-        std.de empty = default(std.de);
-        ResizeVector(T, (ulong)H, &empty, sizeof(std.de));
+        std.VectorUC empty = default(std.VectorUC);
+        ResizeVector(T, (ulong)H, &empty, sizeof(std.VectorUC));
         for (int y = 0; y < H; y++)
         {
             cbr(ccq(T, (ulong)y), (ulong)W, 0);
         }
     }
 
-    internal static unsafe int GetW(std.di* T)
+    internal static unsafe int GetW(std.VectorVectorUC* T)
     {
         return GetH(T) == 0 ? 0 : (int)Count(ccq(T, 0), sizeof(byte));
     }
 
-    internal static unsafe int GetH(std.di* T)
+    internal static unsafe int GetH(std.VectorVectorUC* T)
     {
-        return (int)Count(T, sizeof(std.de));
+        return (int)Count(T, sizeof(std.VectorUC));
     }
 
     // Destroys the vectors in [first, last): their elements (vectors themselves at depth 2), buffers and proxies.
@@ -301,16 +301,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cyj(std.db* first, std.db* last, std.ei* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void cyp(std.dc* first, std.dc* last, std.em* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void cyw(std.dd* first, std.dd* last, std.eq* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void czd(std.de* first, std.de* last, std.eu* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void czk(std.dr* first, std.dr* last, std.ey* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void czv(std.di* first, std.di* last, std.fc* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void dac(std.dh* first, std.dh* last, std.fg* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void daj(std.dj* first, std.dj* last, std.fk* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void daq(std.dg* first, std.dg* last, std.fp* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void dax(std.df* first, std.df* last, std.ft* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void cyj(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void cyp(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void cyw(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void czd(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void czk(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void czv(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void dac(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void daj(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void daq(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void dax(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
 
     // Copy constructor: a new buffer with the source's elements (of size bytes; vectors of inner-size elements when inner > 0).
     private static unsafe void CopyVector(void* target, void* source, int size, int inner)
@@ -332,16 +332,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cav(std.db* target, std.db* source) => CopyVector(target, source, sizeof(CompX), 0);
-    internal static unsafe void cba(std.dc* target, std.dc* source) => CopyVector(target, source, sizeof(double), 0);
-    internal static unsafe void cbj(std.dd* target, std.dd* source) => CopyVector(target, source, sizeof(int), 0);
-    internal static unsafe void cbp(std.de* target, std.de* source) => CopyVector(target, source, sizeof(byte), 0);
-    internal static unsafe void chq(std.dr* target, std.dr* source) => CopyVector(target, source, sizeof(uint), 0);
-    internal static unsafe void ccm(std.di* target, std.di* source) => CopyVector(target, source, sizeof(std.de), sizeof(byte));
-    internal static unsafe void cch(std.dh* target, std.dh* source) => CopyVector(target, source, sizeof(std.dd), sizeof(int));
-    internal static unsafe void ccr(std.dj* target, std.dj* source) => CopyVector(target, source, sizeof(std.dr), sizeof(uint));
-    internal static unsafe void cca(std.dg* target, std.dg* source) => CopyVector(target, source, sizeof(std.dc), sizeof(double));
-    internal static unsafe void cbv(std.df* target, std.df* source) => CopyVector(target, source, sizeof(std.db), sizeof(CompX));
+    internal static unsafe void cav(std.VectorCompX* target, std.VectorCompX* source) => CopyVector(target, source, sizeof(CompX), 0);
+    internal static unsafe void cba(std.VectorDouble* target, std.VectorDouble* source) => CopyVector(target, source, sizeof(double), 0);
+    internal static unsafe void cbj(std.VectorInt* target, std.VectorInt* source) => CopyVector(target, source, sizeof(int), 0);
+    internal static unsafe void cbp(std.VectorUC* target, std.VectorUC* source) => CopyVector(target, source, sizeof(byte), 0);
+    internal static unsafe void chq(std.VectorUInt* target, std.VectorUInt* source) => CopyVector(target, source, sizeof(uint), 0);
+    internal static unsafe void ccm(std.VectorVectorUC* target, std.VectorVectorUC* source) => CopyVector(target, source, sizeof(std.VectorUC), sizeof(byte));
+    internal static unsafe void cch(std.VectorVectorInt* target, std.VectorVectorInt* source) => CopyVector(target, source, sizeof(std.VectorInt), sizeof(int));
+    internal static unsafe void ccr(std.VectorVectorUInt* target, std.VectorVectorUInt* source) => CopyVector(target, source, sizeof(std.VectorUInt), sizeof(uint));
+    internal static unsafe void cca(std.VectorVectorDouble* target, std.VectorVectorDouble* source) => CopyVector(target, source, sizeof(std.VectorDouble), sizeof(double));
+    internal static unsafe void cbv(std.VectorVectorCompX* target, std.VectorVectorCompX* source) => CopyVector(target, source, sizeof(std.VectorCompX), sizeof(CompX));
 
     // swap: exchanges first / last / end; each proxy stays with its container.
     private static unsafe void SwapVectors(void* left, void* right)
@@ -351,16 +351,16 @@ internal partial class Module1
         Swap(End(left), End(right));
     }
 
-    internal static unsafe void dqs(std.db* left, std.db* right) => SwapVectors(left, right);
-    internal static unsafe void dqt(std.dc* left, std.dc* right) => SwapVectors(left, right);
-    internal static unsafe void dqu(std.dd* left, std.dd* right) => SwapVectors(left, right);
-    internal static unsafe void dqv(std.de* left, std.de* right) => SwapVectors(left, right);
-    internal static unsafe void dqw(std.df* left, std.df* right) => SwapVectors(left, right);
-    internal static unsafe void dqx(std.dg* left, std.dg* right) => SwapVectors(left, right);
-    internal static unsafe void dqy(std.dh* left, std.dh* right) => SwapVectors(left, right);
-    internal static unsafe void dqz(std.di* left, std.di* right) => SwapVectors(left, right);
-    internal static unsafe void dra(std.dj* left, std.dj* right) => SwapVectors(left, right);
-    internal static unsafe void drb(std.dr* left, std.dr* right) => SwapVectors(left, right);
+    internal static unsafe void dqs(std.VectorCompX* left, std.VectorCompX* right) => SwapVectors(left, right);
+    internal static unsafe void dqt(std.VectorDouble* left, std.VectorDouble* right) => SwapVectors(left, right);
+    internal static unsafe void dqu(std.VectorInt* left, std.VectorInt* right) => SwapVectors(left, right);
+    internal static unsafe void dqv(std.VectorUC* left, std.VectorUC* right) => SwapVectors(left, right);
+    internal static unsafe void dqw(std.VectorVectorCompX* left, std.VectorVectorCompX* right) => SwapVectors(left, right);
+    internal static unsafe void dqx(std.VectorVectorDouble* left, std.VectorVectorDouble* right) => SwapVectors(left, right);
+    internal static unsafe void dqy(std.VectorVectorInt* left, std.VectorVectorInt* right) => SwapVectors(left, right);
+    internal static unsafe void dqz(std.VectorVectorUC* left, std.VectorVectorUC* right) => SwapVectors(left, right);
+    internal static unsafe void dra(std.VectorVectorUInt* left, std.VectorVectorUInt* right) => SwapVectors(left, right);
+    internal static unsafe void drb(std.VectorUInt* left, std.VectorUInt* right) => SwapVectors(left, right);
 
     // Iterator +=: the element pointer sits at offset 8.
     private static unsafe void* Advance(void* iterator, long offset, int size)
@@ -369,25 +369,25 @@ internal partial class Module1
         return iterator;
     }
 
-    internal static unsafe void* cvb(std.cj* iterator, long offset) => Advance(iterator, offset, sizeof(double));
-    internal static unsafe void* cvd(std.ci* iterator, long offset) => Advance(iterator, offset, sizeof(CompX));
-    internal static unsafe void* cvf(std.ck* iterator, long offset) => Advance(iterator, offset, sizeof(int));
-    internal static unsafe void* cvh(std.cl* iterator, long offset) => Advance(iterator, offset, sizeof(byte));
-    internal static unsafe void* cvj(std.cm* iterator, long offset) => Advance(iterator, offset, sizeof(std.db));
-    internal static unsafe void* cvl(std.cn* iterator, long offset) => Advance(iterator, offset, sizeof(std.dc));
-    internal static unsafe void* cvm(std.co* iterator, long offset) => Advance(iterator, offset, sizeof(std.dd));
-    internal static unsafe void* cvo(std.cp* iterator, long offset) => Advance(iterator, offset, sizeof(std.de));
-    internal static unsafe void* cvq(std.cq* iterator, long offset) => Advance(iterator, offset, sizeof(std.dr));
-    internal static unsafe void* cvs(std.cr* iterator, long offset) => Advance(iterator, offset, sizeof(std.di));
-    internal static unsafe void* cvu(std.cs* iterator, long offset) => Advance(iterator, offset, sizeof(std.dh));
-    internal static unsafe void* cvw(std.ct* iterator, long offset) => Advance(iterator, offset, sizeof(std.dj));
-    internal static unsafe void* cvy(std.cu* iterator, long offset) => Advance(iterator, offset, sizeof(std.dg));
-    internal static unsafe void* cwa(std.cv* iterator, long offset) => Advance(iterator, offset, sizeof(std.df));
-    internal static unsafe void* cwc(std.cw* iterator, long offset) => Advance(iterator, offset, sizeof(sbyte*));
-    internal static unsafe void* cwd(std.cx* iterator, long offset) => Advance(iterator, offset, sizeof(uint));
+    internal static unsafe void* cvb(std.VectorDoubleConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(double));
+    internal static unsafe void* cvd(std.VectorCompXConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(CompX));
+    internal static unsafe void* cvf(std.VectorIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(int));
+    internal static unsafe void* cvh(std.VectorUCConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(byte));
+    internal static unsafe void* cvj(std.VectorVectorCompXConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorCompX));
+    internal static unsafe void* cvl(std.VectorVectorDoubleConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorDouble));
+    internal static unsafe void* cvm(std.VectorVectorIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorInt));
+    internal static unsafe void* cvo(std.VectorVectorUCConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorUC));
+    internal static unsafe void* cvq(std.VectorVectorUIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorUInt));
+    internal static unsafe void* cvs(std.VectorVectorVectorUCConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorUC));
+    internal static unsafe void* cvu(std.VectorVectorVectorIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorInt));
+    internal static unsafe void* cvw(std.VectorVectorVectorUIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorUInt));
+    internal static unsafe void* cvy(std.VectorVectorVectorDoubleConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorDouble));
+    internal static unsafe void* cwa(std.VectorVectorVectorCompXConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorCompX));
+    internal static unsafe void* cwc(std.VectorCharPtrConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(sbyte*));
+    internal static unsafe void* cwd(std.VectorUIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(uint));
 
     // Three planes into a 24 bpp bitmap; 1x1 when their sizes differ or are empty.
-    internal static unsafe Bitmap V2UCToBmp(std.di* TR, std.di* TG, std.di* TB)
+    internal static unsafe Bitmap V2UCToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB)
     {
         int w = GetW(TR);
         int h = GetH(TR);
@@ -399,7 +399,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool V2UCToBmp(std.di* TR, std.di* TG, std.di* TB, string fnOUT)
+    internal static unsafe bool V2UCToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB, string fnOUT)
     {
         int w = GetW(TR);
         int h = GetH(TR);
@@ -427,7 +427,7 @@ internal partial class Module1
         return true;
     }
 
-    private static unsafe Bitmap PlanesToBmp(std.di* TR, std.di* TG, std.di* TB, int w, int h)
+    private static unsafe Bitmap PlanesToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB, int w, int h)
     {
         Bitmap bmp = new Bitmap(w, h, PixelFormat.Format24bppRgb);
         BitmapData data = bmp.LockBits(new Rectangle(0, 0, w, h), ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
@@ -464,7 +464,7 @@ internal partial class Module1
     }
 
     // A curve: width (1 for 0), colour, then one "x y" line per point when both vectors have the same size.
-    internal static unsafe void SauvegardeCUR(string fn, std.dc* tabMinute, std.dc* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
+    internal static unsafe void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         StreamWriter srout = new StreamWriter(fn, notnew);
         CultureInfo culture = CultureInfo.CreateSpecificCulture("fr-FR");

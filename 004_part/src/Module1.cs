@@ -104,17 +104,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ConstructNative", SetLastError = true)]
-    public static extern unsafe std.ac* ConstructNative(std.ac* target, std.ac* source);
+    public static extern unsafe std.BasicStringChar* ConstructNative(std.BasicStringChar* target, std.BasicStringChar* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DestroyNative", SetLastError = true)]
-    public static extern unsafe void DestroyNative(std.ac* target);
+    public static extern unsafe void DestroyNative(std.BasicStringChar* target);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NativeCString", SetLastError = true)]
-    public static extern unsafe sbyte* NativeCString(std.ac* source);
+    public static extern unsafe sbyte* NativeCString(std.BasicStringChar* source);
 
     [SuppressUnmanagedCodeSecurity]
     public static unsafe void* @new(ulong size) => MsvcRuntime.@new(size);
@@ -236,7 +236,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ConstructNative", SetLastError = true)]
-    public static extern unsafe std.ac* ConstructNative(std.ac* target, sbyte* text);
+    public static extern unsafe std.BasicStringChar* ConstructNative(std.BasicStringChar* target, sbyte* text);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -862,17 +862,17 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void Resize(std.dd* T, int W)
+    internal unsafe static void Resize(std.VectorInt* T, int W)
     {
         cbl(T, (ulong)W, 0);
     }
 
-    internal unsafe static void Resize(std.de* T, int W)
+    internal unsafe static void Resize(std.VectorUC* T, int W)
     {
         cbr(T, (ulong)W, (byte)0);
     }
 
-    internal unsafe static void Resize(std.dc* T, int W)
+    internal unsafe static void Resize(std.VectorDouble* T, int W)
     {
         cbf(T, (ulong)W, 0.0);
     }
@@ -1006,7 +1006,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BmpToV2UC(System.Drawing.Bitmap bmp, std.di* IM, std.di* IR, std.di* IG, std.di* IB)
+    internal unsafe static bool BmpToV2UC(System.Drawing.Bitmap bmp, std.VectorVectorUC* IM, std.VectorVectorUC* IR, std.VectorVectorUC* IG, std.VectorVectorUC* IB)
     {
         int width = bmp.Width;
         int height = bmp.Height;
@@ -1104,7 +1104,7 @@ internal partial class Module1
         return true;
     }
 
-    internal unsafe static int TiffMPToV2UC(string fn, int* number, std.di* IM, std.di* IMR, std.di* IMG, std.di* IMB)
+    internal unsafe static int TiffMPToV2UC(string fn, int* number, std.VectorVectorUC* IM, std.VectorVectorUC* IMR, std.VectorVectorUC* IMG, std.VectorVectorUC* IMB)
     {
         if (!File.Exists(fn))
         {
@@ -1142,7 +1142,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BmpToV2UC(string fnIN, std.di* IM, std.di* IR, std.di* IG, std.di* IB)
+    internal unsafe static bool BmpToV2UC(string fnIN, std.VectorVectorUC* IM, std.VectorVectorUC* IR, std.VectorVectorUC* IG, std.VectorVectorUC* IB)
     {
         FileStream stream = null;
         System.Drawing.Bitmap bitmap = null;
@@ -1260,13 +1260,13 @@ internal partial class Module1
         return BmpToI(bitmap, W, H);
     }
 
-    internal unsafe static System.Drawing.Bitmap V2UCToBmp(std.di* TR)
+    internal unsafe static System.Drawing.Bitmap V2UCToBmp(std.VectorVectorUC* TR)
     {
         return V2UCToBmp(TR, TR, TR);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool V2UCToBmp(std.di* TR, string fnOUT)
+    internal unsafe static bool V2UCToBmp(std.VectorVectorUC* TR, string fnOUT)
     {
         return V2UCToBmp(TR, TR, TR, fnOUT);
     }
@@ -1343,7 +1343,7 @@ internal partial class Module1
         srout.Close();
     }
 
-    internal unsafe static void SauvegardeCUR(string fn, std.dc* tabMinute, std.dc* tabIntensity, [MarshalAs(UnmanagedType.U1)] bool notnew)
+    internal unsafe static void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         SauvegardeCUR(fn, tabMinute, tabIntensity, 2, 0, 0, 0, byte.MaxValue, notnew);
     }
@@ -1356,22 +1356,22 @@ internal partial class Module1
         srout.Close();
     }
 
-    internal unsafe static void ResizeWithDefault(std.dc* vector, ulong newSize)
+    internal unsafe static void ResizeWithDefault(std.VectorDouble* vector, ulong newSize)
     {
         cbf(vector, newSize, 0.0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.dd* vector, ulong newSize)
+    internal unsafe static void ResizeWithDefault(std.VectorInt* vector, ulong newSize)
     {
         cbl(vector, newSize, 0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.de* vector, ulong newSize)
+    internal unsafe static void ResizeWithDefault(std.VectorUC* vector, ulong newSize)
     {
         cbr(vector, newSize, (byte)0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.dr* vector, ulong newSize)
+    internal unsafe static void ResizeWithDefault(std.VectorUInt* vector, ulong newSize)
     {
         ccw(vector, newSize, 0u);
     }
@@ -1446,7 +1446,7 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.dv* AllocateProxy(std.dv* container, std.ds* allocator)
+    internal unsafe static std.dv* AllocateProxy(std.dv* container, std.AllocatorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1480,22 +1480,22 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.ds* ConstructAllocator(std.ds* allocator)
+    internal unsafe static std.AllocatorCompX* ConstructAllocator(std.AllocatorCompX* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ds* AssignAllocator(std.ds* allocator, std.ds* other)
+    internal unsafe static std.AllocatorCompX* AssignAllocator(std.AllocatorCompX* allocator, std.AllocatorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyRange(std.dc* vector, double* first, double* last)
+    internal unsafe static void DestroyRange(std.VectorDouble* vector, double* first, double* last)
     {
     }
 
-    internal unsafe static std.dz* AllocateProxy(std.dz* container, std.dw* allocator)
+    internal unsafe static std.dz* AllocateProxy(std.dz* container, std.AllocatorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1529,23 +1529,23 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.dw* ConstructAllocator(std.dw* allocator)
+    internal unsafe static std.AllocatorDouble* ConstructAllocator(std.AllocatorDouble* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.dw* AssignAllocator(std.dw* allocator, std.dw* other)
+    internal unsafe static std.AllocatorDouble* AssignAllocator(std.AllocatorDouble* allocator, std.AllocatorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static void Deallocate(std.dw* allocator, double* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorDouble* allocator, double* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static std.ed* AllocateProxy(std.ed* container, std.ea* allocator)
+    internal unsafe static std.ed* AllocateProxy(std.ed* container, std.AllocatorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1579,18 +1579,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.ea* ConstructAllocator(std.ea* allocator)
+    internal unsafe static std.AllocatorInt* ConstructAllocator(std.AllocatorInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ea* AssignAllocator(std.ea* allocator, std.ea* other)
+    internal unsafe static std.AllocatorInt* AssignAllocator(std.AllocatorInt* allocator, std.AllocatorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.eh* AllocateProxy(std.eh* container, std.ee* allocator)
+    internal unsafe static std.eh* AllocateProxy(std.eh* container, std.AllocatorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1624,18 +1624,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.ee* ConstructAllocator(std.ee* allocator)
+    internal unsafe static std.AllocatorUC* ConstructAllocator(std.AllocatorUC* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ee* AssignAllocator(std.ee* allocator, std.ee* other)
+    internal unsafe static std.AllocatorUC* AssignAllocator(std.AllocatorUC* allocator, std.AllocatorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.el* AllocateProxy(std.el* container, std.ei* allocator)
+    internal unsafe static std.el* AllocateProxy(std.el* container, std.AllocatorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1669,18 +1669,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.ei* ConstructAllocator(std.ei* allocator)
+    internal unsafe static std.AllocatorVectorCompX* ConstructAllocator(std.AllocatorVectorCompX* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ei* AssignAllocator(std.ei* allocator, std.ei* other)
+    internal unsafe static std.AllocatorVectorCompX* AssignAllocator(std.AllocatorVectorCompX* allocator, std.AllocatorVectorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.ep* AllocateProxy(std.ep* container, std.em* allocator)
+    internal unsafe static std.ep* AllocateProxy(std.ep* container, std.AllocatorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1714,18 +1714,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.em* ConstructAllocator(std.em* allocator)
+    internal unsafe static std.AllocatorVectorDouble* ConstructAllocator(std.AllocatorVectorDouble* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.em* AssignAllocator(std.em* allocator, std.em* other)
+    internal unsafe static std.AllocatorVectorDouble* AssignAllocator(std.AllocatorVectorDouble* allocator, std.AllocatorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.et* AllocateProxy(std.et* container, std.eq* allocator)
+    internal unsafe static std.et* AllocateProxy(std.et* container, std.AllocatorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1759,18 +1759,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.eq* ConstructAllocator(std.eq* allocator)
+    internal unsafe static std.AllocatorVectorInt* ConstructAllocator(std.AllocatorVectorInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.eq* AssignAllocator(std.eq* allocator, std.eq* other)
+    internal unsafe static std.AllocatorVectorInt* AssignAllocator(std.AllocatorVectorInt* allocator, std.AllocatorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.ex* AllocateProxy(std.ex* container, std.eu* allocator)
+    internal unsafe static std.ex* AllocateProxy(std.ex* container, std.AllocatorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1804,18 +1804,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.eu* ConstructAllocator(std.eu* allocator)
+    internal unsafe static std.AllocatorVectorUC* ConstructAllocator(std.AllocatorVectorUC* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.eu* AssignAllocator(std.eu* allocator, std.eu* other)
+    internal unsafe static std.AllocatorVectorUC* AssignAllocator(std.AllocatorVectorUC* allocator, std.AllocatorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fb* AllocateProxy(std.fb* container, std.ey* allocator)
+    internal unsafe static std.fb* AllocateProxy(std.fb* container, std.AllocatorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1849,18 +1849,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.ey* ConstructAllocator(std.ey* allocator)
+    internal unsafe static std.AllocatorVectorUInt* ConstructAllocator(std.AllocatorVectorUInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ey* AssignAllocator(std.ey* allocator, std.ey* other)
+    internal unsafe static std.AllocatorVectorUInt* AssignAllocator(std.AllocatorVectorUInt* allocator, std.AllocatorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.ff* AllocateProxy(std.ff* container, std.fc* allocator)
+    internal unsafe static std.ff* AllocateProxy(std.ff* container, std.AllocatorVectorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1894,18 +1894,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.fc* ConstructAllocator(std.fc* allocator)
+    internal unsafe static std.AllocatorVectorVectorUC* ConstructAllocator(std.AllocatorVectorVectorUC* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fc* AssignAllocator(std.fc* allocator, std.fc* other)
+    internal unsafe static std.AllocatorVectorVectorUC* AssignAllocator(std.AllocatorVectorVectorUC* allocator, std.AllocatorVectorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fj* AllocateProxy(std.fj* container, std.fg* allocator)
+    internal unsafe static std.fj* AllocateProxy(std.fj* container, std.AllocatorVectorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1939,18 +1939,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.fg* ConstructAllocator(std.fg* allocator)
+    internal unsafe static std.AllocatorVectorVectorInt* ConstructAllocator(std.AllocatorVectorVectorInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fg* AssignAllocator(std.fg* allocator, std.fg* other)
+    internal unsafe static std.AllocatorVectorVectorInt* AssignAllocator(std.AllocatorVectorVectorInt* allocator, std.AllocatorVectorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fo* AllocateProxy(std.fo* container, std.fk* allocator)
+    internal unsafe static std.fo* AllocateProxy(std.fo* container, std.AllocatorVectorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1984,18 +1984,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.fk* ConstructAllocator(std.fk* allocator)
+    internal unsafe static std.AllocatorVectorVectorUInt* ConstructAllocator(std.AllocatorVectorVectorUInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fk* AssignAllocator(std.fk* allocator, std.fk* other)
+    internal unsafe static std.AllocatorVectorVectorUInt* AssignAllocator(std.AllocatorVectorVectorUInt* allocator, std.AllocatorVectorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fs* AllocateProxy(std.fs* container, std.fp* allocator)
+    internal unsafe static std.fs* AllocateProxy(std.fs* container, std.AllocatorVectorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2029,18 +2029,18 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.fp* ConstructAllocator(std.fp* allocator)
+    internal unsafe static std.AllocatorVectorVectorDouble* ConstructAllocator(std.AllocatorVectorVectorDouble* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fp* AssignAllocator(std.fp* allocator, std.fp* other)
+    internal unsafe static std.AllocatorVectorVectorDouble* AssignAllocator(std.AllocatorVectorVectorDouble* allocator, std.AllocatorVectorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fw* AllocateProxy(std.fw* container, std.ft* allocator)
+    internal unsafe static std.fw* AllocateProxy(std.fw* container, std.AllocatorVectorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2074,13 +2074,13 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.ft* ConstructAllocator(std.ft* allocator)
+    internal unsafe static std.AllocatorVectorVectorCompX* ConstructAllocator(std.AllocatorVectorVectorCompX* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ft* AssignAllocator(std.ft* allocator, std.ft* other)
+    internal unsafe static std.AllocatorVectorVectorCompX* AssignAllocator(std.AllocatorVectorVectorCompX* allocator, std.AllocatorVectorVectorCompX* other)
     {
         return allocator;
     }
@@ -2090,16 +2090,16 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static ulong MaxSize(std.db* vector)
+    internal unsafe static ulong MaxSize(std.VectorCompX* vector)
     {
         return 1152921504606846975uL;
     }
 
-    internal unsafe static void DestroyRange(std.db* vector, CompX* first, CompX* last)
+    internal unsafe static void DestroyRange(std.VectorCompX* vector, CompX* first, CompX* last)
     {
     }
 
-    internal unsafe static std.fx* AllocateProxy(std.fx* container, std.ds* allocator)
+    internal unsafe static std.fx* AllocateProxy(std.fx* container, std.AllocatorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2128,22 +2128,22 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ds* allocator, CompX* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorCompX* allocator, CompX* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static void Deallocate(std.gv* allocator, std._Aux_cont* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorAuxCont* allocator, std._Aux_cont* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dc* vector)
+    internal unsafe static ulong MaxSize(std.VectorDouble* vector)
     {
         return 2305843009213693951uL;
     }
 
-    internal unsafe static std.fy* AllocateProxy(std.fy* container, std.dw* allocator)
+    internal unsafe static std.fy* AllocateProxy(std.fy* container, std.AllocatorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2172,16 +2172,16 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static ulong MaxSize(std.dd* vector)
+    internal unsafe static ulong MaxSize(std.VectorInt* vector)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static void DestroyRange(std.dd* vector, int* first, int* last)
+    internal unsafe static void DestroyRange(std.VectorInt* vector, int* first, int* last)
     {
     }
 
-    internal unsafe static std.ga* AllocateProxy(std.ga* container, std.ea* allocator)
+    internal unsafe static std.ga* AllocateProxy(std.ga* container, std.AllocatorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2210,21 +2210,21 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ea* allocator, int* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorInt* allocator, int* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.de* vector)
+    internal unsafe static ulong MaxSize(std.VectorUC* vector)
     {
         return ulong.MaxValue;
     }
 
-    internal unsafe static void DestroyRange(std.de* vector, byte* first, byte* last)
+    internal unsafe static void DestroyRange(std.VectorUC* vector, byte* first, byte* last)
     {
     }
 
-    internal unsafe static std.gc* AllocateProxy(std.gc* container, std.ee* allocator)
+    internal unsafe static std.gc* AllocateProxy(std.gc* container, std.AllocatorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2253,17 +2253,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ee* allocator, byte* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorUC* allocator, byte* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.df* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorCompX* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gd* AllocateProxy(std.gd* container, std.ei* allocator)
+    internal unsafe static std.gd* AllocateProxy(std.gd* container, std.AllocatorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2292,17 +2292,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ei* allocator, std.db* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorCompX* allocator, std.VectorCompX* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dg* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorDouble* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gf* AllocateProxy(std.gf* container, std.em* allocator)
+    internal unsafe static std.gf* AllocateProxy(std.gf* container, std.AllocatorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2331,17 +2331,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.em* allocator, std.dc* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorDouble* allocator, std.VectorDouble* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dh* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gg* AllocateProxy(std.gg* container, std.eq* allocator)
+    internal unsafe static std.gg* AllocateProxy(std.gg* container, std.AllocatorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2370,17 +2370,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.eq* allocator, std.dd* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorInt* allocator, std.VectorInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.di* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorUC* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gh* AllocateProxy(std.gh* container, std.eu* allocator)
+    internal unsafe static std.gh* AllocateProxy(std.gh* container, std.AllocatorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2409,17 +2409,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.eu* allocator, std.de* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorUC* allocator, std.VectorUC* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dj* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorUInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gi* AllocateProxy(std.gi* container, std.ey* allocator)
+    internal unsafe static std.gi* AllocateProxy(std.gi* container, std.AllocatorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2448,12 +2448,12 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ey* allocator, std.dr* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorUInt* allocator, std.VectorUInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static std.gt* AllocateProxy(std.gt* container, std.gq* allocator)
+    internal unsafe static std.gt* AllocateProxy(std.gt* container, std.AllocatorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2487,23 +2487,23 @@ internal partial class Module1
         delete(*(void**)container);
     }
 
-    internal unsafe static std.gq* ConstructAllocator(std.gq* allocator)
+    internal unsafe static std.AllocatorUInt* ConstructAllocator(std.AllocatorUInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.gq* AssignAllocator(std.gq* allocator, std.gq* other)
+    internal unsafe static std.AllocatorUInt* AssignAllocator(std.AllocatorUInt* allocator, std.AllocatorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static ulong MaxSize(std.dk* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorUC* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gk* AllocateProxy(std.gk* container, std.fc* allocator)
+    internal unsafe static std.gk* AllocateProxy(std.gk* container, std.AllocatorVectorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2532,17 +2532,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fc* allocator, std.di* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorUC* allocator, std.VectorVectorUC* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dl* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gl* AllocateProxy(std.gl* container, std.fg* allocator)
+    internal unsafe static std.gl* AllocateProxy(std.gl* container, std.AllocatorVectorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2571,17 +2571,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fg* allocator, std.dh* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorInt* allocator, std.VectorVectorInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dm* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorUInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gm* AllocateProxy(std.gm* container, std.fk* allocator)
+    internal unsafe static std.gm* AllocateProxy(std.gm* container, std.AllocatorVectorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2610,17 +2610,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fk* allocator, std.dj* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorUInt* allocator, std.VectorVectorUInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dn* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorDouble* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gn* AllocateProxy(std.gn* container, std.fp* allocator)
+    internal unsafe static std.gn* AllocateProxy(std.gn* container, std.AllocatorVectorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2649,17 +2649,17 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fp* allocator, std.dg* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorDouble* allocator, std.VectorVectorDouble* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dp* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorCompX* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.go* AllocateProxy(std.go* container, std.ft* allocator)
+    internal unsafe static std.go* AllocateProxy(std.go* container, std.AllocatorVectorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2688,7 +2688,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ft* allocator, std.df* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorCompX* allocator, std.VectorVectorCompX* pointer, ulong count)
     {
         delete(pointer);
     }
@@ -2849,61 +2849,61 @@ internal partial class Module1
         return iterator;
     }
 
-    internal unsafe static ulong MaxSize(std.ds* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorCompX* allocator)
     {
         return 1152921504606846975uL;
     }
 
-    internal unsafe static ulong MaxSize(std.dw* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorDouble* allocator)
     {
         return 2305843009213693951uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ea* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorInt* allocator)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ee* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorUC* allocator)
     {
         return ulong.MaxValue;
     }
 
-    internal unsafe static ulong MaxSize(std.ei* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorCompX* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.em* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorDouble* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.eq* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.eu* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorUC* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ey* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorUInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.dr* vector)
+    internal unsafe static ulong MaxSize(std.VectorUInt* vector)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static void DestroyRange(std.dr* vector, uint* first, uint* last)
+    internal unsafe static void DestroyRange(std.VectorUInt* vector, uint* first, uint* last)
     {
     }
 
-    internal unsafe static std.hb* AllocateProxy(std.hb* container, std.gq* allocator)
+    internal unsafe static std.hb* AllocateProxy(std.hb* container, std.AllocatorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2932,143 +2932,143 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void Deallocate(std.gq* allocator, uint* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorUInt* allocator, uint* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.fc* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorUC* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.fg* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.fk* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorUInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.fp* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorDouble* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ft* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorCompX* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.dq* vector)
+    internal unsafe static ulong MaxSize(std.VectorCharPtr* vector)
     {
         return 2305843009213693951uL;
     }
 
-    internal unsafe static void DestroyRange(std.dq* vector, sbyte** first, sbyte** last)
+    internal unsafe static void DestroyRange(std.VectorCharPtr* vector, sbyte** first, sbyte** last)
     {
     }
 
-    internal unsafe static void Deallocate(std.ii* allocator, sbyte** pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorCharPtr* allocator, sbyte** pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static std.ch* AddOffset(std.ch* iterator, long offset)
+    internal unsafe static std.VectorDoubleIterator* AddOffset(std.VectorDoubleIterator* iterator, long offset)
     {
-        cvb((std.cj*)iterator, offset);
+        cvb((std.VectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.fz* AddOffset(std.fz* iterator, long offset)
+    internal unsafe static std.VectorIntIterator* AddOffset(std.VectorIntIterator* iterator, long offset)
     {
-        cvf((std.ck*)iterator, offset);
+        cvf((std.VectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gb* AddOffset(std.gb* iterator, long offset)
+    internal unsafe static std.VectorUCIterator* AddOffset(std.VectorUCIterator* iterator, long offset)
     {
-        cvh((std.cl*)iterator, offset);
+        cvh((std.VectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.ge* AddOffset(std.ge* iterator, long offset)
+    internal unsafe static std.VectorVectorDoubleIterator* AddOffset(std.VectorVectorDoubleIterator* iterator, long offset)
     {
-        cvl((std.cn*)iterator, offset);
+        cvl((std.VectorVectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gj* AddOffset(std.gj* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorUCIterator* AddOffset(std.VectorVectorVectorUCIterator* iterator, long offset)
     {
-        cvs((std.cr*)iterator, offset);
+        cvs((std.VectorVectorVectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gp* AddOffset(std.gp* iterator, long offset)
+    internal unsafe static std.VectorCharPtrIterator* AddOffset(std.VectorCharPtrIterator* iterator, long offset)
     {
-        cwc((std.cw*)iterator, offset);
+        cwc((std.VectorCharPtrConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gu* AddOffset(std.gu* iterator, long offset)
+    internal unsafe static std.VectorCompXIterator* AddOffset(std.VectorCompXIterator* iterator, long offset)
     {
-        cvd((std.ci*)iterator, offset);
+        cvd((std.VectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gw* AddOffset(std.gw* iterator, long offset)
+    internal unsafe static std.VectorVectorCompXIterator* AddOffset(std.VectorVectorCompXIterator* iterator, long offset)
     {
-        cvj((std.cm*)iterator, offset);
+        cvj((std.VectorVectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gx* AddOffset(std.gx* iterator, long offset)
+    internal unsafe static std.VectorVectorIntIterator* AddOffset(std.VectorVectorIntIterator* iterator, long offset)
     {
-        cvm((std.co*)iterator, offset);
+        cvm((std.VectorVectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gy* AddOffset(std.gy* iterator, long offset)
+    internal unsafe static std.VectorVectorUCIterator* AddOffset(std.VectorVectorUCIterator* iterator, long offset)
     {
-        cvo((std.cp*)iterator, offset);
+        cvo((std.VectorVectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gz* AddOffset(std.gz* iterator, long offset)
+    internal unsafe static std.VectorVectorUIntIterator* AddOffset(std.VectorVectorUIntIterator* iterator, long offset)
     {
-        cvq((std.cq*)iterator, offset);
+        cvq((std.VectorVectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.ha* AddOffset(std.ha* iterator, long offset)
+    internal unsafe static std.VectorUIntIterator* AddOffset(std.VectorUIntIterator* iterator, long offset)
     {
-        cwd((std.cx*)iterator, offset);
+        cwd((std.VectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.hc* AddOffset(std.hc* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorIntIterator* AddOffset(std.VectorVectorVectorIntIterator* iterator, long offset)
     {
-        cvu((std.cs*)iterator, offset);
+        cvu((std.VectorVectorVectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.hd* AddOffset(std.hd* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorUIntIterator* AddOffset(std.VectorVectorVectorUIntIterator* iterator, long offset)
     {
-        cvw((std.ct*)iterator, offset);
+        cvw((std.VectorVectorVectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.he* AddOffset(std.he* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorDoubleIterator* AddOffset(std.VectorVectorVectorDoubleIterator* iterator, long offset)
     {
-        cvy((std.cu*)iterator, offset);
+        cvy((std.VectorVectorVectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.hf* AddOffset(std.hf* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorCompXIterator* AddOffset(std.VectorVectorVectorCompXIterator* iterator, long offset)
     {
-        cwa((std.cv*)iterator, offset);
+        cwa((std.VectorVectorVectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
@@ -3108,12 +3108,12 @@ internal partial class Module1
         return iterator;
     }
 
-    internal unsafe static ulong MaxSize(std.gq* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorUInt* allocator)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ii* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorCharPtr* allocator)
     {
         return 2305843009213693951uL;
     }
@@ -3128,166 +3128,166 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void DestroyElements(double* first, double* last, std.dw* allocator)
+    internal unsafe static void DestroyElements(double* first, double* last, std.AllocatorDouble* allocator)
     {
     }
 
-    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.ds* allocator)
+    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.AllocatorCompX* allocator)
     {
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ds* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.dw* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(int* first, int* last, std.ea* allocator)
-    {
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ea* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(byte* first, byte* last, std.ee* allocator)
+    internal unsafe static void DestroyElements(int* first, int* last, std.AllocatorInt* allocator)
     {
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ee* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.db* first, std.db* last, std.ei* allocator)
+    internal unsafe static void DestroyElements(byte* first, byte* last, std.AllocatorUC* allocator)
+    {
+    }
+
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorUC* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void DestroyElements(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         cyj(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ei* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dc* first, std.dc* last, std.em* allocator)
+    internal unsafe static void DestroyElements(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         cyp(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.em* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dd* first, std.dd* last, std.eq* allocator)
+    internal unsafe static void DestroyElements(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         cyw(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.eq* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.de* first, std.de* last, std.eu* allocator)
+    internal unsafe static void DestroyElements(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         czd(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.eu* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dr* first, std.dr* last, std.ey* allocator)
+    internal unsafe static void DestroyElements(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         czk(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ey* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.di* first, std.di* last, std.fc* allocator)
+    internal unsafe static void DestroyElements(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         czv(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fc* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dh* first, std.dh* last, std.fg* allocator)
+    internal unsafe static void DestroyElements(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         dac(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fg* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dj* first, std.dj* last, std.fk* allocator)
+    internal unsafe static void DestroyElements(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         daj(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fk* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dg* first, std.dg* last, std.fp* allocator)
+    internal unsafe static void DestroyElements(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         daq(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fp* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.df* first, std.df* last, std.ft* allocator)
+    internal unsafe static void DestroyElements(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         dax(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ft* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(uint* first, uint* last, std.gq* allocator)
+    internal unsafe static void DestroyElements(uint* first, uint* last, std.AllocatorUInt* allocator)
     {
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.gq* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.ii* allocator)
+    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator)
     {
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.ch* iterator)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorDoubleIterator* iterator)
     {
         return tag;
     }
@@ -3307,7 +3307,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static void DestroyElements(double* first, double* last, std.dw* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyElements(double* first, double* last, std.AllocatorDouble* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3321,22 +3321,22 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std.dc* UncheckedBase(std.dc** iterator)
+    internal unsafe static std.VectorDouble* UncheckedBase(std.VectorDouble** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dc** first, std.dc** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorDouble** first, std.VectorDouble** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dc** first, std.dc** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorDouble** first, std.VectorDouble** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.di** first, std.di** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUC** first, std.VectorVectorUC** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -3361,7 +3361,7 @@ internal partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.ds* allocator, std._Nonscalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.AllocatorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3385,7 +3385,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void DestroyElements(int* first, int* last, std.ea* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyElements(int* first, int* last, std.AllocatorInt* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3404,7 +3404,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void DestroyElements(byte* first, byte* last, std.ee* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyElements(byte* first, byte* last, std.AllocatorUC* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3413,87 +3413,87 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static std.db* UncheckedBase(std.db** iterator)
+    internal unsafe static std.VectorCompX* UncheckedBase(std.VectorCompX** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.db** first, std.db** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorCompX** first, std.VectorCompX** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.db** first, std.db** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorCompX** first, std.VectorCompX** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.db** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorCompX** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dc** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorDouble** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dd* UncheckedBase(std.dd** iterator)
+    internal unsafe static std.VectorInt* UncheckedBase(std.VectorInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dd** first, std.dd** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorInt** first, std.VectorInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dd** first, std.dd** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorInt** first, std.VectorInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dd** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.de* UncheckedBase(std.de** iterator)
+    internal unsafe static std.VectorUC* UncheckedBase(std.VectorUC** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.de** first, std.de** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorUC** first, std.VectorUC** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.de** first, std.de** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorUC** first, std.VectorUC** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.de** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorUC** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dr* UncheckedBase(std.dr** iterator)
+    internal unsafe static std.VectorUInt* UncheckedBase(std.VectorUInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dr** first, std.dr** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorUInt** first, std.VectorUInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dr** first, std.dr** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorUInt** first, std.VectorUInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dr** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorUInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
@@ -3518,97 +3518,97 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static std.di* UncheckedBase(std.di** iterator)
+    internal unsafe static std.VectorVectorUC* UncheckedBase(std.VectorVectorUC** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.di** first, std.di** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorUC** first, std.VectorVectorUC** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.di** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorUC** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dh* UncheckedBase(std.dh** iterator)
+    internal unsafe static std.VectorVectorInt* UncheckedBase(std.VectorVectorInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dh** first, std.dh** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorInt** first, std.VectorVectorInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dh** first, std.dh** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorInt** first, std.VectorVectorInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dh** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dj* UncheckedBase(std.dj** iterator)
+    internal unsafe static std.VectorVectorUInt* UncheckedBase(std.VectorVectorUInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dj** first, std.dj** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorUInt** first, std.VectorVectorUInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dj** first, std.dj** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUInt** first, std.VectorVectorUInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dj** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorUInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dg* UncheckedBase(std.dg** iterator)
+    internal unsafe static std.VectorVectorDouble* UncheckedBase(std.VectorVectorDouble** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dg** first, std.dg** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorDouble** first, std.VectorVectorDouble** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dg** first, std.dg** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorDouble** first, std.VectorVectorDouble** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dg** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorDouble** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.df* UncheckedBase(std.df** iterator)
+    internal unsafe static std.VectorVectorCompX* UncheckedBase(std.VectorVectorCompX** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.df** first, std.df** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorCompX** first, std.VectorVectorCompX** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.df** first, std.df** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorCompX** first, std.VectorVectorCompX** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.df** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorCompX** iterator)
     {
         return default(std._Swap_move_tag);
     }
@@ -3628,19 +3628,19 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static void DestroyElements(uint* first, uint* last, std.gq* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyElements(uint* first, uint* last, std.AllocatorUInt* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.ii* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal unsafe static void DestroyElement(std.ds* allocator, CompX* pointer)
+    internal unsafe static void DestroyElement(std.AllocatorCompX* allocator, CompX* pointer)
     {
     }
 
-    internal unsafe static void ConstructElement(std.ei* allocator, std.db* pointer, std.db* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorCompX* allocator, std.VectorCompX* pointer, std.VectorCompX* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3661,7 +3661,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.em* allocator, std.dc* pointer, std.dc* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorDouble* allocator, std.VectorDouble* pointer, std.VectorDouble* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3682,7 +3682,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.eq* allocator, std.dd* pointer, std.dd* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorInt* allocator, std.VectorInt* pointer, std.VectorInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3703,7 +3703,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.eu* allocator, std.de* pointer, std.de* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorUC* allocator, std.VectorUC* pointer, std.VectorUC* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3724,7 +3724,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.ey* allocator, std.dr* pointer, std.dr* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorUInt* allocator, std.VectorUInt* pointer, std.VectorUInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3745,7 +3745,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.fc* allocator, std.di* pointer, std.di* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorUC* allocator, std.VectorVectorUC* pointer, std.VectorVectorUC* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3766,7 +3766,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.fg* allocator, std.dh* pointer, std.dh* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorInt* allocator, std.VectorVectorInt* pointer, std.VectorVectorInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3787,7 +3787,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.fk* allocator, std.dj* pointer, std.dj* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorUInt* allocator, std.VectorVectorUInt* pointer, std.VectorVectorUInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3808,7 +3808,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.fp* allocator, std.dg* pointer, std.dg* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorDouble* allocator, std.VectorVectorDouble* pointer, std.VectorVectorDouble* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3829,7 +3829,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.ft* allocator, std.df* pointer, std.df* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorCompX* allocator, std.VectorVectorCompX* pointer, std.VectorVectorCompX* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -3860,12 +3860,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ci* iterator, CompX** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorCompXConstIterator* iterator, CompX** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.cj* iterator, double** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorDoubleConstIterator* iterator, double** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -3875,72 +3875,72 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.cl* iterator, byte** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorUCConstIterator* iterator, byte** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cm* iterator, std.db** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorCompXConstIterator* iterator, std.VectorCompX** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cn* iterator, std.dc** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorDoubleConstIterator* iterator, std.VectorDouble** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.co* iterator, std.dd** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorIntConstIterator* iterator, std.VectorInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cp* iterator, std.de** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUCConstIterator* iterator, std.VectorUC** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cq* iterator, std.dr** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUIntConstIterator* iterator, std.VectorUInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cr* iterator, std.di** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorUCConstIterator* iterator, std.VectorVectorUC** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cs* iterator, std.dh** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorIntConstIterator* iterator, std.VectorVectorInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ct* iterator, std.dj** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorUIntConstIterator* iterator, std.VectorVectorUInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cu* iterator, std.dg** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorDoubleConstIterator* iterator, std.VectorVectorDouble** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cv* iterator, std.df** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorCompXConstIterator* iterator, std.VectorVectorCompX** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.ck* iterator, int** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorIntConstIterator* iterator, int** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std.dc* UncheckedBase(std.dc** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorDouble* UncheckedBase(std.VectorDouble** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.cx* iterator, uint** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorUIntConstIterator* iterator, uint** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -3960,22 +3960,22 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal unsafe static std.db* UncheckedBase(std.db** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorCompX* UncheckedBase(std.VectorCompX** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dd* UncheckedBase(std.dd** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorInt* UncheckedBase(std.VectorInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.de* UncheckedBase(std.de** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorUC* UncheckedBase(std.VectorUC** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dr* UncheckedBase(std.dr** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorUInt* UncheckedBase(std.VectorUInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
@@ -3985,27 +3985,27 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal unsafe static std.di* UncheckedBase(std.di** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorUC* UncheckedBase(std.VectorVectorUC** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dh* UncheckedBase(std.dh** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorInt* UncheckedBase(std.VectorVectorInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dj* UncheckedBase(std.dj** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorUInt* UncheckedBase(std.VectorVectorUInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dg* UncheckedBase(std.dg** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorDouble* UncheckedBase(std.VectorVectorDouble** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.df* UncheckedBase(std.df** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorCompX* UncheckedBase(std.VectorVectorCompX** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
@@ -4019,7 +4019,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void ConstructElement(std.db* pointer, std.db* value)
+    internal unsafe static void ConstructElement(std.VectorCompX* pointer, std.VectorCompX* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4040,7 +4040,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.dc* pointer, std.dc* value)
+    internal unsafe static void ConstructElement(std.VectorDouble* pointer, std.VectorDouble* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4061,7 +4061,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.dd* pointer, std.dd* value)
+    internal unsafe static void ConstructElement(std.VectorInt* pointer, std.VectorInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4082,7 +4082,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.de* pointer, std.de* value)
+    internal unsafe static void ConstructElement(std.VectorUC* pointer, std.VectorUC* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4103,7 +4103,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.dr* pointer, std.dr* value)
+    internal unsafe static void ConstructElement(std.VectorUInt* pointer, std.VectorUInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4124,7 +4124,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.di* pointer, std.di* value)
+    internal unsafe static void ConstructElement(std.VectorVectorUC* pointer, std.VectorVectorUC* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4145,7 +4145,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.dh* pointer, std.dh* value)
+    internal unsafe static void ConstructElement(std.VectorVectorInt* pointer, std.VectorVectorInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4166,7 +4166,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.dj* pointer, std.dj* value)
+    internal unsafe static void ConstructElement(std.VectorVectorUInt* pointer, std.VectorVectorUInt* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4187,7 +4187,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.dg* pointer, std.dg* value)
+    internal unsafe static void ConstructElement(std.VectorVectorDouble* pointer, std.VectorVectorDouble* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4208,7 +4208,7 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void ConstructElement(std.df* pointer, std.df* value)
+    internal unsafe static void ConstructElement(std.VectorVectorCompX* pointer, std.VectorVectorCompX* value)
     {
         void* place = pointer;
         bool constructed = false;
@@ -4259,52 +4259,52 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void SwapContents(std.db* left, std.db* right)
+    internal unsafe static void SwapContents(std.VectorCompX* left, std.VectorCompX* right)
     {
         dqs(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dc* left, std.dc* right)
+    internal unsafe static void SwapContents(std.VectorDouble* left, std.VectorDouble* right)
     {
         dqt(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dd* left, std.dd* right)
+    internal unsafe static void SwapContents(std.VectorInt* left, std.VectorInt* right)
     {
         dqu(left, right);
     }
 
-    internal unsafe static void SwapContents(std.de* left, std.de* right)
+    internal unsafe static void SwapContents(std.VectorUC* left, std.VectorUC* right)
     {
         dqv(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dr* left, std.dr* right)
+    internal unsafe static void SwapContents(std.VectorUInt* left, std.VectorUInt* right)
     {
         drb(left, right);
     }
 
-    internal unsafe static void SwapContents(std.di* left, std.di* right)
+    internal unsafe static void SwapContents(std.VectorVectorUC* left, std.VectorVectorUC* right)
     {
         dqz(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dh* left, std.dh* right)
+    internal unsafe static void SwapContents(std.VectorVectorInt* left, std.VectorVectorInt* right)
     {
         dqy(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dj* left, std.dj* right)
+    internal unsafe static void SwapContents(std.VectorVectorUInt* left, std.VectorVectorUInt* right)
     {
         dra(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dg* left, std.dg* right)
+    internal unsafe static void SwapContents(std.VectorVectorDouble* left, std.VectorVectorDouble* right)
     {
         dqx(left, right);
     }
 
-    internal unsafe static void SwapContents(std.df* left, std.df* right)
+    internal unsafe static void SwapContents(std.VectorVectorCompX* left, std.VectorVectorCompX* right)
     {
         dqw(left, right);
     }
@@ -4315,7 +4315,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ds* left, std.ds* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorCompX* left, std.AllocatorCompX* right)
     {
         return true;
     }
@@ -4331,7 +4331,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.dw* left, std.dw* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorDouble* left, std.AllocatorDouble* right)
     {
         return true;
     }
@@ -4347,7 +4347,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ea* left, std.ea* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorInt* left, std.AllocatorInt* right)
     {
         return true;
     }
@@ -4363,7 +4363,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ee* left, std.ee* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorUC* left, std.AllocatorUC* right)
     {
         return true;
     }
@@ -4379,87 +4379,87 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ei* left, std.ei* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorCompX* left, std.AllocatorVectorCompX* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.db** left, std.db** right)
+    internal unsafe static void Swap(std.VectorCompX** left, std.VectorCompX** right)
     {
         if (left != right)
         {
-            std.db* temp = *left;
+            std.VectorCompX* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.em* left, std.em* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorDouble* left, std.AllocatorVectorDouble* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.dc** left, std.dc** right)
+    internal unsafe static void Swap(std.VectorDouble** left, std.VectorDouble** right)
     {
         if (left != right)
         {
-            std.dc* temp = *left;
+            std.VectorDouble* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.eq* left, std.eq* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorInt* left, std.AllocatorVectorInt* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.dd** left, std.dd** right)
+    internal unsafe static void Swap(std.VectorInt** left, std.VectorInt** right)
     {
         if (left != right)
         {
-            std.dd* temp = *left;
+            std.VectorInt* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.eu* left, std.eu* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorUC* left, std.AllocatorVectorUC* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.de** left, std.de** right)
+    internal unsafe static void Swap(std.VectorUC** left, std.VectorUC** right)
     {
         if (left != right)
         {
-            std.de* temp = *left;
+            std.VectorUC* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ey* left, std.ey* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorUInt* left, std.AllocatorVectorUInt* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.dr** left, std.dr** right)
+    internal unsafe static void Swap(std.VectorUInt** left, std.VectorUInt** right)
     {
         if (left != right)
         {
-            std.dr* temp = *left;
+            std.VectorUInt* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.gq* left, std.gq* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorUInt* left, std.AllocatorUInt* right)
     {
         return true;
     }

@@ -5,7 +5,7 @@ namespace std
 {
     // Vectors: 48 bytes, the _Aux_cont* proxy first, then first / last / end of the elements.
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct db // vector<CompX>
+    internal unsafe struct VectorCompX
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
         [FieldOffset(24)] public CompX* _Myfirst;
@@ -13,7 +13,7 @@ namespace std
         [FieldOffset(40)] public CompX* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dc // vector<double>
+    internal unsafe struct VectorDouble
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
         [FieldOffset(24)] public double* _Myfirst;
@@ -21,7 +21,7 @@ namespace std
         [FieldOffset(40)] public double* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dd // vector<int>
+    internal unsafe struct VectorInt
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
         [FieldOffset(24)] public int* _Myfirst;
@@ -29,7 +29,7 @@ namespace std
         [FieldOffset(40)] public int* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct de // vector<unsigned char>
+    internal unsafe struct VectorUC
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
         [FieldOffset(24)] public byte* _Myfirst;
@@ -37,7 +37,7 @@ namespace std
         [FieldOffset(40)] public byte* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dr // vector<unsigned int>
+    internal unsafe struct VectorUInt
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
         [FieldOffset(24)] public uint* _Myfirst;
@@ -45,7 +45,7 @@ namespace std
         [FieldOffset(40)] public uint* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dq // vector<char*>
+    internal unsafe struct VectorCharPtr
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
         [FieldOffset(24)] public sbyte** _Myfirst;
@@ -53,103 +53,103 @@ namespace std
         [FieldOffset(40)] public sbyte** _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct di // vector<de>: the V2UC byte plane, H rows of W
+    internal unsafe struct VectorVectorUC // the V2UC byte plane, H rows of W
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public de* _Myfirst;
-        [FieldOffset(32)] public de* _Mylast;
-        [FieldOffset(40)] public de* _Myend;
+        [FieldOffset(24)] public VectorUC* _Myfirst;
+        [FieldOffset(32)] public VectorUC* _Mylast;
+        [FieldOffset(40)] public VectorUC* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct df // vector<db>
+    internal unsafe struct VectorVectorCompX
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public db* _Myfirst;
-        [FieldOffset(32)] public db* _Mylast;
-        [FieldOffset(40)] public db* _Myend;
+        [FieldOffset(24)] public VectorCompX* _Myfirst;
+        [FieldOffset(32)] public VectorCompX* _Mylast;
+        [FieldOffset(40)] public VectorCompX* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dg // vector<dc>
+    internal unsafe struct VectorVectorDouble
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public dc* _Myfirst;
-        [FieldOffset(32)] public dc* _Mylast;
-        [FieldOffset(40)] public dc* _Myend;
+        [FieldOffset(24)] public VectorDouble* _Myfirst;
+        [FieldOffset(32)] public VectorDouble* _Mylast;
+        [FieldOffset(40)] public VectorDouble* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dh // vector<dd>
+    internal unsafe struct VectorVectorInt
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public dd* _Myfirst;
-        [FieldOffset(32)] public dd* _Mylast;
-        [FieldOffset(40)] public dd* _Myend;
+        [FieldOffset(24)] public VectorInt* _Myfirst;
+        [FieldOffset(32)] public VectorInt* _Mylast;
+        [FieldOffset(40)] public VectorInt* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dj // vector<dr>
+    internal unsafe struct VectorVectorUInt
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public dr* _Myfirst;
-        [FieldOffset(32)] public dr* _Mylast;
-        [FieldOffset(40)] public dr* _Myend;
+        [FieldOffset(24)] public VectorUInt* _Myfirst;
+        [FieldOffset(32)] public VectorUInt* _Mylast;
+        [FieldOffset(40)] public VectorUInt* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dk // vector<di>
+    internal unsafe struct VectorVectorVectorUC
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public di* _Myfirst;
-        [FieldOffset(32)] public di* _Mylast;
-        [FieldOffset(40)] public di* _Myend;
+        [FieldOffset(24)] public VectorVectorUC* _Myfirst;
+        [FieldOffset(32)] public VectorVectorUC* _Mylast;
+        [FieldOffset(40)] public VectorVectorUC* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dl // vector<dh>
+    internal unsafe struct VectorVectorVectorInt
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public dh* _Myfirst;
-        [FieldOffset(32)] public dh* _Mylast;
-        [FieldOffset(40)] public dh* _Myend;
+        [FieldOffset(24)] public VectorVectorInt* _Myfirst;
+        [FieldOffset(32)] public VectorVectorInt* _Mylast;
+        [FieldOffset(40)] public VectorVectorInt* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dm // vector<dj>
+    internal unsafe struct VectorVectorVectorUInt
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public dj* _Myfirst;
-        [FieldOffset(32)] public dj* _Mylast;
-        [FieldOffset(40)] public dj* _Myend;
+        [FieldOffset(24)] public VectorVectorUInt* _Myfirst;
+        [FieldOffset(32)] public VectorVectorUInt* _Mylast;
+        [FieldOffset(40)] public VectorVectorUInt* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dn // vector<dg>
+    internal unsafe struct VectorVectorVectorDouble
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public dg* _Myfirst;
-        [FieldOffset(32)] public dg* _Mylast;
-        [FieldOffset(40)] public dg* _Myend;
+        [FieldOffset(24)] public VectorVectorDouble* _Myfirst;
+        [FieldOffset(32)] public VectorVectorDouble* _Mylast;
+        [FieldOffset(40)] public VectorVectorDouble* _Myend;
     }
     [StructLayout(LayoutKind.Explicit, Size = 48)]
-    internal unsafe struct dp // vector<df>
+    internal unsafe struct VectorVectorVectorCompX
     {
         [FieldOffset(0)] public _Aux_cont* _Myproxy;
-        [FieldOffset(24)] public df* _Myfirst;
-        [FieldOffset(32)] public df* _Mylast;
-        [FieldOffset(40)] public df* _Myend;
+        [FieldOffset(24)] public VectorVectorCompX* _Myfirst;
+        [FieldOffset(32)] public VectorVectorCompX* _Mylast;
+        [FieldOffset(40)] public VectorVectorCompX* _Myend;
     }
     // Allocators (empty).
-    internal struct ds { }
-    internal struct dw { }
-    internal struct ea { }
-    internal struct ee { }
-    internal struct gq { }
-    internal struct ii { }
-    internal struct ei { }
-    internal struct em { }
-    internal struct eq { }
-    internal struct eu { }
-    internal struct ey { }
-    internal struct fc { }
-    internal struct fg { }
-    internal struct fk { }
-    internal struct fp { }
-    internal struct ft { }
-    internal struct gv { }
+    internal struct AllocatorCompX { }
+    internal struct AllocatorDouble { }
+    internal struct AllocatorInt { }
+    internal struct AllocatorUC { }
+    internal struct AllocatorUInt { }
+    internal struct AllocatorCharPtr { }
+    internal struct AllocatorVectorCompX { }
+    internal struct AllocatorVectorDouble { }
+    internal struct AllocatorVectorInt { }
+    internal struct AllocatorVectorUC { }
+    internal struct AllocatorVectorUInt { }
+    internal struct AllocatorVectorVectorUC { }
+    internal struct AllocatorVectorVectorInt { }
+    internal struct AllocatorVectorVectorUInt { }
+    internal struct AllocatorVectorVectorDouble { }
+    internal struct AllocatorVectorVectorCompX { }
+    internal struct AllocatorAuxCont { }
 
     // Proxy owners: the _Aux_cont* proxy at offset 0.
     internal unsafe struct dv { public _Aux_cont* _Myproxy; }
@@ -184,38 +184,38 @@ namespace std
     internal unsafe struct hb { public _Aux_cont* _Myproxy; }
 
     // Iterators: the container proxy at offset 0, the element pointer at 8.
-    internal unsafe struct ci { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cj { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ck { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cl { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cm { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cn { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct co { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cp { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cq { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cr { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cs { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ct { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cu { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cv { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cw { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct cx { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gu { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ch { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct fz { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gb { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gw { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ge { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gx { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gy { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gz { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gj { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hc { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hd { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct he { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hf { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ha { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct gp { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorCompXConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorDoubleConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorIntConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorUCConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorCompXConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorDoubleConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorIntConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorUCConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorUIntConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorUCConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorIntConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorUIntConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorDoubleConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorCompXConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorCharPtrConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorUIntConstIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorCompXIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorDoubleIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorIntIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorUCIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorCompXIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorDoubleIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorIntIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorUCIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorUIntIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorUCIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorIntIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorUIntIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorDoubleIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorVectorVectorCompXIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorUIntIterator { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct VectorCharPtrIterator { public void* _Mycont; public void* _Myptr; }
     internal unsafe struct hg { public void* _Mycont; public void* _Myptr; }
     internal unsafe struct hh { public void* _Mycont; public void* _Myptr; }
     internal unsafe struct hi { public void* _Mycont; public void* _Myptr; }
@@ -261,7 +261,7 @@ namespace std
     internal struct _Undefined_move_tag { }
     internal struct _Unchanged_checked_iterator_base_type_tag { }
 
-    internal struct ac { }
+    internal struct BasicStringChar { }
     internal struct ax { }
     internal struct exception { }
     internal struct locale { internal struct facet { } }
