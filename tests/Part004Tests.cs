@@ -32,7 +32,7 @@ namespace Tests.Part004
 
         private static byte At(Plane* plane, int y, int x)
         {
-            return *M.cbt(M.ccq(plane, (ulong)y), (ulong)x);
+            return *M.At(M.At(plane, (ulong)y), (ulong)x);
         }
 
         [Fact]
@@ -86,27 +86,27 @@ namespace Tests.Part004
             Ints ints = default;
             M.Resize(&ints, 3);
             ints._Myfirst[2] = 7;
-            M.ResizeWithDefault(&ints, 40);
+            M.resize(&ints, 40);
             Assert.Equal(40, ints._Mylast - ints._Myfirst);
             Assert.Equal(7, ints._Myfirst[2]);
             Assert.Equal(0, ints._Myfirst[39]);
-            M.ResizeWithDefault(&ints, 1);
+            M.resize(&ints, 1);
             Assert.Equal(1, ints._Mylast - ints._Myfirst);
 
             Bytes bytes = default;
             M.Resize(&bytes, 5);
-            M.ResizeWithDefault(&bytes, 6);
+            M.resize(&bytes, 6);
             Assert.Equal(6, bytes._Mylast - bytes._Myfirst);
 
             Doubles doubles = default;
             M.Resize(&doubles, 2);
             doubles._Myfirst[1] = 1.5;
-            M.ResizeWithDefault(&doubles, 4);
+            M.resize(&doubles, 4);
             Assert.Equal(1.5, doubles._Myfirst[1]);
             Assert.Equal(0.0, doubles._Myfirst[3]);
 
             UInts uints = default;
-            M.ResizeWithDefault(&uints, 3);
+            M.resize(&uints, 3);
             Assert.Equal(3, uints._Mylast - uints._Myfirst);
         }
 
@@ -212,12 +212,12 @@ namespace Tests.Part004
                 M.SauvegardeCUR(fn, 2.0, 10.0, 0.5, 0, 1, 2, 3, 4, true);
                 M.SauvegardeCUR(fn, 0.25, true);
                 Doubles xs = default, ys = default;
-                M.ResizeWithDefault(&xs, 2);
-                M.ResizeWithDefault(&ys, 2);
+                M.resize(&xs, 2);
+                M.resize(&ys, 2);
                 xs._Myfirst[1] = 1.5;
                 ys._Myfirst[1] = 2.5;
                 M.SauvegardeCUR(fn, &xs, &ys, true);
-                M.ResizeWithDefault(&ys, 1);
+                M.resize(&ys, 1);
                 M.SauvegardeCUR(fn, &xs, &ys, 0, 9, 9, 9, 9, true);
 
                 string expected = string.Join(Environment.NewLine,

@@ -232,32 +232,32 @@ internal partial class Module1
         *Last(vector) = *First(vector) + count * (ulong)size;
     }
 
-    internal static unsafe void cbf(std.VectorDouble* vector, ulong count, double value)
+    internal static unsafe void resize(std.VectorDouble* vector, ulong count, double value)
     {
         ResizeVector(vector, count, &value, sizeof(double));
     }
 
-    internal static unsafe void cbl(std.VectorInt* vector, ulong count, int value)
+    internal static unsafe void resize(std.VectorInt* vector, ulong count, int value)
     {
         ResizeVector(vector, count, &value, sizeof(int));
     }
 
-    internal static unsafe void cbr(std.VectorUC* vector, ulong count, byte value)
+    internal static unsafe void resize(std.VectorUC* vector, ulong count, byte value)
     {
         ResizeVector(vector, count, &value, sizeof(byte));
     }
 
-    internal static unsafe void ccw(std.VectorUInt* vector, ulong count, uint value)
+    internal static unsafe void resize(std.VectorUInt* vector, ulong count, uint value)
     {
         ResizeVector(vector, count, &value, sizeof(uint));
     }
 
-    internal static unsafe byte* cbt(std.VectorUC* vector, ulong index)
+    internal static unsafe byte* At(std.VectorUC* vector, ulong index)
     {
         return *First(vector) + index;
     }
 
-    internal static unsafe std.VectorUC* ccq(std.VectorVectorUC* vector, ulong index)
+    internal static unsafe std.VectorUC* At(std.VectorVectorUC* vector, ulong index)
     {
         return (std.VectorUC*)*First(vector) + index;
     }
@@ -267,19 +267,19 @@ internal partial class Module1
     {
         if ((ulong)H < Count(T, sizeof(std.VectorUC)))
         {
-            DestroyElements(ccq(T, (ulong)H), (std.VectorUC*)*Last(T), null);
+            _Destroy_range(At(T, (ulong)H), (std.VectorUC*)*Last(T), null);
         }
         std.VectorUC empty = default(std.VectorUC);
         ResizeVector(T, (ulong)H, &empty, sizeof(std.VectorUC));
         for (int y = 0; y < H; y++)
         {
-            cbr(ccq(T, (ulong)y), (ulong)W, 0);
+            resize(At(T, (ulong)y), (ulong)W, 0);
         }
     }
 
     internal static unsafe int GetW(std.VectorVectorUC* T)
     {
-        return GetH(T) == 0 ? 0 : (int)Count(ccq(T, 0), sizeof(byte));
+        return GetH(T) == 0 ? 0 : (int)Count(At(T, 0), sizeof(byte));
     }
 
     internal static unsafe int GetH(std.VectorVectorUC* T)
@@ -301,16 +301,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cyj(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void cyp(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void cyw(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void czd(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void czk(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
-    internal static unsafe void czv(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void dac(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void daj(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void daq(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
-    internal static unsafe void dax(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void _Destroy_range(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void _Destroy_range(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void _Destroy_range(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void _Destroy_range(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void _Destroy_range(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 1);
+    internal static unsafe void _Destroy_range(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void _Destroy_range(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void _Destroy_range(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void _Destroy_range(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
+    internal static unsafe void _Destroy_range(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag) => DestroyVectors(first, last, 2);
 
     // Copy constructor: a new buffer with the source's elements (of size bytes; vectors of inner-size elements when inner > 0).
     private static unsafe void CopyVector(void* target, void* source, int size, int inner)
@@ -332,16 +332,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cav(std.VectorCompX* target, std.VectorCompX* source) => CopyVector(target, source, sizeof(CompX), 0);
-    internal static unsafe void cba(std.VectorDouble* target, std.VectorDouble* source) => CopyVector(target, source, sizeof(double), 0);
-    internal static unsafe void cbj(std.VectorInt* target, std.VectorInt* source) => CopyVector(target, source, sizeof(int), 0);
-    internal static unsafe void cbp(std.VectorUC* target, std.VectorUC* source) => CopyVector(target, source, sizeof(byte), 0);
-    internal static unsafe void chq(std.VectorUInt* target, std.VectorUInt* source) => CopyVector(target, source, sizeof(uint), 0);
-    internal static unsafe void ccm(std.VectorVectorUC* target, std.VectorVectorUC* source) => CopyVector(target, source, sizeof(std.VectorUC), sizeof(byte));
-    internal static unsafe void cch(std.VectorVectorInt* target, std.VectorVectorInt* source) => CopyVector(target, source, sizeof(std.VectorInt), sizeof(int));
-    internal static unsafe void ccr(std.VectorVectorUInt* target, std.VectorVectorUInt* source) => CopyVector(target, source, sizeof(std.VectorUInt), sizeof(uint));
-    internal static unsafe void cca(std.VectorVectorDouble* target, std.VectorVectorDouble* source) => CopyVector(target, source, sizeof(std.VectorDouble), sizeof(double));
-    internal static unsafe void cbv(std.VectorVectorCompX* target, std.VectorVectorCompX* source) => CopyVector(target, source, sizeof(std.VectorCompX), sizeof(CompX));
+    internal static unsafe void CopyConstruct(std.VectorCompX* target, std.VectorCompX* source) => CopyVector(target, source, sizeof(CompX), 0);
+    internal static unsafe void CopyConstruct(std.VectorDouble* target, std.VectorDouble* source) => CopyVector(target, source, sizeof(double), 0);
+    internal static unsafe void CopyConstruct(std.VectorInt* target, std.VectorInt* source) => CopyVector(target, source, sizeof(int), 0);
+    internal static unsafe void CopyConstruct(std.VectorUC* target, std.VectorUC* source) => CopyVector(target, source, sizeof(byte), 0);
+    internal static unsafe void CopyConstruct(std.VectorUInt* target, std.VectorUInt* source) => CopyVector(target, source, sizeof(uint), 0);
+    internal static unsafe void CopyConstruct(std.VectorVectorUC* target, std.VectorVectorUC* source) => CopyVector(target, source, sizeof(std.VectorUC), sizeof(byte));
+    internal static unsafe void CopyConstruct(std.VectorVectorInt* target, std.VectorVectorInt* source) => CopyVector(target, source, sizeof(std.VectorInt), sizeof(int));
+    internal static unsafe void CopyConstruct(std.VectorVectorUInt* target, std.VectorVectorUInt* source) => CopyVector(target, source, sizeof(std.VectorUInt), sizeof(uint));
+    internal static unsafe void CopyConstruct(std.VectorVectorDouble* target, std.VectorVectorDouble* source) => CopyVector(target, source, sizeof(std.VectorDouble), sizeof(double));
+    internal static unsafe void CopyConstruct(std.VectorVectorCompX* target, std.VectorVectorCompX* source) => CopyVector(target, source, sizeof(std.VectorCompX), sizeof(CompX));
 
     // swap: exchanges first / last / end; each proxy stays with its container.
     private static unsafe void SwapVectors(void* left, void* right)
@@ -351,40 +351,40 @@ internal partial class Module1
         Swap(End(left), End(right));
     }
 
-    internal static unsafe void dqs(std.VectorCompX* left, std.VectorCompX* right) => SwapVectors(left, right);
-    internal static unsafe void dqt(std.VectorDouble* left, std.VectorDouble* right) => SwapVectors(left, right);
-    internal static unsafe void dqu(std.VectorInt* left, std.VectorInt* right) => SwapVectors(left, right);
-    internal static unsafe void dqv(std.VectorUC* left, std.VectorUC* right) => SwapVectors(left, right);
-    internal static unsafe void dqw(std.VectorVectorCompX* left, std.VectorVectorCompX* right) => SwapVectors(left, right);
-    internal static unsafe void dqx(std.VectorVectorDouble* left, std.VectorVectorDouble* right) => SwapVectors(left, right);
-    internal static unsafe void dqy(std.VectorVectorInt* left, std.VectorVectorInt* right) => SwapVectors(left, right);
-    internal static unsafe void dqz(std.VectorVectorUC* left, std.VectorVectorUC* right) => SwapVectors(left, right);
-    internal static unsafe void dra(std.VectorVectorUInt* left, std.VectorVectorUInt* right) => SwapVectors(left, right);
-    internal static unsafe void drb(std.VectorUInt* left, std.VectorUInt* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorCompX* left, std.VectorCompX* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorDouble* left, std.VectorDouble* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorInt* left, std.VectorInt* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorUC* left, std.VectorUC* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorVectorCompX* left, std.VectorVectorCompX* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorVectorDouble* left, std.VectorVectorDouble* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorVectorInt* left, std.VectorVectorInt* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorVectorUC* left, std.VectorVectorUC* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorVectorUInt* left, std.VectorVectorUInt* right) => SwapVectors(left, right);
+    internal static unsafe void swap(std.VectorUInt* left, std.VectorUInt* right) => SwapVectors(left, right);
 
     // Iterator +=: the element pointer sits at offset 8.
-    private static unsafe void* Advance(void* iterator, long offset, int size)
+    private static unsafe void* AdvanceIterator(void* iterator, long offset, int size)
     {
         *(byte**)((byte*)iterator + 8) += offset * size;
         return iterator;
     }
 
-    internal static unsafe void* cvb(std.VectorDoubleConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(double));
-    internal static unsafe void* cvd(std.VectorCompXConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(CompX));
-    internal static unsafe void* cvf(std.VectorIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(int));
-    internal static unsafe void* cvh(std.VectorUCConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(byte));
-    internal static unsafe void* cvj(std.VectorVectorCompXConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorCompX));
-    internal static unsafe void* cvl(std.VectorVectorDoubleConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorDouble));
-    internal static unsafe void* cvm(std.VectorVectorIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorInt));
-    internal static unsafe void* cvo(std.VectorVectorUCConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorUC));
-    internal static unsafe void* cvq(std.VectorVectorUIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorUInt));
-    internal static unsafe void* cvs(std.VectorVectorVectorUCConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorUC));
-    internal static unsafe void* cvu(std.VectorVectorVectorIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorInt));
-    internal static unsafe void* cvw(std.VectorVectorVectorUIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorUInt));
-    internal static unsafe void* cvy(std.VectorVectorVectorDoubleConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorDouble));
-    internal static unsafe void* cwa(std.VectorVectorVectorCompXConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(std.VectorVectorCompX));
-    internal static unsafe void* cwc(std.VectorCharPtrConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(sbyte*));
-    internal static unsafe void* cwd(std.VectorUIntConstIterator* iterator, long offset) => Advance(iterator, offset, sizeof(uint));
+    internal static unsafe void* Advance(std.VectorDoubleConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(double));
+    internal static unsafe void* Advance(std.VectorCompXConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(CompX));
+    internal static unsafe void* Advance(std.VectorIntConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(int));
+    internal static unsafe void* Advance(std.VectorUCConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(byte));
+    internal static unsafe void* Advance(std.VectorVectorCompXConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorCompX));
+    internal static unsafe void* Advance(std.VectorVectorDoubleConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorDouble));
+    internal static unsafe void* Advance(std.VectorVectorIntConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorInt));
+    internal static unsafe void* Advance(std.VectorVectorUCConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorUC));
+    internal static unsafe void* Advance(std.VectorVectorUIntConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorUInt));
+    internal static unsafe void* Advance(std.VectorVectorVectorUCConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorVectorUC));
+    internal static unsafe void* Advance(std.VectorVectorVectorIntConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorVectorInt));
+    internal static unsafe void* Advance(std.VectorVectorVectorUIntConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorVectorUInt));
+    internal static unsafe void* Advance(std.VectorVectorVectorDoubleConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorVectorDouble));
+    internal static unsafe void* Advance(std.VectorVectorVectorCompXConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(std.VectorVectorCompX));
+    internal static unsafe void* Advance(std.VectorCharPtrConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(sbyte*));
+    internal static unsafe void* Advance(std.VectorUIntConstIterator* iterator, long offset) => AdvanceIterator(iterator, offset, sizeof(uint));
 
     // Three planes into a 24 bpp bitmap; 1x1 when their sizes differ or are empty.
     internal static unsafe Bitmap V2UCToBmp(std.VectorVectorUC* TR, std.VectorVectorUC* TG, std.VectorVectorUC* TB)
@@ -437,9 +437,9 @@ internal partial class Module1
             for (int x = 0; x < w; x++)
             {
                 int pos = y * data.Stride + x * 3;
-                bits[pos] = *cbt(ccq(TB, (ulong)y), (ulong)x);
-                bits[pos + 1] = *cbt(ccq(TG, (ulong)y), (ulong)x);
-                bits[pos + 2] = *cbt(ccq(TR, (ulong)y), (ulong)x);
+                bits[pos] = *At(At(TB, (ulong)y), (ulong)x);
+                bits[pos + 1] = *At(At(TG, (ulong)y), (ulong)x);
+                bits[pos + 2] = *At(At(TR, (ulong)y), (ulong)x);
             }
         }
         Marshal.Copy(bits, 0, data.Scan0, bits.Length);

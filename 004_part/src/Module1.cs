@@ -864,17 +864,17 @@ internal partial class Module1
 
     internal unsafe static void Resize(std.VectorInt* T, int W)
     {
-        cbl(T, (ulong)W, 0);
+        resize(T, (ulong)W, 0);
     }
 
     internal unsafe static void Resize(std.VectorUC* T, int W)
     {
-        cbr(T, (ulong)W, (byte)0);
+        resize(T, (ulong)W, (byte)0);
     }
 
     internal unsafe static void Resize(std.VectorDouble* T, int W)
     {
-        cbf(T, (ulong)W, 0.0);
+        resize(T, (ulong)W, 0.0);
     }
 
     internal static XmlNodeList GetTag(XmlDocument doc, string TagName)
@@ -1025,9 +1025,9 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
-                    *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
+                    *At(At(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
+                    *At(At(IB, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset += 3;
                 }
             }
@@ -1039,9 +1039,9 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
-                    *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
+                    *At(At(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
+                    *At(At(IB, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset += 4;
                 }
             }
@@ -1053,10 +1053,10 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset];
-                    *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
-                    *cbt(ccq(IM, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IR, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IG, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IB, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IM, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset++;
                 }
             }
@@ -1068,8 +1068,8 @@ internal partial class Module1
         {
             for (int x = 0; x < width; x++)
             {
-                int sum = *cbt(ccq(IR, (ulong)y), (ulong)x) + *cbt(ccq(IG, (ulong)y), (ulong)x) + *cbt(ccq(IB, (ulong)y), (ulong)x);
-                *cbt(ccq(IM, (ulong)y), (ulong)x) = (byte)(sum / 3);
+                int sum = *At(At(IR, (ulong)y), (ulong)x) + *At(At(IG, (ulong)y), (ulong)x) + *At(At(IB, (ulong)y), (ulong)x);
+                *At(At(IM, (ulong)y), (ulong)x) = (byte)(sum / 3);
             }
         }
         return true;
@@ -1356,24 +1356,24 @@ internal partial class Module1
         srout.Close();
     }
 
-    internal unsafe static void ResizeWithDefault(std.VectorDouble* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorDouble* vector, ulong newSize)
     {
-        cbf(vector, newSize, 0.0);
+        resize(vector, newSize, 0.0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.VectorInt* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorInt* vector, ulong newSize)
     {
-        cbl(vector, newSize, 0);
+        resize(vector, newSize, 0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.VectorUC* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorUC* vector, ulong newSize)
     {
-        cbr(vector, newSize, (byte)0);
+        resize(vector, newSize, (byte)0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.VectorUInt* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorUInt* vector, ulong newSize)
     {
-        ccw(vector, newSize, 0u);
+        resize(vector, newSize, 0u);
     }
 
     internal unsafe static void FreeProxy(std.dv* container)
@@ -2976,99 +2976,99 @@ internal partial class Module1
         delete(pointer);
     }
 
-    internal unsafe static std.VectorDoubleIterator* AddOffset(std.VectorDoubleIterator* iterator, long offset)
+    internal unsafe static std.VectorDoubleIterator* Advance(std.VectorDoubleIterator* iterator, long offset)
     {
-        cvb((std.VectorDoubleConstIterator*)iterator, offset);
+        Advance((std.VectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorIntIterator* AddOffset(std.VectorIntIterator* iterator, long offset)
+    internal unsafe static std.VectorIntIterator* Advance(std.VectorIntIterator* iterator, long offset)
     {
-        cvf((std.VectorIntConstIterator*)iterator, offset);
+        Advance((std.VectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorUCIterator* AddOffset(std.VectorUCIterator* iterator, long offset)
+    internal unsafe static std.VectorUCIterator* Advance(std.VectorUCIterator* iterator, long offset)
     {
-        cvh((std.VectorUCConstIterator*)iterator, offset);
+        Advance((std.VectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorDoubleIterator* AddOffset(std.VectorVectorDoubleIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorDoubleIterator* Advance(std.VectorVectorDoubleIterator* iterator, long offset)
     {
-        cvl((std.VectorVectorDoubleConstIterator*)iterator, offset);
+        Advance((std.VectorVectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorVectorUCIterator* AddOffset(std.VectorVectorVectorUCIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorUCIterator* Advance(std.VectorVectorVectorUCIterator* iterator, long offset)
     {
-        cvs((std.VectorVectorVectorUCConstIterator*)iterator, offset);
+        Advance((std.VectorVectorVectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorCharPtrIterator* AddOffset(std.VectorCharPtrIterator* iterator, long offset)
+    internal unsafe static std.VectorCharPtrIterator* Advance(std.VectorCharPtrIterator* iterator, long offset)
     {
-        cwc((std.VectorCharPtrConstIterator*)iterator, offset);
+        Advance((std.VectorCharPtrConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorCompXIterator* AddOffset(std.VectorCompXIterator* iterator, long offset)
+    internal unsafe static std.VectorCompXIterator* Advance(std.VectorCompXIterator* iterator, long offset)
     {
-        cvd((std.VectorCompXConstIterator*)iterator, offset);
+        Advance((std.VectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorCompXIterator* AddOffset(std.VectorVectorCompXIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorCompXIterator* Advance(std.VectorVectorCompXIterator* iterator, long offset)
     {
-        cvj((std.VectorVectorCompXConstIterator*)iterator, offset);
+        Advance((std.VectorVectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorIntIterator* AddOffset(std.VectorVectorIntIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorIntIterator* Advance(std.VectorVectorIntIterator* iterator, long offset)
     {
-        cvm((std.VectorVectorIntConstIterator*)iterator, offset);
+        Advance((std.VectorVectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorUCIterator* AddOffset(std.VectorVectorUCIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorUCIterator* Advance(std.VectorVectorUCIterator* iterator, long offset)
     {
-        cvo((std.VectorVectorUCConstIterator*)iterator, offset);
+        Advance((std.VectorVectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorUIntIterator* AddOffset(std.VectorVectorUIntIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorUIntIterator* Advance(std.VectorVectorUIntIterator* iterator, long offset)
     {
-        cvq((std.VectorVectorUIntConstIterator*)iterator, offset);
+        Advance((std.VectorVectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorUIntIterator* AddOffset(std.VectorUIntIterator* iterator, long offset)
+    internal unsafe static std.VectorUIntIterator* Advance(std.VectorUIntIterator* iterator, long offset)
     {
-        cwd((std.VectorUIntConstIterator*)iterator, offset);
+        Advance((std.VectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorVectorIntIterator* AddOffset(std.VectorVectorVectorIntIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorIntIterator* Advance(std.VectorVectorVectorIntIterator* iterator, long offset)
     {
-        cvu((std.VectorVectorVectorIntConstIterator*)iterator, offset);
+        Advance((std.VectorVectorVectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorVectorUIntIterator* AddOffset(std.VectorVectorVectorUIntIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorUIntIterator* Advance(std.VectorVectorVectorUIntIterator* iterator, long offset)
     {
-        cvw((std.VectorVectorVectorUIntConstIterator*)iterator, offset);
+        Advance((std.VectorVectorVectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorVectorDoubleIterator* AddOffset(std.VectorVectorVectorDoubleIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorDoubleIterator* Advance(std.VectorVectorVectorDoubleIterator* iterator, long offset)
     {
-        cvy((std.VectorVectorVectorDoubleConstIterator*)iterator, offset);
+        Advance((std.VectorVectorVectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.VectorVectorVectorCompXIterator* AddOffset(std.VectorVectorVectorCompXIterator* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorCompXIterator* Advance(std.VectorVectorVectorCompXIterator* iterator, long offset)
     {
-        cwa((std.VectorVectorVectorCompXConstIterator*)iterator, offset);
+        Advance((std.VectorVectorVectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
@@ -3128,11 +3128,11 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void DestroyElements(double* first, double* last, std.AllocatorDouble* allocator)
+    internal unsafe static void _Destroy_range(double* first, double* last, std.AllocatorDouble* allocator)
     {
     }
 
-    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.AllocatorCompX* allocator)
+    internal unsafe static void _Destroy_range(CompX* first, CompX* last, std.AllocatorCompX* allocator)
     {
     }
 
@@ -3146,7 +3146,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(int* first, int* last, std.AllocatorInt* allocator)
+    internal unsafe static void _Destroy_range(int* first, int* last, std.AllocatorInt* allocator)
     {
     }
 
@@ -3155,7 +3155,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(byte* first, byte* last, std.AllocatorUC* allocator)
+    internal unsafe static void _Destroy_range(byte* first, byte* last, std.AllocatorUC* allocator)
     {
     }
 
@@ -3164,10 +3164,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator)
+    internal unsafe static void _Destroy_range(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        cyj(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorCompX* other)
@@ -3175,10 +3175,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator)
+    internal unsafe static void _Destroy_range(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        cyp(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorDouble* other)
@@ -3186,10 +3186,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator)
+    internal unsafe static void _Destroy_range(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        cyw(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorInt* other)
@@ -3197,10 +3197,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator)
+    internal unsafe static void _Destroy_range(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        czd(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUC* other)
@@ -3208,10 +3208,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator)
+    internal unsafe static void _Destroy_range(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        czk(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUInt* other)
@@ -3219,10 +3219,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator)
+    internal unsafe static void _Destroy_range(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        czv(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUC* other)
@@ -3230,10 +3230,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator)
+    internal unsafe static void _Destroy_range(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        dac(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorInt* other)
@@ -3241,10 +3241,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator)
+    internal unsafe static void _Destroy_range(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        daj(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUInt* other)
@@ -3252,10 +3252,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator)
+    internal unsafe static void _Destroy_range(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        daq(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorDouble* other)
@@ -3263,10 +3263,10 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator)
+    internal unsafe static void _Destroy_range(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        dax(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, tag);
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorCompX* other)
@@ -3274,7 +3274,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(uint* first, uint* last, std.AllocatorUInt* allocator)
+    internal unsafe static void _Destroy_range(uint* first, uint* last, std.AllocatorUInt* allocator)
     {
     }
 
@@ -3283,7 +3283,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator)
+    internal unsafe static void _Destroy_range(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator)
     {
     }
 
@@ -3307,7 +3307,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static void DestroyElements(double* first, double* last, std.AllocatorDouble* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(double* first, double* last, std.AllocatorDouble* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3361,7 +3361,7 @@ internal partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.AllocatorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(CompX* first, CompX* last, std.AllocatorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3385,7 +3385,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void DestroyElements(int* first, int* last, std.AllocatorInt* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(int* first, int* last, std.AllocatorInt* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3404,7 +3404,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void DestroyElements(byte* first, byte* last, std.AllocatorUC* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(byte* first, byte* last, std.AllocatorUC* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3628,11 +3628,11 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static void DestroyElements(uint* first, uint* last, std.AllocatorUInt* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(uint* first, uint* last, std.AllocatorUInt* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3648,7 +3648,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cav(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3669,7 +3669,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cba(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3690,7 +3690,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cbj(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3711,7 +3711,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cbp(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3732,7 +3732,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                chq(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3753,7 +3753,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ccm(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3774,7 +3774,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cch(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3795,7 +3795,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ccr(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3816,7 +3816,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cca(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3837,7 +3837,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cbv(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4027,7 +4027,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cav(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4048,7 +4048,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cba(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4069,7 +4069,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cbj(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4090,7 +4090,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cbp(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4111,7 +4111,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                chq(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4132,7 +4132,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ccm(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4153,7 +4153,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cch(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4174,7 +4174,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                ccr(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4195,7 +4195,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cca(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4216,7 +4216,7 @@ internal partial class Module1
         {
             if (pointer != null)
             {
-                cbv(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4261,52 +4261,52 @@ internal partial class Module1
 
     internal unsafe static void SwapContents(std.VectorCompX* left, std.VectorCompX* right)
     {
-        dqs(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorDouble* left, std.VectorDouble* right)
     {
-        dqt(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorInt* left, std.VectorInt* right)
     {
-        dqu(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorUC* left, std.VectorUC* right)
     {
-        dqv(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorUInt* left, std.VectorUInt* right)
     {
-        drb(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorVectorUC* left, std.VectorVectorUC* right)
     {
-        dqz(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorVectorInt* left, std.VectorVectorInt* right)
     {
-        dqy(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorVectorUInt* left, std.VectorVectorUInt* right)
     {
-        dra(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorVectorDouble* left, std.VectorVectorDouble* right)
     {
-        dqx(left, right);
+        swap(left, right);
     }
 
     internal unsafe static void SwapContents(std.VectorVectorCompX* left, std.VectorVectorCompX* right)
     {
-        dqw(left, right);
+        swap(left, right);
     }
 
     internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, uint** iterator)
