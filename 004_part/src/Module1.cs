@@ -738,12 +738,11 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool created = true;
         int result = 0;
-        if (InitializeLock() == created)
+        if (InitializeLock())
         {
             IntPtr memory = Marshal.AllocHGlobal(256);
-            __onexitbegin_m = (delegate*<void>*)_encode_pointer(memory.ToPointer());
+            __onexitbegin_m = _encode_pointer(memory.ToPointer());
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32uL;
             result = 1;
@@ -754,11 +753,10 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool created = true;
-        if (InitializeLock() == created)
+        if (InitializeLock())
         {
             IntPtr memory = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(memory.ToPointer());
+            __onexitbegin_app_domain = _encode_pointer(memory.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -796,8 +794,7 @@ internal partial class Module1
         {
             return;
         }
-        delegate*<_exception*, int> value = &_matherr;
-        __setusermatherr_m(value);
+        __setusermatherr_m(&_matherr);
     }
 
     internal static double sqrtl(double _X)
@@ -869,7 +866,7 @@ internal partial class Module1
 
     internal unsafe static void Resize(std.VectorUC* T, int W)
     {
-        resize(T, (ulong)W, (byte)0);
+        resize(T, (ulong)W, 0);
     }
 
     internal unsafe static void Resize(std.VectorDouble* T, int W)
@@ -1097,8 +1094,8 @@ internal partial class Module1
         }
         FileStream stream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = (int)tiffBitmapDecoder.Frames[0].PixelWidth;
-        *H = (int)tiffBitmapDecoder.Frames[0].PixelHeight;
+        *W = tiffBitmapDecoder.Frames[0].PixelWidth;
+        *H = tiffBitmapDecoder.Frames[0].PixelHeight;
         *Z = tiffBitmapDecoder.Frames.Count;
         stream.Close();
         return true;
@@ -1296,8 +1293,7 @@ internal partial class Module1
     {
         StreamWriter srout = new StreamWriter(fn, notnew);
         srout.WriteLine("NEWTITRE");
-        string str = new string(titre);
-        srout.WriteLine(str);
+        srout.WriteLine(new string(titre));
         srout.Close();
     }
 
@@ -1318,8 +1314,7 @@ internal partial class Module1
         srout.WriteLine(tA.ToString());
         srout.WriteLine(type.ToString());
         srout.WriteLine(posX.ToString(culture) + " " + posY.ToString(culture));
-        string text = new string(TX);
-        srout.WriteLine(text);
+        srout.WriteLine(new string(TX));
         srout.Close();
     }
 
@@ -1368,7 +1363,7 @@ internal partial class Module1
 
     internal unsafe static void resize(std.VectorUC* vector, ulong newSize)
     {
-        resize(vector, newSize, (byte)0);
+        resize(vector, newSize, 0);
     }
 
     internal unsafe static void resize(std.VectorUInt* vector, ulong newSize)
@@ -3642,7 +3637,6 @@ internal partial class Module1
 
     internal unsafe static void ConstructElement(std.AllocatorVectorCompX* allocator, std.VectorCompX* pointer, std.VectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3656,14 +3650,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorDouble* allocator, std.VectorDouble* pointer, std.VectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3677,14 +3670,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorInt* allocator, std.VectorInt* pointer, std.VectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3698,14 +3690,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorUC* allocator, std.VectorUC* pointer, std.VectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3719,14 +3710,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorUInt* allocator, std.VectorUInt* pointer, std.VectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3740,14 +3730,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorVectorUC* allocator, std.VectorVectorUC* pointer, std.VectorVectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3761,14 +3750,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorVectorInt* allocator, std.VectorVectorInt* pointer, std.VectorVectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3782,14 +3770,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorVectorUInt* allocator, std.VectorVectorUInt* pointer, std.VectorVectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3803,14 +3790,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorVectorDouble* allocator, std.VectorVectorDouble* pointer, std.VectorVectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3824,14 +3810,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.AllocatorVectorVectorCompX* allocator, std.VectorVectorCompX* pointer, std.VectorVectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -3845,7 +3830,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
@@ -4021,7 +4006,6 @@ internal partial class Module1
 
     internal unsafe static void ConstructElement(std.VectorCompX* pointer, std.VectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4035,14 +4019,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorDouble* pointer, std.VectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4056,14 +4039,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorInt* pointer, std.VectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4077,14 +4059,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorUC* pointer, std.VectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4098,14 +4079,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorUInt* pointer, std.VectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4119,14 +4099,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorVectorUC* pointer, std.VectorVectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4140,14 +4119,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorVectorInt* pointer, std.VectorVectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4161,14 +4139,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorVectorUInt* pointer, std.VectorVectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4182,14 +4159,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorVectorDouble* pointer, std.VectorVectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4203,14 +4179,13 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
     internal unsafe static void ConstructElement(std.VectorVectorCompX* pointer, std.VectorVectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
@@ -4224,7 +4199,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
