@@ -1,6 +1,6 @@
-// Stands in for the parts of the MSVC C runtime (msvcr90 / msvcm90) that part 004 reaches:
+// The parts of the MSVC C runtime (msvcr90 / msvcm90) that part 004 reaches:
 // operator new / delete, pointer encoding, _cexit, abort, the module unload registration
-// and the module load exceptions. Managed replacements; nothing native is loaded.
+// and the module load exceptions, as managed code; nothing native is loaded.
 using System;
 using System.Runtime.InteropServices;
 

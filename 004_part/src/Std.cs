@@ -1,6 +1,6 @@
 using System.Runtime.InteropServices;
 
-// The MSVC (VC9) standard library types this part uses, under its own names.
+// The MSVC (VC9) standard library types this part uses.
 namespace std
 {
     // Vectors: 48 bytes, the _Aux_cont* proxy first, then first / last / end of the elements.
