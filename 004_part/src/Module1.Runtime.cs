@@ -297,7 +297,7 @@ internal partial class Module1
                 DestroyVectors(*First(vector), *Last(vector), depth - 1);
             }
             delete(*First(vector));
-            FreeProxy((std.dv*)vector);
+            FreeProxy((std.VectorValCompX*)vector);
         }
     }
 
@@ -317,7 +317,7 @@ internal partial class Module1
     {
         ulong bytes = (ulong)(*Last(source) - *First(source));
         byte* data = (byte*)@new(bytes);
-        AllocateProxy((std.dv*)target, null);
+        AllocateProxy((std.VectorValCompX*)target, null);
         *First(target) = data;
         *Last(target) = data + bytes;
         *End(target) = data + bytes;

@@ -1371,77 +1371,77 @@ internal partial class Module1
         resize(vector, newSize, 0u);
     }
 
-    internal unsafe static void FreeProxy(std.dv* container)
+    internal unsafe static void FreeProxy(std.VectorValCompX* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.dz* container)
+    internal unsafe static void FreeProxy(std.VectorValDouble* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.ed* container)
+    internal unsafe static void FreeProxy(std.VectorValInt* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.eh* container)
+    internal unsafe static void FreeProxy(std.VectorValUC* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.el* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorCompX* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.ep* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorDouble* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.et* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorInt* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.ex* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorUC* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.fb* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorUInt* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.ff* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorUC* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.fj* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorInt* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.fo* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorUInt* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.fs* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorDouble* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static void FreeProxy(std.fw* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorCompX* container)
     {
         delete(*(void**)container);
     }
 
-    internal unsafe static std.dv* AllocateProxy(std.dv* container, std.AllocatorCompX* allocator)
+    internal unsafe static std.VectorValCompX* AllocateProxy(std.VectorValCompX* container, std.AllocatorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1470,7 +1470,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.fx* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealCompX* container)
     {
         delete(*(void**)container);
     }
@@ -1490,7 +1490,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.dz* AllocateProxy(std.dz* container, std.AllocatorDouble* allocator)
+    internal unsafe static std.VectorValDouble* AllocateProxy(std.VectorValDouble* container, std.AllocatorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1519,7 +1519,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.fy* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealDouble* container)
     {
         delete(*(void**)container);
     }
@@ -1540,7 +1540,7 @@ internal partial class Module1
         delete(pointer);
     }
 
-    internal unsafe static std.ed* AllocateProxy(std.ed* container, std.AllocatorInt* allocator)
+    internal unsafe static std.VectorValInt* AllocateProxy(std.VectorValInt* container, std.AllocatorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1569,7 +1569,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.ga* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealInt* container)
     {
         delete(*(void**)container);
     }
@@ -1585,7 +1585,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.eh* AllocateProxy(std.eh* container, std.AllocatorUC* allocator)
+    internal unsafe static std.VectorValUC* AllocateProxy(std.VectorValUC* container, std.AllocatorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1614,7 +1614,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gc* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealUC* container)
     {
         delete(*(void**)container);
     }
@@ -1630,7 +1630,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.el* AllocateProxy(std.el* container, std.AllocatorVectorCompX* allocator)
+    internal unsafe static std.VectorValVectorCompX* AllocateProxy(std.VectorValVectorCompX* container, std.AllocatorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1659,7 +1659,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gd* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorCompX* container)
     {
         delete(*(void**)container);
     }
@@ -1675,7 +1675,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.ep* AllocateProxy(std.ep* container, std.AllocatorVectorDouble* allocator)
+    internal unsafe static std.VectorValVectorDouble* AllocateProxy(std.VectorValVectorDouble* container, std.AllocatorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1704,7 +1704,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gf* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorDouble* container)
     {
         delete(*(void**)container);
     }
@@ -1720,7 +1720,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.et* AllocateProxy(std.et* container, std.AllocatorVectorInt* allocator)
+    internal unsafe static std.VectorValVectorInt* AllocateProxy(std.VectorValVectorInt* container, std.AllocatorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1749,7 +1749,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gg* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorInt* container)
     {
         delete(*(void**)container);
     }
@@ -1765,7 +1765,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.ex* AllocateProxy(std.ex* container, std.AllocatorVectorUC* allocator)
+    internal unsafe static std.VectorValVectorUC* AllocateProxy(std.VectorValVectorUC* container, std.AllocatorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1794,7 +1794,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gh* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorUC* container)
     {
         delete(*(void**)container);
     }
@@ -1810,7 +1810,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.fb* AllocateProxy(std.fb* container, std.AllocatorVectorUInt* allocator)
+    internal unsafe static std.VectorValVectorUInt* AllocateProxy(std.VectorValVectorUInt* container, std.AllocatorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1839,7 +1839,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gi* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorUInt* container)
     {
         delete(*(void**)container);
     }
@@ -1855,7 +1855,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.ff* AllocateProxy(std.ff* container, std.AllocatorVectorVectorUC* allocator)
+    internal unsafe static std.VectorValVectorVectorUC* AllocateProxy(std.VectorValVectorVectorUC* container, std.AllocatorVectorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1884,7 +1884,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gk* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorUC* container)
     {
         delete(*(void**)container);
     }
@@ -1900,7 +1900,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.fj* AllocateProxy(std.fj* container, std.AllocatorVectorVectorInt* allocator)
+    internal unsafe static std.VectorValVectorVectorInt* AllocateProxy(std.VectorValVectorVectorInt* container, std.AllocatorVectorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1929,7 +1929,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gl* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorInt* container)
     {
         delete(*(void**)container);
     }
@@ -1945,7 +1945,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.fo* AllocateProxy(std.fo* container, std.AllocatorVectorVectorUInt* allocator)
+    internal unsafe static std.VectorValVectorVectorUInt* AllocateProxy(std.VectorValVectorVectorUInt* container, std.AllocatorVectorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1974,7 +1974,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gm* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorUInt* container)
     {
         delete(*(void**)container);
     }
@@ -1990,7 +1990,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.fs* AllocateProxy(std.fs* container, std.AllocatorVectorVectorDouble* allocator)
+    internal unsafe static std.VectorValVectorVectorDouble* AllocateProxy(std.VectorValVectorVectorDouble* container, std.AllocatorVectorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2019,7 +2019,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gn* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorDouble* container)
     {
         delete(*(void**)container);
     }
@@ -2035,7 +2035,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static std.fw* AllocateProxy(std.fw* container, std.AllocatorVectorVectorCompX* allocator)
+    internal unsafe static std.VectorValVectorVectorCompX* AllocateProxy(std.VectorValVectorVectorCompX* container, std.AllocatorVectorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2064,7 +2064,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.go* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorCompX* container)
     {
         delete(*(void**)container);
     }
@@ -2080,7 +2080,7 @@ internal partial class Module1
         return allocator;
     }
 
-    internal unsafe static void FreeProxy(std.gt* container)
+    internal unsafe static void FreeProxy(std.VectorValUInt* container)
     {
         delete(*(void**)container);
     }
@@ -2094,7 +2094,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.fx* AllocateProxy(std.fx* container, std.AllocatorCompX* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealCompX* AllocateProxy(std.ContainerBaseAuxAllocRealCompX* container, std.AllocatorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2138,7 +2138,7 @@ internal partial class Module1
         return 2305843009213693951uL;
     }
 
-    internal unsafe static std.fy* AllocateProxy(std.fy* container, std.AllocatorDouble* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealDouble* AllocateProxy(std.ContainerBaseAuxAllocRealDouble* container, std.AllocatorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2176,7 +2176,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.ga* AllocateProxy(std.ga* container, std.AllocatorInt* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealInt* AllocateProxy(std.ContainerBaseAuxAllocRealInt* container, std.AllocatorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2219,7 +2219,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.gc* AllocateProxy(std.gc* container, std.AllocatorUC* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealUC* AllocateProxy(std.ContainerBaseAuxAllocRealUC* container, std.AllocatorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2258,7 +2258,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gd* AllocateProxy(std.gd* container, std.AllocatorVectorCompX* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorCompX* AllocateProxy(std.ContainerBaseAuxAllocRealVectorCompX* container, std.AllocatorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2297,7 +2297,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gf* AllocateProxy(std.gf* container, std.AllocatorVectorDouble* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorDouble* AllocateProxy(std.ContainerBaseAuxAllocRealVectorDouble* container, std.AllocatorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2336,7 +2336,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gg* AllocateProxy(std.gg* container, std.AllocatorVectorInt* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorInt* container, std.AllocatorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2375,7 +2375,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gh* AllocateProxy(std.gh* container, std.AllocatorVectorUC* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorUC* AllocateProxy(std.ContainerBaseAuxAllocRealVectorUC* container, std.AllocatorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2414,7 +2414,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gi* AllocateProxy(std.gi* container, std.AllocatorVectorUInt* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorUInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorUInt* container, std.AllocatorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2448,7 +2448,7 @@ internal partial class Module1
         delete(pointer);
     }
 
-    internal unsafe static std.gt* AllocateProxy(std.gt* container, std.AllocatorUInt* allocator)
+    internal unsafe static std.VectorValUInt* AllocateProxy(std.VectorValUInt* container, std.AllocatorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2477,7 +2477,7 @@ internal partial class Module1
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.hb* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealUInt* container)
     {
         delete(*(void**)container);
     }
@@ -2498,7 +2498,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gk* AllocateProxy(std.gk* container, std.AllocatorVectorVectorUC* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorUC* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorUC* container, std.AllocatorVectorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2537,7 +2537,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gl* AllocateProxy(std.gl* container, std.AllocatorVectorVectorInt* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorInt* container, std.AllocatorVectorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2576,7 +2576,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gm* AllocateProxy(std.gm* container, std.AllocatorVectorVectorUInt* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorUInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorUInt* container, std.AllocatorVectorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2615,7 +2615,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gn* AllocateProxy(std.gn* container, std.AllocatorVectorVectorDouble* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorDouble* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorDouble* container, std.AllocatorVectorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2654,7 +2654,7 @@ internal partial class Module1
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.go* AllocateProxy(std.go* container, std.AllocatorVectorVectorCompX* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorCompX* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorCompX* container, std.AllocatorVectorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2898,7 +2898,7 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.hb* AllocateProxy(std.hb* container, std.AllocatorUInt* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealUInt* AllocateProxy(std.ContainerBaseAuxAllocRealUInt* container, std.AllocatorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;

@@ -7,7 +7,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorCompX
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public CompX* _Myfirst;
         [FieldOffset(32)] public CompX* _Mylast;
         [FieldOffset(40)] public CompX* _Myend;
@@ -15,7 +15,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorDouble
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public double* _Myfirst;
         [FieldOffset(32)] public double* _Mylast;
         [FieldOffset(40)] public double* _Myend;
@@ -23,7 +23,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorInt
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public int* _Myfirst;
         [FieldOffset(32)] public int* _Mylast;
         [FieldOffset(40)] public int* _Myend;
@@ -31,7 +31,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorUC
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public byte* _Myfirst;
         [FieldOffset(32)] public byte* _Mylast;
         [FieldOffset(40)] public byte* _Myend;
@@ -39,7 +39,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorUInt
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public uint* _Myfirst;
         [FieldOffset(32)] public uint* _Mylast;
         [FieldOffset(40)] public uint* _Myend;
@@ -47,7 +47,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorCharPtr
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public sbyte** _Myfirst;
         [FieldOffset(32)] public sbyte** _Mylast;
         [FieldOffset(40)] public sbyte** _Myend;
@@ -55,7 +55,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorUC // the V2UC byte plane, H rows of W
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorUC* _Myfirst;
         [FieldOffset(32)] public VectorUC* _Mylast;
         [FieldOffset(40)] public VectorUC* _Myend;
@@ -63,7 +63,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorCompX
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorCompX* _Myfirst;
         [FieldOffset(32)] public VectorCompX* _Mylast;
         [FieldOffset(40)] public VectorCompX* _Myend;
@@ -71,7 +71,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorDouble
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorDouble* _Myfirst;
         [FieldOffset(32)] public VectorDouble* _Mylast;
         [FieldOffset(40)] public VectorDouble* _Myend;
@@ -79,7 +79,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorInt
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorInt* _Myfirst;
         [FieldOffset(32)] public VectorInt* _Mylast;
         [FieldOffset(40)] public VectorInt* _Myend;
@@ -87,7 +87,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorUInt
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorUInt* _Myfirst;
         [FieldOffset(32)] public VectorUInt* _Mylast;
         [FieldOffset(40)] public VectorUInt* _Myend;
@@ -95,7 +95,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorVectorUC
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorVectorUC* _Myfirst;
         [FieldOffset(32)] public VectorVectorUC* _Mylast;
         [FieldOffset(40)] public VectorVectorUC* _Myend;
@@ -103,7 +103,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorVectorInt
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorVectorInt* _Myfirst;
         [FieldOffset(32)] public VectorVectorInt* _Mylast;
         [FieldOffset(40)] public VectorVectorInt* _Myend;
@@ -111,7 +111,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorVectorUInt
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorVectorUInt* _Myfirst;
         [FieldOffset(32)] public VectorVectorUInt* _Mylast;
         [FieldOffset(40)] public VectorVectorUInt* _Myend;
@@ -119,7 +119,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorVectorDouble
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorVectorDouble* _Myfirst;
         [FieldOffset(32)] public VectorVectorDouble* _Mylast;
         [FieldOffset(40)] public VectorVectorDouble* _Myend;
@@ -127,7 +127,7 @@ namespace std
     [StructLayout(LayoutKind.Explicit, Size = 48)]
     internal unsafe struct VectorVectorVectorCompX
     {
-        [FieldOffset(0)] public _Aux_cont* _Myproxy;
+        [FieldOffset(0)] public _Aux_cont* _Myownedaux;
         [FieldOffset(24)] public VectorVectorCompX* _Myfirst;
         [FieldOffset(32)] public VectorVectorCompX* _Mylast;
         [FieldOffset(40)] public VectorVectorCompX* _Myend;
@@ -151,37 +151,37 @@ namespace std
     internal struct AllocatorVectorVectorCompX { }
     internal struct AllocatorAuxCont { }
 
-    // Proxy owners: the _Aux_cont* proxy at offset 0.
-    internal unsafe struct dv { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fx { public _Aux_cont* _Myproxy; }
-    internal unsafe struct dz { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fy { public _Aux_cont* _Myproxy; }
-    internal unsafe struct ed { public _Aux_cont* _Myproxy; }
-    internal unsafe struct ga { public _Aux_cont* _Myproxy; }
-    internal unsafe struct eh { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gc { public _Aux_cont* _Myproxy; }
-    internal unsafe struct el { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gd { public _Aux_cont* _Myproxy; }
-    internal unsafe struct ep { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gf { public _Aux_cont* _Myproxy; }
-    internal unsafe struct et { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gg { public _Aux_cont* _Myproxy; }
-    internal unsafe struct ex { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gh { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fb { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gi { public _Aux_cont* _Myproxy; }
-    internal unsafe struct ff { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gk { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fj { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gl { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fo { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gm { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fs { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gn { public _Aux_cont* _Myproxy; }
-    internal unsafe struct fw { public _Aux_cont* _Myproxy; }
-    internal unsafe struct go { public _Aux_cont* _Myproxy; }
-    internal unsafe struct gt { public _Aux_cont* _Myproxy; }
-    internal unsafe struct hb { public _Aux_cont* _Myproxy; }
+    // _Vector_val and its base _Container_base_aux_alloc_real, by element: the _Aux_cont* proxy at offset 0.
+    internal unsafe struct VectorValCompX { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealCompX { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValDouble { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealDouble { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValUC { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealUC { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorCompX { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorCompX { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorDouble { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorDouble { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorUC { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorUC { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorUInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorUInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorUC { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUC { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorUInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorDouble { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorDouble { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorCompX { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorCompX { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValUInt { public _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealUInt { public _Aux_cont* _Myownedaux; }
 
     // Iterators: the container proxy at offset 0, the element pointer at 8.
     internal unsafe struct VectorCompXConstIterator { public void* _Mycont; public void* _Myptr; }
