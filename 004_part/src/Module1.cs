@@ -592,7 +592,7 @@ internal partial class Module1
             while (_Fac_head != null)
             {
                 node = _Fac_head;
-                _Fac_head = *(std._Fac_node**)_Fac_head;
+                _Fac_head = _Fac_head->_Next;
                 DeleteFacNode(node, 1u);
             }
         }
@@ -809,13 +809,13 @@ internal partial class Module1
 
     internal unsafe static std._Aux_cont* ConstructAuxCont(std._Aux_cont* auxCont, std._Container_base_aux* container)
     {
-        *(std._Container_base_aux**)auxCont = container;
+        auxCont->_Mycontainer = container;
         return auxCont;
     }
 
     internal unsafe static std._Container_base_aux* GetAuxContainer(std._Aux_cont* auxCont)
     {
-        return *(std._Container_base_aux**)auxCont;
+        return auxCont->_Mycontainer;
     }
 
     internal unsafe static std._Container_base_aux* ConstructContainerBase(std._Container_base_aux* container)
@@ -829,25 +829,25 @@ internal partial class Module1
 
     internal unsafe static std._Iterator_base_aux* ConstructIteratorBase(std._Iterator_base_aux* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static void AdoptContainer(std._Iterator_base_aux* iterator, std._Container_base_aux* container)
     {
-        *(void**)iterator = *(void**)container;
+        iterator->_Mycont = container->_Myownedaux;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IteratorsEqual(std._Iterator_base_aux* iterator, std._Iterator_base_aux* other)
     {
-        return *(void**)iterator == *(void**)other;
+        return iterator->_Mycont == other->_Mycont;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasContainer(std._Iterator_base_aux* iterator)
     {
-        return *(void**)iterator != null;
+        return iterator->_Mycont != null;
     }
 
     internal unsafe static void* @new(ulong size, void* where)
@@ -1373,72 +1373,72 @@ internal partial class Module1
 
     internal unsafe static void FreeProxy(std.VectorValCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static void FreeProxy(std.VectorValVectorVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.VectorValCompX* AllocateProxy(std.VectorValCompX* container, std.AllocatorCompX* allocator)
@@ -1466,13 +1466,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorCompX* ConstructAllocator(std.AllocatorCompX* allocator)
@@ -1515,13 +1515,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorDouble* ConstructAllocator(std.AllocatorDouble* allocator)
@@ -1565,13 +1565,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorInt* ConstructAllocator(std.AllocatorInt* allocator)
@@ -1610,13 +1610,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorUC* ConstructAllocator(std.AllocatorUC* allocator)
@@ -1655,13 +1655,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorCompX* ConstructAllocator(std.AllocatorVectorCompX* allocator)
@@ -1700,13 +1700,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorDouble* ConstructAllocator(std.AllocatorVectorDouble* allocator)
@@ -1745,13 +1745,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorInt* ConstructAllocator(std.AllocatorVectorInt* allocator)
@@ -1790,13 +1790,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorUC* ConstructAllocator(std.AllocatorVectorUC* allocator)
@@ -1835,13 +1835,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorUInt* ConstructAllocator(std.AllocatorVectorUInt* allocator)
@@ -1880,13 +1880,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorVectorUC* ConstructAllocator(std.AllocatorVectorVectorUC* allocator)
@@ -1925,13 +1925,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorVectorInt* ConstructAllocator(std.AllocatorVectorVectorInt* allocator)
@@ -1970,13 +1970,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorVectorUInt* ConstructAllocator(std.AllocatorVectorVectorUInt* allocator)
@@ -2015,13 +2015,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorVectorDouble* ConstructAllocator(std.AllocatorVectorVectorDouble* allocator)
@@ -2060,13 +2060,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorVectorVectorCompX* ConstructAllocator(std.AllocatorVectorVectorCompX* allocator)
@@ -2082,7 +2082,7 @@ internal partial class Module1
 
     internal unsafe static void FreeProxy(std.VectorValUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static ulong MaxSize(std.VectorCompX* vector)
@@ -2119,7 +2119,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2163,7 +2163,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2201,7 +2201,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2244,7 +2244,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2283,7 +2283,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2322,7 +2322,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2361,7 +2361,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2400,7 +2400,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2439,7 +2439,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2473,13 +2473,13 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
     internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
     internal unsafe static std.AllocatorUInt* ConstructAllocator(std.AllocatorUInt* allocator)
@@ -2523,7 +2523,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2562,7 +2562,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2601,7 +2601,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2640,7 +2640,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2679,7 +2679,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -2690,157 +2690,157 @@ internal partial class Module1
 
     internal unsafe static std.hg* ConstructIterator(std.hg* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hh* ConstructIterator(std.hh* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hi* ConstructIterator(std.hi* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hj* ConstructIterator(std.hj* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hk* ConstructIterator(std.hk* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hl* ConstructIterator(std.hl* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hm* ConstructIterator(std.hm* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hn* ConstructIterator(std.hn* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ho* ConstructIterator(std.ho* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hp* ConstructIterator(std.hp* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hq* ConstructIterator(std.hq* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hr* ConstructIterator(std.hr* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hs* ConstructIterator(std.hs* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ht* ConstructIterator(std.ht* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hu* ConstructIterator(std.hu* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hv* ConstructIterator(std.hv* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hw* ConstructIterator(std.hw* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hx* ConstructIterator(std.hx* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hy* ConstructIterator(std.hy* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hz* ConstructIterator(std.hz* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ia* ConstructIterator(std.ia* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ib* ConstructIterator(std.ib* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ic* ConstructIterator(std.ic* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ie* ConstructIterator(std.ie* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ig* ConstructIterator(std.ig* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ih* ConstructIterator(std.ih* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
@@ -2923,7 +2923,7 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
@@ -3069,37 +3069,37 @@ internal partial class Module1
 
     internal unsafe static std.il* ConstructIterator(std.il* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.io* ConstructIterator(std.io* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ip* ConstructIterator(std.ip* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.iq* ConstructIterator(std.iq* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ir* ConstructIterator(std.ir* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.it* ConstructIterator(std.it* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
