@@ -951,7 +951,7 @@ internal partial class Module1
             try
             {
                 binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
-                result = ((int)binaryReader.BaseStream.Length / (W * H * Z));
+                result = (int)binaryReader.BaseStream.Length / (W * H * Z);
             }
             catch (EndOfStreamException)
             {
@@ -3161,8 +3161,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorCompX* other)
@@ -3172,8 +3171,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorDouble* other)
@@ -3183,8 +3181,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorInt* other)
@@ -3194,8 +3191,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUC* other)
@@ -3205,8 +3201,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUInt* other)
@@ -3216,8 +3211,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUC* other)
@@ -3227,8 +3221,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorInt* other)
@@ -3238,8 +3231,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUInt* other)
@@ -3249,8 +3241,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorDouble* other)
@@ -3260,8 +3251,7 @@ internal partial class Module1
 
     internal unsafe static void _Destroy_range(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        _Destroy_range(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorCompX* other)
