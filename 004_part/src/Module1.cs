@@ -12,7 +12,7 @@ using System.Threading;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using System.Xml;
-using d;
+using CrtImplementationDetails;
 
 internal partial class Module1
 {
@@ -104,17 +104,17 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ConstructNative", SetLastError = true)]
-    public static extern unsafe std.ac* ConstructNative(std.ac* target, std.ac* source);
+    public static extern unsafe std.BasicStringChar* ConstructNative(std.BasicStringChar* target, std.BasicStringChar* source);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DestroyNative", SetLastError = true)]
-    public static extern unsafe void DestroyNative(std.ac* target);
+    public static extern unsafe void DestroyNative(std.BasicStringChar* target);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "NativeCString", SetLastError = true)]
-    public static extern unsafe sbyte* NativeCString(std.ac* source);
+    public static extern unsafe sbyte* NativeCString(std.BasicStringChar* source);
 
     [SuppressUnmanagedCodeSecurity]
     public static unsafe void* @new(ulong size) => MsvcRuntime.@new(size);
@@ -236,7 +236,7 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [DllImport("msvcr90.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ConstructNative", SetLastError = true)]
-    public static extern unsafe std.ac* ConstructNative(std.ac* target, sbyte* text);
+    public static extern unsafe std.BasicStringChar* ConstructNative(std.BasicStringChar* target, sbyte* text);
 
     [SuppressUnmanagedCodeSecurity]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -365,13 +365,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsModuleInitialization()
     {
-        return (bxk() && !jl) || (bxl() && !jo && __native_startup_state == __enative_startup_state.__uninitialized);
+        return (HasPerProcess() && !perProcessInitialized) || (HasNative() && !nativeInitialized && __native_startup_state == __enative_startup_state.__uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsInitializationComplete()
     {
-        return jn;
+        return initializationComplete;
     }
 
     internal static void ResetUnloadRegistered()
@@ -409,16 +409,16 @@ internal partial class Module1
         nativeState = Progress.State.Uninitialized;
     }
 
-    internal static unsafe void InitializeDefaultDomain(d.LanguageSupport* languageSupport)
+    internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        SetHandleTarget((g*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        bxo();
+        SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        CallDomainCallback();
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void RegisterUnloadEvents(d.LanguageSupport* languageSupport)
+    internal unsafe static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        SetHandleTarget((g*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
+        SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(OnDomainUnload);
     }
 
@@ -430,14 +430,14 @@ internal partial class Module1
     internal static unsafe int ExitDefaultDomain(void* cookie)
     {
         _exit_callback();
-        jl = false;
-        if (jx)
+        perProcessInitialized = false;
+        if (nativeInitializedFromCctor)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            jx = false;
+            nativeInitializedFromCctor = false;
         }
-        jo = false;
+        nativeInitialized = false;
         return 0;
     }
 
@@ -447,26 +447,26 @@ internal partial class Module1
     {
         if (unloadRegistered != 0 && Interlocked.Exchange(ref exitCallbackRun, 1) == 0)
         {
-            bool lastDomain = Interlocked.Decrement(ref jp) == 0;
+            bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
             _app_exit_callback();
             if (lastDomain)
             {
-                byf();
+                CallExitDefaultDomain();
             }
         }
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void Cleanup(d.LanguageSupport* languageSupport, Exception innerException)
+    internal unsafe static void Cleanup(CrtImplementationDetails.LanguageSupport* languageSupport, Exception innerException)
     {
         try
         {
-            bool lastDomain = Interlocked.Decrement(ref jp) == 0;
+            bool lastDomain = Interlocked.Decrement(ref domainCount) == 0;
             RunAppExitCallbacks();
             if (lastDomain)
             {
-                byf();
+                CallExitDefaultDomain();
             }
         }
         catch (Exception ex)
@@ -481,23 +481,23 @@ internal partial class Module1
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [DebuggerStepThrough]
-    internal unsafe static void Initialize(d.LanguageSupport* languageSupport)
+    internal unsafe static void Initialize(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
         bool counted = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetHandleTarget((g*)languageSupport, "The C++ module failed to load.\n");
+            SetHandleTarget((GcrootString*)languageSupport, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
             }
             finally
             {
-                Interlocked.Increment(ref jp);
+                Interlocked.Increment(ref domainCount);
                 counted = true;
             }
-            byc(languageSupport);
+            _Initialize(languageSupport);
         }
         catch (Exception ex)
         {
@@ -505,7 +505,7 @@ internal partial class Module1
             {
                 Cleanup(languageSupport, ex);
             }
-            ThrowModuleLoadException(GetHandleTarget((g*)languageSupport), ex);
+            ThrowModuleLoadException(GetHandleTarget((GcrootString*)languageSupport), ex);
         }
         catch
         {
@@ -513,23 +513,23 @@ internal partial class Module1
             {
                 Cleanup(languageSupport, null);
             }
-            ThrowModuleLoadException(GetHandleTarget((g*)languageSupport), null);
+            ThrowModuleLoadException(GetHandleTarget((GcrootString*)languageSupport), null);
         }
     }
 
-    internal unsafe static d.LanguageSupport* ConstructLanguageSupport(d.LanguageSupport* languageSupport)
+    internal unsafe static CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        AllocateHandle((g*)languageSupport);
+        AllocateHandle((GcrootString*)languageSupport);
         return languageSupport;
     }
 
-    internal unsafe static void DestroyLanguageSupport(d.LanguageSupport* languageSupport)
+    internal unsafe static void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* languageSupport)
     {
-        FreeHandle((g*)languageSupport);
+        FreeHandle((GcrootString*)languageSupport);
     }
 
     [DebuggerStepThrough]
-    internal unsafe static g* AllocateHandle(g* handle)
+    internal unsafe static GcrootString* AllocateHandle(GcrootString* handle)
     {
         IntPtr pointer = (IntPtr)GCHandle.Alloc(null);
         *(void**)handle = pointer.ToPointer();
@@ -537,7 +537,7 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static void FreeHandle(g* handle)
+    internal unsafe static void FreeHandle(GcrootString* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Free();
@@ -545,14 +545,14 @@ internal partial class Module1
     }
 
     [DebuggerStepThrough]
-    internal unsafe static g* SetHandleTarget(g* handle, string value)
+    internal unsafe static GcrootString* SetHandleTarget(GcrootString* handle, string value)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         gcHandle.Target = value;
         return handle;
     }
 
-    internal unsafe static string GetHandleTarget(g* handle)
+    internal unsafe static string GetHandleTarget(GcrootString* handle)
     {
         GCHandle gcHandle = (GCHandle)new IntPtr(*(void**)handle);
         return (string)gcHandle.Target;
@@ -589,10 +589,10 @@ internal partial class Module1
                 AcquireNativeLock(lockKind);
                 locked = true;
             }
-            while (nc != null)
+            while (_Fac_head != null)
             {
-                node = nc;
-                nc = *(std._Fac_node**)nc;
+                node = _Fac_head;
+                _Fac_head = _Fac_head->_Next;
                 DeleteFacNode(node, 1u);
             }
         }
@@ -607,7 +607,7 @@ internal partial class Module1
 
     internal unsafe static void* DeleteFacNode(std._Fac_node* node, uint flags)
     {
-        bzi(node);
+        Destroy(node);
         if ((flags & 1) != 0)
         {
             delete(node);
@@ -646,14 +646,14 @@ internal partial class Module1
     internal unsafe static void SetLockObject(object value)
     {
         lockHandle = null;
-        bzr(value);
+        AllocateLockHandle(value);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockCreated()
     {
-        return bzs() != null;
+        return GetLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -663,7 +663,7 @@ internal partial class Module1
         {
             object lockObject = new object();
             lockHandle = null;
-            bzr(lockObject);
+            AllocateLockHandle(lockObject);
             lockCount = 0;
         }
         lockCount++;
@@ -675,20 +675,20 @@ internal partial class Module1
         lockCount--;
         if (lockCount == 0)
         {
-            bzt();
+            FreeLockHandle();
         }
     }
 
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(bzs());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
-        Monitor.Exit(bzs());
+        Monitor.Exit(GetLockObject());
     }
 
     [DebuggerStepThrough]
@@ -698,7 +698,7 @@ internal partial class Module1
         bool entered = false;
         if (IsLockCreated())
         {
-            Monitor.Enter(bzs());
+            Monitor.Enter(GetLockObject());
             entered = true;
         }
         return entered;
@@ -711,7 +711,7 @@ internal partial class Module1
         bool exited = false;
         if (IsLockCreated())
         {
-            Monitor.Exit(bzs());
+            Monitor.Exit(GetLockObject());
             exited = true;
         }
         return exited;
@@ -731,21 +731,20 @@ internal partial class Module1
         lockCount--;
         if (lockCount == 0)
         {
-            bzt();
+            FreeLockHandle();
         }
     }
 
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool created = true;
         int result = 0;
-        if (InitializeLock() == created)
+        if (InitializeLock())
         {
             IntPtr memory = Marshal.AllocHGlobal(256);
-            pv = (delegate*<void>*)_encode_pointer(memory.ToPointer());
-            pw = pv;
-            pu = 32uL;
+            __onexitbegin_m = _encode_pointer(memory.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
         return result;
@@ -754,11 +753,10 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool created = true;
-        if (InitializeLock() == created)
+        if (InitializeLock())
         {
             IntPtr memory = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(memory.ToPointer());
+            __onexitbegin_app_domain = _encode_pointer(memory.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -796,8 +794,7 @@ internal partial class Module1
         {
             return;
         }
-        delegate*<_exception*, int> value = &_matherr;
-        __setusermatherr_m(value);
+        __setusermatherr_m(&_matherr);
     }
 
     internal static double sqrtl(double _X)
@@ -812,13 +809,13 @@ internal partial class Module1
 
     internal unsafe static std._Aux_cont* ConstructAuxCont(std._Aux_cont* auxCont, std._Container_base_aux* container)
     {
-        *(std._Container_base_aux**)auxCont = container;
+        auxCont->_Mycontainer = container;
         return auxCont;
     }
 
     internal unsafe static std._Container_base_aux* GetAuxContainer(std._Aux_cont* auxCont)
     {
-        return *(std._Container_base_aux**)auxCont;
+        return auxCont->_Mycontainer;
     }
 
     internal unsafe static std._Container_base_aux* ConstructContainerBase(std._Container_base_aux* container)
@@ -832,25 +829,25 @@ internal partial class Module1
 
     internal unsafe static std._Iterator_base_aux* ConstructIteratorBase(std._Iterator_base_aux* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static void AdoptContainer(std._Iterator_base_aux* iterator, std._Container_base_aux* container)
     {
-        *(void**)iterator = *(void**)container;
+        iterator->_Mycont = container->_Myownedaux;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IteratorsEqual(std._Iterator_base_aux* iterator, std._Iterator_base_aux* other)
     {
-        return *(void**)iterator == *(void**)other;
+        return iterator->_Mycont == other->_Mycont;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool HasContainer(std._Iterator_base_aux* iterator)
     {
-        return *(void**)iterator != null;
+        return iterator->_Mycont != null;
     }
 
     internal unsafe static void* @new(ulong size, void* where)
@@ -862,19 +859,19 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void Resize(std.dd* T, int W)
+    internal unsafe static void Resize(std.VectorInt* T, int W)
     {
-        cbl(T, (ulong)W, 0);
+        resize(T, (ulong)W, 0);
     }
 
-    internal unsafe static void Resize(std.de* T, int W)
+    internal unsafe static void Resize(std.VectorUC* T, int W)
     {
-        cbr(T, (ulong)W, (byte)0);
+        resize(T, (ulong)W, 0);
     }
 
-    internal unsafe static void Resize(std.dc* T, int W)
+    internal unsafe static void Resize(std.VectorDouble* T, int W)
     {
-        cbf(T, (ulong)W, 0.0);
+        resize(T, (ulong)W, 0.0);
     }
 
     internal static XmlNodeList GetTag(XmlDocument doc, string TagName)
@@ -954,7 +951,7 @@ internal partial class Module1
             try
             {
                 binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
-                result = ((int)binaryReader.BaseStream.Length / (W * H * Z));
+                result = (int)binaryReader.BaseStream.Length / (W * H * Z);
             }
             catch (EndOfStreamException)
             {
@@ -1006,7 +1003,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BmpToV2UC(System.Drawing.Bitmap bmp, std.di* IM, std.di* IR, std.di* IG, std.di* IB)
+    internal unsafe static bool BmpToV2UC(System.Drawing.Bitmap bmp, std.VectorVectorUC* IM, std.VectorVectorUC* IR, std.VectorVectorUC* IG, std.VectorVectorUC* IB)
     {
         int width = bmp.Width;
         int height = bmp.Height;
@@ -1025,9 +1022,9 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
-                    *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
+                    *At(At(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
+                    *At(At(IB, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset += 3;
                 }
             }
@@ -1039,9 +1036,9 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
-                    *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IR, (ulong)y), (ulong)x) = RGBValues[offset + 2];
+                    *At(At(IG, (ulong)y), (ulong)x) = RGBValues[offset + 1];
+                    *At(At(IB, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset += 4;
                 }
             }
@@ -1053,10 +1050,10 @@ internal partial class Module1
                 int offset = data.Stride * y;
                 for (int x = 0; x < width; x++)
                 {
-                    *cbt(ccq(IR, (ulong)y), (ulong)x) = RGBValues[offset];
-                    *cbt(ccq(IG, (ulong)y), (ulong)x) = RGBValues[offset];
-                    *cbt(ccq(IB, (ulong)y), (ulong)x) = RGBValues[offset];
-                    *cbt(ccq(IM, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IR, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IG, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IB, (ulong)y), (ulong)x) = RGBValues[offset];
+                    *At(At(IM, (ulong)y), (ulong)x) = RGBValues[offset];
                     offset++;
                 }
             }
@@ -1068,8 +1065,8 @@ internal partial class Module1
         {
             for (int x = 0; x < width; x++)
             {
-                int sum = *cbt(ccq(IR, (ulong)y), (ulong)x) + *cbt(ccq(IG, (ulong)y), (ulong)x) + *cbt(ccq(IB, (ulong)y), (ulong)x);
-                *cbt(ccq(IM, (ulong)y), (ulong)x) = (byte)(sum / 3);
+                int sum = *At(At(IR, (ulong)y), (ulong)x) + *At(At(IG, (ulong)y), (ulong)x) + *At(At(IB, (ulong)y), (ulong)x);
+                *At(At(IM, (ulong)y), (ulong)x) = (byte)(sum / 3);
             }
         }
         return true;
@@ -1097,14 +1094,14 @@ internal partial class Module1
         }
         FileStream stream = File.Open(fn, FileMode.Open, FileAccess.Read);
         TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = (int)tiffBitmapDecoder.Frames[0].PixelWidth;
-        *H = (int)tiffBitmapDecoder.Frames[0].PixelHeight;
+        *W = tiffBitmapDecoder.Frames[0].PixelWidth;
+        *H = tiffBitmapDecoder.Frames[0].PixelHeight;
         *Z = tiffBitmapDecoder.Frames.Count;
         stream.Close();
         return true;
     }
 
-    internal unsafe static int TiffMPToV2UC(string fn, int* number, std.di* IM, std.di* IMR, std.di* IMG, std.di* IMB)
+    internal unsafe static int TiffMPToV2UC(string fn, int* number, std.VectorVectorUC* IM, std.VectorVectorUC* IMR, std.VectorVectorUC* IMG, std.VectorVectorUC* IMB)
     {
         if (!File.Exists(fn))
         {
@@ -1142,7 +1139,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool BmpToV2UC(string fnIN, std.di* IM, std.di* IR, std.di* IG, std.di* IB)
+    internal unsafe static bool BmpToV2UC(string fnIN, std.VectorVectorUC* IM, std.VectorVectorUC* IR, std.VectorVectorUC* IG, std.VectorVectorUC* IB)
     {
         FileStream stream = null;
         System.Drawing.Bitmap bitmap = null;
@@ -1260,13 +1257,13 @@ internal partial class Module1
         return BmpToI(bitmap, W, H);
     }
 
-    internal unsafe static System.Drawing.Bitmap V2UCToBmp(std.di* TR)
+    internal unsafe static System.Drawing.Bitmap V2UCToBmp(std.VectorVectorUC* TR)
     {
         return V2UCToBmp(TR, TR, TR);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool V2UCToBmp(std.di* TR, string fnOUT)
+    internal unsafe static bool V2UCToBmp(std.VectorVectorUC* TR, string fnOUT)
     {
         return V2UCToBmp(TR, TR, TR, fnOUT);
     }
@@ -1296,8 +1293,7 @@ internal partial class Module1
     {
         StreamWriter srout = new StreamWriter(fn, notnew);
         srout.WriteLine("NEWTITRE");
-        string str = new string(titre);
-        srout.WriteLine(str);
+        srout.WriteLine(new string(titre));
         srout.Close();
     }
 
@@ -1318,8 +1314,7 @@ internal partial class Module1
         srout.WriteLine(tA.ToString());
         srout.WriteLine(type.ToString());
         srout.WriteLine(posX.ToString(culture) + " " + posY.ToString(culture));
-        string text = new string(TX);
-        srout.WriteLine(text);
+        srout.WriteLine(new string(TX));
         srout.Close();
     }
 
@@ -1343,7 +1338,7 @@ internal partial class Module1
         srout.Close();
     }
 
-    internal unsafe static void SauvegardeCUR(string fn, std.dc* tabMinute, std.dc* tabIntensity, [MarshalAs(UnmanagedType.U1)] bool notnew)
+    internal unsafe static void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         SauvegardeCUR(fn, tabMinute, tabIntensity, 2, 0, 0, 0, byte.MaxValue, notnew);
     }
@@ -1356,146 +1351,97 @@ internal partial class Module1
         srout.Close();
     }
 
-    internal unsafe static void ResizeWithDefault(std.dc* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorDouble* vector, ulong newSize)
     {
-        cbf(vector, newSize, 0.0);
+        resize(vector, newSize, 0.0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.dd* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorInt* vector, ulong newSize)
     {
-        cbl(vector, newSize, 0);
+        resize(vector, newSize, 0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.de* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorUC* vector, ulong newSize)
     {
-        cbr(vector, newSize, (byte)0);
+        resize(vector, newSize, 0);
     }
 
-    internal unsafe static void ResizeWithDefault(std.dr* vector, ulong newSize)
+    internal unsafe static void resize(std.VectorUInt* vector, ulong newSize)
     {
-        ccw(vector, newSize, 0u);
+        resize(vector, newSize, 0u);
     }
 
-    internal unsafe static void FreeProxy(std.dv* container)
+    internal unsafe static void FreeProxy(std.VectorValCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.dz* container)
+    internal unsafe static void FreeProxy(std.VectorValDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.ed* container)
+    internal unsafe static void FreeProxy(std.VectorValInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.eh* container)
+    internal unsafe static void FreeProxy(std.VectorValUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.el* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.ep* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.et* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.ex* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.fb* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.ff* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.fj* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.fo* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.fs* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static void FreeProxy(std.fw* container)
+    internal unsafe static void FreeProxy(std.VectorValVectorVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.dv* AllocateProxy(std.dv* container, std.ds* allocator)
-    {
-        void* memory = @new(8uL);
-        std._Aux_cont* proxy;
-        bool constructed = false;
-        try
-        {
-            if (memory != null)
-            {
-                *(void**)memory = container;
-                proxy = (std._Aux_cont*)memory;
-            }
-            else
-            {
-                proxy = null;
-            }
-            constructed = true;
-        }
-        finally
-        {
-            if (!constructed)
-            {
-                delete(memory, memory);
-            }
-        }
-        *(std._Aux_cont**)container = proxy;
-        return container;
-    }
-
-    internal unsafe static void FreeProxy(std.fx* container)
-    {
-        delete(*(void**)container);
-    }
-
-    internal unsafe static std.ds* ConstructAllocator(std.ds* allocator)
-    {
-        return allocator;
-    }
-
-    [SpecialName]
-    internal unsafe static std.ds* AssignAllocator(std.ds* allocator, std.ds* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static void DestroyRange(std.dc* vector, double* first, double* last)
-    {
-    }
-
-    internal unsafe static std.dz* AllocateProxy(std.dz* container, std.dw* allocator)
+    internal unsafe static std.VectorValCompX* AllocateProxy(std.VectorValCompX* container, std.AllocatorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1520,32 +1466,81 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.fy* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.dw* ConstructAllocator(std.dw* allocator)
+    internal unsafe static std.AllocatorCompX* ConstructAllocator(std.AllocatorCompX* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.dw* AssignAllocator(std.dw* allocator, std.dw* other)
+    internal unsafe static std.AllocatorCompX* AssignAllocator(std.AllocatorCompX* allocator, std.AllocatorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void Deallocate(std.dw* allocator, double* pointer, ulong count)
+    internal unsafe static void DestroyRange(std.VectorDouble* vector, double* first, double* last)
+    {
+    }
+
+    internal unsafe static std.VectorValDouble* AllocateProxy(std.VectorValDouble* container, std.AllocatorDouble* allocator)
+    {
+        void* memory = @new(8uL);
+        std._Aux_cont* proxy;
+        bool constructed = false;
+        try
+        {
+            if (memory != null)
+            {
+                *(void**)memory = container;
+                proxy = (std._Aux_cont*)memory;
+            }
+            else
+            {
+                proxy = null;
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, memory);
+            }
+        }
+        container->_Myownedaux = proxy;
+        return container;
+    }
+
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealDouble* container)
+    {
+        delete(container->_Myownedaux);
+    }
+
+    internal unsafe static std.AllocatorDouble* ConstructAllocator(std.AllocatorDouble* allocator)
+    {
+        return allocator;
+    }
+
+    [SpecialName]
+    internal unsafe static std.AllocatorDouble* AssignAllocator(std.AllocatorDouble* allocator, std.AllocatorDouble* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void Deallocate(std.AllocatorDouble* allocator, double* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static std.ed* AllocateProxy(std.ed* container, std.ea* allocator)
+    internal unsafe static std.VectorValInt* AllocateProxy(std.VectorValInt* container, std.AllocatorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1570,27 +1565,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.ga* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.ea* ConstructAllocator(std.ea* allocator)
+    internal unsafe static std.AllocatorInt* ConstructAllocator(std.AllocatorInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ea* AssignAllocator(std.ea* allocator, std.ea* other)
+    internal unsafe static std.AllocatorInt* AssignAllocator(std.AllocatorInt* allocator, std.AllocatorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.eh* AllocateProxy(std.eh* container, std.ee* allocator)
+    internal unsafe static std.VectorValUC* AllocateProxy(std.VectorValUC* container, std.AllocatorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1615,27 +1610,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gc* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.ee* ConstructAllocator(std.ee* allocator)
+    internal unsafe static std.AllocatorUC* ConstructAllocator(std.AllocatorUC* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ee* AssignAllocator(std.ee* allocator, std.ee* other)
+    internal unsafe static std.AllocatorUC* AssignAllocator(std.AllocatorUC* allocator, std.AllocatorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.el* AllocateProxy(std.el* container, std.ei* allocator)
+    internal unsafe static std.VectorValVectorCompX* AllocateProxy(std.VectorValVectorCompX* container, std.AllocatorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1660,27 +1655,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gd* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.ei* ConstructAllocator(std.ei* allocator)
+    internal unsafe static std.AllocatorVectorCompX* ConstructAllocator(std.AllocatorVectorCompX* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ei* AssignAllocator(std.ei* allocator, std.ei* other)
+    internal unsafe static std.AllocatorVectorCompX* AssignAllocator(std.AllocatorVectorCompX* allocator, std.AllocatorVectorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.ep* AllocateProxy(std.ep* container, std.em* allocator)
+    internal unsafe static std.VectorValVectorDouble* AllocateProxy(std.VectorValVectorDouble* container, std.AllocatorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1705,27 +1700,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gf* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.em* ConstructAllocator(std.em* allocator)
+    internal unsafe static std.AllocatorVectorDouble* ConstructAllocator(std.AllocatorVectorDouble* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.em* AssignAllocator(std.em* allocator, std.em* other)
+    internal unsafe static std.AllocatorVectorDouble* AssignAllocator(std.AllocatorVectorDouble* allocator, std.AllocatorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.et* AllocateProxy(std.et* container, std.eq* allocator)
+    internal unsafe static std.VectorValVectorInt* AllocateProxy(std.VectorValVectorInt* container, std.AllocatorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1750,27 +1745,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gg* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.eq* ConstructAllocator(std.eq* allocator)
+    internal unsafe static std.AllocatorVectorInt* ConstructAllocator(std.AllocatorVectorInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.eq* AssignAllocator(std.eq* allocator, std.eq* other)
+    internal unsafe static std.AllocatorVectorInt* AssignAllocator(std.AllocatorVectorInt* allocator, std.AllocatorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.ex* AllocateProxy(std.ex* container, std.eu* allocator)
+    internal unsafe static std.VectorValVectorUC* AllocateProxy(std.VectorValVectorUC* container, std.AllocatorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1795,27 +1790,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gh* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.eu* ConstructAllocator(std.eu* allocator)
+    internal unsafe static std.AllocatorVectorUC* ConstructAllocator(std.AllocatorVectorUC* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.eu* AssignAllocator(std.eu* allocator, std.eu* other)
+    internal unsafe static std.AllocatorVectorUC* AssignAllocator(std.AllocatorVectorUC* allocator, std.AllocatorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fb* AllocateProxy(std.fb* container, std.ey* allocator)
+    internal unsafe static std.VectorValVectorUInt* AllocateProxy(std.VectorValVectorUInt* container, std.AllocatorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1840,27 +1835,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gi* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.ey* ConstructAllocator(std.ey* allocator)
+    internal unsafe static std.AllocatorVectorUInt* ConstructAllocator(std.AllocatorVectorUInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ey* AssignAllocator(std.ey* allocator, std.ey* other)
+    internal unsafe static std.AllocatorVectorUInt* AssignAllocator(std.AllocatorVectorUInt* allocator, std.AllocatorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.ff* AllocateProxy(std.ff* container, std.fc* allocator)
+    internal unsafe static std.VectorValVectorVectorUC* AllocateProxy(std.VectorValVectorVectorUC* container, std.AllocatorVectorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1885,27 +1880,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gk* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorUC* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.fc* ConstructAllocator(std.fc* allocator)
+    internal unsafe static std.AllocatorVectorVectorUC* ConstructAllocator(std.AllocatorVectorVectorUC* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fc* AssignAllocator(std.fc* allocator, std.fc* other)
+    internal unsafe static std.AllocatorVectorVectorUC* AssignAllocator(std.AllocatorVectorVectorUC* allocator, std.AllocatorVectorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fj* AllocateProxy(std.fj* container, std.fg* allocator)
+    internal unsafe static std.VectorValVectorVectorInt* AllocateProxy(std.VectorValVectorVectorInt* container, std.AllocatorVectorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1930,27 +1925,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gl* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.fg* ConstructAllocator(std.fg* allocator)
+    internal unsafe static std.AllocatorVectorVectorInt* ConstructAllocator(std.AllocatorVectorVectorInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fg* AssignAllocator(std.fg* allocator, std.fg* other)
+    internal unsafe static std.AllocatorVectorVectorInt* AssignAllocator(std.AllocatorVectorVectorInt* allocator, std.AllocatorVectorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fo* AllocateProxy(std.fo* container, std.fk* allocator)
+    internal unsafe static std.VectorValVectorVectorUInt* AllocateProxy(std.VectorValVectorVectorUInt* container, std.AllocatorVectorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -1975,27 +1970,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gm* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.fk* ConstructAllocator(std.fk* allocator)
+    internal unsafe static std.AllocatorVectorVectorUInt* ConstructAllocator(std.AllocatorVectorVectorUInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fk* AssignAllocator(std.fk* allocator, std.fk* other)
+    internal unsafe static std.AllocatorVectorVectorUInt* AssignAllocator(std.AllocatorVectorVectorUInt* allocator, std.AllocatorVectorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fs* AllocateProxy(std.fs* container, std.fp* allocator)
+    internal unsafe static std.VectorValVectorVectorDouble* AllocateProxy(std.VectorValVectorVectorDouble* container, std.AllocatorVectorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2020,27 +2015,27 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.gn* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorDouble* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.fp* ConstructAllocator(std.fp* allocator)
+    internal unsafe static std.AllocatorVectorVectorDouble* ConstructAllocator(std.AllocatorVectorVectorDouble* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.fp* AssignAllocator(std.fp* allocator, std.fp* other)
+    internal unsafe static std.AllocatorVectorVectorDouble* AssignAllocator(std.AllocatorVectorVectorDouble* allocator, std.AllocatorVectorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static std.fw* AllocateProxy(std.fw* container, std.ft* allocator)
+    internal unsafe static std.VectorValVectorVectorCompX* AllocateProxy(std.VectorValVectorVectorCompX* container, std.AllocatorVectorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2065,41 +2060,41 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.go* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealVectorVectorCompX* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.ft* ConstructAllocator(std.ft* allocator)
+    internal unsafe static std.AllocatorVectorVectorCompX* ConstructAllocator(std.AllocatorVectorVectorCompX* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.ft* AssignAllocator(std.ft* allocator, std.ft* other)
+    internal unsafe static std.AllocatorVectorVectorCompX* AssignAllocator(std.AllocatorVectorVectorCompX* allocator, std.AllocatorVectorVectorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void FreeProxy(std.gt* container)
+    internal unsafe static void FreeProxy(std.VectorValUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static ulong MaxSize(std.db* vector)
+    internal unsafe static ulong MaxSize(std.VectorCompX* vector)
     {
         return 1152921504606846975uL;
     }
 
-    internal unsafe static void DestroyRange(std.db* vector, CompX* first, CompX* last)
+    internal unsafe static void DestroyRange(std.VectorCompX* vector, CompX* first, CompX* last)
     {
     }
 
-    internal unsafe static std.fx* AllocateProxy(std.fx* container, std.ds* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealCompX* AllocateProxy(std.ContainerBaseAuxAllocRealCompX* container, std.AllocatorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2124,26 +2119,26 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ds* allocator, CompX* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorCompX* allocator, CompX* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static void Deallocate(std.gv* allocator, std._Aux_cont* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorAuxCont* allocator, std._Aux_cont* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dc* vector)
+    internal unsafe static ulong MaxSize(std.VectorDouble* vector)
     {
         return 2305843009213693951uL;
     }
 
-    internal unsafe static std.fy* AllocateProxy(std.fy* container, std.dw* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealDouble* AllocateProxy(std.ContainerBaseAuxAllocRealDouble* container, std.AllocatorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2168,20 +2163,20 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static ulong MaxSize(std.dd* vector)
+    internal unsafe static ulong MaxSize(std.VectorInt* vector)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static void DestroyRange(std.dd* vector, int* first, int* last)
+    internal unsafe static void DestroyRange(std.VectorInt* vector, int* first, int* last)
     {
     }
 
-    internal unsafe static std.ga* AllocateProxy(std.ga* container, std.ea* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealInt* AllocateProxy(std.ContainerBaseAuxAllocRealInt* container, std.AllocatorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2206,25 +2201,25 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ea* allocator, int* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorInt* allocator, int* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.de* vector)
+    internal unsafe static ulong MaxSize(std.VectorUC* vector)
     {
         return ulong.MaxValue;
     }
 
-    internal unsafe static void DestroyRange(std.de* vector, byte* first, byte* last)
+    internal unsafe static void DestroyRange(std.VectorUC* vector, byte* first, byte* last)
     {
     }
 
-    internal unsafe static std.gc* AllocateProxy(std.gc* container, std.ee* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealUC* AllocateProxy(std.ContainerBaseAuxAllocRealUC* container, std.AllocatorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2249,21 +2244,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ee* allocator, byte* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorUC* allocator, byte* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.df* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorCompX* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gd* AllocateProxy(std.gd* container, std.ei* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorCompX* AllocateProxy(std.ContainerBaseAuxAllocRealVectorCompX* container, std.AllocatorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2288,21 +2283,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ei* allocator, std.db* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorCompX* allocator, std.VectorCompX* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dg* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorDouble* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gf* AllocateProxy(std.gf* container, std.em* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorDouble* AllocateProxy(std.ContainerBaseAuxAllocRealVectorDouble* container, std.AllocatorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2327,21 +2322,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.em* allocator, std.dc* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorDouble* allocator, std.VectorDouble* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dh* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gg* AllocateProxy(std.gg* container, std.eq* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorInt* container, std.AllocatorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2366,21 +2361,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.eq* allocator, std.dd* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorInt* allocator, std.VectorInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.di* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorUC* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gh* AllocateProxy(std.gh* container, std.eu* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorUC* AllocateProxy(std.ContainerBaseAuxAllocRealVectorUC* container, std.AllocatorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2405,21 +2400,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.eu* allocator, std.de* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorUC* allocator, std.VectorUC* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dj* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorUInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gi* AllocateProxy(std.gi* container, std.ey* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorUInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorUInt* container, std.AllocatorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2444,16 +2439,16 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ey* allocator, std.dr* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorUInt* allocator, std.VectorUInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static std.gt* AllocateProxy(std.gt* container, std.gq* allocator)
+    internal unsafe static std.VectorValUInt* AllocateProxy(std.VectorValUInt* container, std.AllocatorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2478,32 +2473,32 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void FreeProxy(std.hb* container)
+    internal unsafe static void FreeProxy(std.ContainerBaseAuxAllocRealUInt* container)
     {
-        delete(*(void**)container);
+        delete(container->_Myownedaux);
     }
 
-    internal unsafe static std.gq* ConstructAllocator(std.gq* allocator)
+    internal unsafe static std.AllocatorUInt* ConstructAllocator(std.AllocatorUInt* allocator)
     {
         return allocator;
     }
 
     [SpecialName]
-    internal unsafe static std.gq* AssignAllocator(std.gq* allocator, std.gq* other)
+    internal unsafe static std.AllocatorUInt* AssignAllocator(std.AllocatorUInt* allocator, std.AllocatorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static ulong MaxSize(std.dk* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorUC* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gk* AllocateProxy(std.gk* container, std.fc* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorUC* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorUC* container, std.AllocatorVectorVectorUC* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2528,21 +2523,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fc* allocator, std.di* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorUC* allocator, std.VectorVectorUC* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dl* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gl* AllocateProxy(std.gl* container, std.fg* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorInt* container, std.AllocatorVectorVectorInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2567,21 +2562,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fg* allocator, std.dh* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorInt* allocator, std.VectorVectorInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dm* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorUInt* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gm* AllocateProxy(std.gm* container, std.fk* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorUInt* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorUInt* container, std.AllocatorVectorVectorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2606,21 +2601,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fk* allocator, std.dj* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorUInt* allocator, std.VectorVectorUInt* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dn* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorDouble* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.gn* AllocateProxy(std.gn* container, std.fp* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorDouble* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorDouble* container, std.AllocatorVectorVectorDouble* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2645,21 +2640,21 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.fp* allocator, std.dg* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorDouble* allocator, std.VectorVectorDouble* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.dp* vector)
+    internal unsafe static ulong MaxSize(std.VectorVectorVectorCompX* vector)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static std.go* AllocateProxy(std.go* container, std.ft* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealVectorVectorCompX* AllocateProxy(std.ContainerBaseAuxAllocRealVectorVectorCompX* container, std.AllocatorVectorVectorCompX* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2684,226 +2679,226 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.ft* allocator, std.df* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorVectorVectorCompX* allocator, std.VectorVectorCompX* pointer, ulong count)
     {
         delete(pointer);
     }
 
     internal unsafe static std.hg* ConstructIterator(std.hg* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hh* ConstructIterator(std.hh* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hi* ConstructIterator(std.hi* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hj* ConstructIterator(std.hj* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hk* ConstructIterator(std.hk* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hl* ConstructIterator(std.hl* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hm* ConstructIterator(std.hm* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hn* ConstructIterator(std.hn* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ho* ConstructIterator(std.ho* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hp* ConstructIterator(std.hp* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hq* ConstructIterator(std.hq* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hr* ConstructIterator(std.hr* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hs* ConstructIterator(std.hs* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ht* ConstructIterator(std.ht* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hu* ConstructIterator(std.hu* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hv* ConstructIterator(std.hv* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hw* ConstructIterator(std.hw* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hx* ConstructIterator(std.hx* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hy* ConstructIterator(std.hy* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.hz* ConstructIterator(std.hz* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ia* ConstructIterator(std.ia* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ib* ConstructIterator(std.ib* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ic* ConstructIterator(std.ic* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ie* ConstructIterator(std.ie* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ig* ConstructIterator(std.ig* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ih* ConstructIterator(std.ih* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static ulong MaxSize(std.ds* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorCompX* allocator)
     {
         return 1152921504606846975uL;
     }
 
-    internal unsafe static ulong MaxSize(std.dw* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorDouble* allocator)
     {
         return 2305843009213693951uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ea* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorInt* allocator)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ee* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorUC* allocator)
     {
         return ulong.MaxValue;
     }
 
-    internal unsafe static ulong MaxSize(std.ei* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorCompX* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.em* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorDouble* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.eq* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.eu* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorUC* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ey* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorUInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.dr* vector)
+    internal unsafe static ulong MaxSize(std.VectorUInt* vector)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static void DestroyRange(std.dr* vector, uint* first, uint* last)
+    internal unsafe static void DestroyRange(std.VectorUInt* vector, uint* first, uint* last)
     {
     }
 
-    internal unsafe static std.hb* AllocateProxy(std.hb* container, std.gq* allocator)
+    internal unsafe static std.ContainerBaseAuxAllocRealUInt* AllocateProxy(std.ContainerBaseAuxAllocRealUInt* container, std.AllocatorUInt* allocator)
     {
         void* memory = @new(8uL);
         std._Aux_cont* proxy;
@@ -2928,192 +2923,192 @@ internal partial class Module1
                 delete(memory, memory);
             }
         }
-        *(std._Aux_cont**)container = proxy;
+        container->_Myownedaux = proxy;
         return container;
     }
 
-    internal unsafe static void Deallocate(std.gq* allocator, uint* pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorUInt* allocator, uint* pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static ulong MaxSize(std.fc* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorUC* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.fg* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.fk* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorUInt* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.fp* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorDouble* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ft* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorVectorVectorCompX* allocator)
     {
         return 384307168202282325uL;
     }
 
-    internal unsafe static ulong MaxSize(std.dq* vector)
+    internal unsafe static ulong MaxSize(std.VectorCharPtr* vector)
     {
         return 2305843009213693951uL;
     }
 
-    internal unsafe static void DestroyRange(std.dq* vector, sbyte** first, sbyte** last)
+    internal unsafe static void DestroyRange(std.VectorCharPtr* vector, sbyte** first, sbyte** last)
     {
     }
 
-    internal unsafe static void Deallocate(std.ii* allocator, sbyte** pointer, ulong count)
+    internal unsafe static void Deallocate(std.AllocatorCharPtr* allocator, sbyte** pointer, ulong count)
     {
         delete(pointer);
     }
 
-    internal unsafe static std.ch* AddOffset(std.ch* iterator, long offset)
+    internal unsafe static std.VectorDoubleIterator* Advance(std.VectorDoubleIterator* iterator, long offset)
     {
-        cvb((std.cj*)iterator, offset);
+        Advance((std.VectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.fz* AddOffset(std.fz* iterator, long offset)
+    internal unsafe static std.VectorIntIterator* Advance(std.VectorIntIterator* iterator, long offset)
     {
-        cvf((std.ck*)iterator, offset);
+        Advance((std.VectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gb* AddOffset(std.gb* iterator, long offset)
+    internal unsafe static std.VectorUCIterator* Advance(std.VectorUCIterator* iterator, long offset)
     {
-        cvh((std.cl*)iterator, offset);
+        Advance((std.VectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.ge* AddOffset(std.ge* iterator, long offset)
+    internal unsafe static std.VectorVectorDoubleIterator* Advance(std.VectorVectorDoubleIterator* iterator, long offset)
     {
-        cvl((std.cn*)iterator, offset);
+        Advance((std.VectorVectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gj* AddOffset(std.gj* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorUCIterator* Advance(std.VectorVectorVectorUCIterator* iterator, long offset)
     {
-        cvs((std.cr*)iterator, offset);
+        Advance((std.VectorVectorVectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gp* AddOffset(std.gp* iterator, long offset)
+    internal unsafe static std.VectorCharPtrIterator* Advance(std.VectorCharPtrIterator* iterator, long offset)
     {
-        cwc((std.cw*)iterator, offset);
+        Advance((std.VectorCharPtrConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gu* AddOffset(std.gu* iterator, long offset)
+    internal unsafe static std.VectorCompXIterator* Advance(std.VectorCompXIterator* iterator, long offset)
     {
-        cvd((std.ci*)iterator, offset);
+        Advance((std.VectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gw* AddOffset(std.gw* iterator, long offset)
+    internal unsafe static std.VectorVectorCompXIterator* Advance(std.VectorVectorCompXIterator* iterator, long offset)
     {
-        cvj((std.cm*)iterator, offset);
+        Advance((std.VectorVectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gx* AddOffset(std.gx* iterator, long offset)
+    internal unsafe static std.VectorVectorIntIterator* Advance(std.VectorVectorIntIterator* iterator, long offset)
     {
-        cvm((std.co*)iterator, offset);
+        Advance((std.VectorVectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gy* AddOffset(std.gy* iterator, long offset)
+    internal unsafe static std.VectorVectorUCIterator* Advance(std.VectorVectorUCIterator* iterator, long offset)
     {
-        cvo((std.cp*)iterator, offset);
+        Advance((std.VectorVectorUCConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.gz* AddOffset(std.gz* iterator, long offset)
+    internal unsafe static std.VectorVectorUIntIterator* Advance(std.VectorVectorUIntIterator* iterator, long offset)
     {
-        cvq((std.cq*)iterator, offset);
+        Advance((std.VectorVectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.ha* AddOffset(std.ha* iterator, long offset)
+    internal unsafe static std.VectorUIntIterator* Advance(std.VectorUIntIterator* iterator, long offset)
     {
-        cwd((std.cx*)iterator, offset);
+        Advance((std.VectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.hc* AddOffset(std.hc* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorIntIterator* Advance(std.VectorVectorVectorIntIterator* iterator, long offset)
     {
-        cvu((std.cs*)iterator, offset);
+        Advance((std.VectorVectorVectorIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.hd* AddOffset(std.hd* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorUIntIterator* Advance(std.VectorVectorVectorUIntIterator* iterator, long offset)
     {
-        cvw((std.ct*)iterator, offset);
+        Advance((std.VectorVectorVectorUIntConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.he* AddOffset(std.he* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorDoubleIterator* Advance(std.VectorVectorVectorDoubleIterator* iterator, long offset)
     {
-        cvy((std.cu*)iterator, offset);
+        Advance((std.VectorVectorVectorDoubleConstIterator*)iterator, offset);
         return iterator;
     }
 
-    internal unsafe static std.hf* AddOffset(std.hf* iterator, long offset)
+    internal unsafe static std.VectorVectorVectorCompXIterator* Advance(std.VectorVectorVectorCompXIterator* iterator, long offset)
     {
-        cwa((std.cv*)iterator, offset);
+        Advance((std.VectorVectorVectorCompXConstIterator*)iterator, offset);
         return iterator;
     }
 
     internal unsafe static std.il* ConstructIterator(std.il* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.io* ConstructIterator(std.io* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ip* ConstructIterator(std.ip* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.iq* ConstructIterator(std.iq* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.ir* ConstructIterator(std.ir* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
     internal unsafe static std.it* ConstructIterator(std.it* iterator)
     {
-        *(void**)iterator = null;
+        iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static ulong MaxSize(std.gq* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorUInt* allocator)
     {
         return 4611686018427387903uL;
     }
 
-    internal unsafe static ulong MaxSize(std.ii* allocator)
+    internal unsafe static ulong MaxSize(std.AllocatorCharPtr* allocator)
     {
         return 2305843009213693951uL;
     }
@@ -3128,166 +3123,156 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static void DestroyElements(double* first, double* last, std.dw* allocator)
+    internal unsafe static void _Destroy_range(double* first, double* last, std.AllocatorDouble* allocator)
     {
     }
 
-    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.ds* allocator)
+    internal unsafe static void _Destroy_range(CompX* first, CompX* last, std.AllocatorCompX* allocator)
     {
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ds* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.dw* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(int* first, int* last, std.ea* allocator)
-    {
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ea* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(byte* first, byte* last, std.ee* allocator)
+    internal unsafe static void _Destroy_range(int* first, int* last, std.AllocatorInt* allocator)
     {
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ee* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static void DestroyElements(std.db* first, std.db* last, std.ei* allocator)
-    {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        cyj(first, last, allocator, tag);
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ei* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dc* first, std.dc* last, std.em* allocator)
+    internal unsafe static void _Destroy_range(byte* first, byte* last, std.AllocatorUC* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        cyp(first, last, allocator, tag);
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.em* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dd* first, std.dd* last, std.eq* allocator)
+    internal unsafe static void _Destroy_range(std.VectorCompX* first, std.VectorCompX* last, std.AllocatorVectorCompX* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        cyw(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.eq* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static void DestroyElements(std.de* first, std.de* last, std.eu* allocator)
-    {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        czd(first, last, allocator, tag);
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.eu* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorCompX* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dr* first, std.dr* last, std.ey* allocator)
+    internal unsafe static void _Destroy_range(std.VectorDouble* first, std.VectorDouble* last, std.AllocatorVectorDouble* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        czk(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ey* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static void DestroyElements(std.di* first, std.di* last, std.fc* allocator)
-    {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        czv(first, last, allocator, tag);
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fc* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorDouble* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dh* first, std.dh* last, std.fg* allocator)
+    internal unsafe static void _Destroy_range(std.VectorInt* first, std.VectorInt* last, std.AllocatorVectorInt* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        dac(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fg* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static void DestroyElements(std.dj* first, std.dj* last, std.fk* allocator)
-    {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        daj(first, last, allocator, tag);
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fk* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(std.dg* first, std.dg* last, std.fp* allocator)
+    internal unsafe static void _Destroy_range(std.VectorUC* first, std.VectorUC* last, std.AllocatorVectorUC* allocator)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        daq(first, last, allocator, tag);
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.fp* other)
-    {
-        return allocator;
-    }
-
-    internal unsafe static void DestroyElements(std.df* first, std.df* last, std.ft* allocator)
-    {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        dax(first, last, allocator, tag);
-    }
-
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.ft* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUC* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(uint* first, uint* last, std.gq* allocator)
+    internal unsafe static void _Destroy_range(std.VectorUInt* first, std.VectorUInt* last, std.AllocatorVectorUInt* allocator)
     {
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
     }
 
-    internal unsafe static std.gv* ConvertAllocator(std.gv* allocator, std.gq* other)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorUInt* other)
     {
         return allocator;
     }
 
-    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.ii* allocator)
+    internal unsafe static void _Destroy_range(std.VectorVectorUC* first, std.VectorVectorUC* last, std.AllocatorVectorVectorUC* allocator)
+    {
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUC* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void _Destroy_range(std.VectorVectorInt* first, std.VectorVectorInt* last, std.AllocatorVectorVectorInt* allocator)
+    {
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorInt* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void _Destroy_range(std.VectorVectorUInt* first, std.VectorVectorUInt* last, std.AllocatorVectorVectorUInt* allocator)
+    {
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorUInt* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void _Destroy_range(std.VectorVectorDouble* first, std.VectorVectorDouble* last, std.AllocatorVectorVectorDouble* allocator)
+    {
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorDouble* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void _Destroy_range(std.VectorVectorCompX* first, std.VectorVectorCompX* last, std.AllocatorVectorVectorCompX* allocator)
+    {
+        _Destroy_range(first, last, allocator, default(std._Nonscalar_ptr_iterator_tag));
+    }
+
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorVectorVectorCompX* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void _Destroy_range(uint* first, uint* last, std.AllocatorUInt* allocator)
     {
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.ch* iterator)
+    internal unsafe static std.AllocatorAuxCont* ConvertAllocator(std.AllocatorAuxCont* allocator, std.AllocatorUInt* other)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void _Destroy_range(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator)
+    {
+    }
+
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorDoubleIterator* iterator)
     {
         return tag;
     }
@@ -3307,7 +3292,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static void DestroyElements(double* first, double* last, std.dw* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(double* first, double* last, std.AllocatorDouble* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3321,22 +3306,22 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std.dc* UncheckedBase(std.dc** iterator)
+    internal unsafe static std.VectorDouble* UncheckedBase(std.VectorDouble** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dc** first, std.dc** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorDouble** first, std.VectorDouble** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dc** first, std.dc** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorDouble** first, std.VectorDouble** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.di** first, std.di** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUC** first, std.VectorVectorUC** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -3361,7 +3346,7 @@ internal partial class Module1
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static void DestroyElements(CompX* first, CompX* last, std.ds* allocator, std._Nonscalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(CompX* first, CompX* last, std.AllocatorCompX* allocator, std._Nonscalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3385,7 +3370,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void DestroyElements(int* first, int* last, std.ea* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(int* first, int* last, std.AllocatorInt* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3404,7 +3389,7 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void DestroyElements(byte* first, byte* last, std.ee* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(byte* first, byte* last, std.AllocatorUC* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -3413,87 +3398,87 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static std.db* UncheckedBase(std.db** iterator)
+    internal unsafe static std.VectorCompX* UncheckedBase(std.VectorCompX** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.db** first, std.db** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorCompX** first, std.VectorCompX** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.db** first, std.db** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorCompX** first, std.VectorCompX** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.db** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorCompX** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dc** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorDouble** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dd* UncheckedBase(std.dd** iterator)
+    internal unsafe static std.VectorInt* UncheckedBase(std.VectorInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dd** first, std.dd** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorInt** first, std.VectorInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dd** first, std.dd** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorInt** first, std.VectorInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dd** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.de* UncheckedBase(std.de** iterator)
+    internal unsafe static std.VectorUC* UncheckedBase(std.VectorUC** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.de** first, std.de** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorUC** first, std.VectorUC** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.de** first, std.de** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorUC** first, std.VectorUC** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.de** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorUC** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dr* UncheckedBase(std.dr** iterator)
+    internal unsafe static std.VectorUInt* UncheckedBase(std.VectorUInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dr** first, std.dr** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorUInt** first, std.VectorUInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dr** first, std.dr** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorUInt** first, std.VectorUInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dr** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorUInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
@@ -3518,97 +3503,97 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static std.di* UncheckedBase(std.di** iterator)
+    internal unsafe static std.VectorVectorUC* UncheckedBase(std.VectorVectorUC** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.di** first, std.di** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorUC** first, std.VectorVectorUC** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.di** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorUC** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dh* UncheckedBase(std.dh** iterator)
+    internal unsafe static std.VectorVectorInt* UncheckedBase(std.VectorVectorInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dh** first, std.dh** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorInt** first, std.VectorVectorInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dh** first, std.dh** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorInt** first, std.VectorVectorInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dh** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dj* UncheckedBase(std.dj** iterator)
+    internal unsafe static std.VectorVectorUInt* UncheckedBase(std.VectorVectorUInt** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dj** first, std.dj** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorUInt** first, std.VectorVectorUInt** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dj** first, std.dj** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUInt** first, std.VectorVectorUInt** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dj** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorUInt** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.dg* UncheckedBase(std.dg** iterator)
+    internal unsafe static std.VectorVectorDouble* UncheckedBase(std.VectorVectorDouble** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.dg** first, std.dg** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorDouble** first, std.VectorVectorDouble** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.dg** first, std.dg** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorDouble** first, std.VectorVectorDouble** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.dg** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorDouble** iterator)
     {
         return default(std._Swap_move_tag);
     }
 
-    internal unsafe static std.df* UncheckedBase(std.df** iterator)
+    internal unsafe static std.VectorVectorCompX* UncheckedBase(std.VectorVectorCompX** iterator)
     {
         return *iterator;
     }
 
-    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.df** first, std.df** last)
+    internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, std.VectorVectorCompX** first, std.VectorVectorCompX** last)
     {
         return tag;
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.df** first, std.df** last)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorCompX** first, std.VectorVectorCompX** last)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Swap_move_tag MoveCategory(std.df** iterator)
+    internal unsafe static std._Swap_move_tag MoveCategory(std.VectorVectorCompX** iterator)
     {
         return default(std._Swap_move_tag);
     }
@@ -3628,27 +3613,26 @@ internal partial class Module1
         return default(std._Undefined_move_tag);
     }
 
-    internal unsafe static void DestroyElements(uint* first, uint* last, std.gq* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(uint* first, uint* last, std.AllocatorUInt* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal unsafe static void DestroyElements(sbyte** first, sbyte** last, std.ii* allocator, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void _Destroy_range(sbyte** first, sbyte** last, std.AllocatorCharPtr* allocator, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal unsafe static void DestroyElement(std.ds* allocator, CompX* pointer)
+    internal unsafe static void DestroyElement(std.AllocatorCompX* allocator, CompX* pointer)
     {
     }
 
-    internal unsafe static void ConstructElement(std.ei* allocator, std.db* pointer, std.db* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorCompX* allocator, std.VectorCompX* pointer, std.VectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cav(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3656,20 +3640,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.em* allocator, std.dc* pointer, std.dc* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorDouble* allocator, std.VectorDouble* pointer, std.VectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cba(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3677,20 +3660,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.eq* allocator, std.dd* pointer, std.dd* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorInt* allocator, std.VectorInt* pointer, std.VectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cbj(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3698,20 +3680,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.eu* allocator, std.de* pointer, std.de* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorUC* allocator, std.VectorUC* pointer, std.VectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cbp(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3719,20 +3700,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.ey* allocator, std.dr* pointer, std.dr* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorUInt* allocator, std.VectorUInt* pointer, std.VectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                chq(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3740,20 +3720,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.fc* allocator, std.di* pointer, std.di* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorUC* allocator, std.VectorVectorUC* pointer, std.VectorVectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                ccm(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3761,20 +3740,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.fg* allocator, std.dh* pointer, std.dh* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorInt* allocator, std.VectorVectorInt* pointer, std.VectorVectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cch(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3782,20 +3760,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.fk* allocator, std.dj* pointer, std.dj* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorUInt* allocator, std.VectorVectorUInt* pointer, std.VectorVectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                ccr(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3803,20 +3780,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.fp* allocator, std.dg* pointer, std.dg* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorDouble* allocator, std.VectorVectorDouble* pointer, std.VectorVectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cca(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3824,20 +3800,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.ft* allocator, std.df* pointer, std.df* value)
+    internal unsafe static void ConstructElement(std.AllocatorVectorVectorCompX* allocator, std.VectorVectorCompX* pointer, std.VectorVectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cbv(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -3845,7 +3820,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
@@ -3860,12 +3835,12 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ci* iterator, CompX** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorCompXConstIterator* iterator, CompX** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.cj* iterator, double** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorDoubleConstIterator* iterator, double** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -3875,72 +3850,72 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.cl* iterator, byte** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorUCConstIterator* iterator, byte** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cm* iterator, std.db** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorCompXConstIterator* iterator, std.VectorCompX** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cn* iterator, std.dc** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorDoubleConstIterator* iterator, std.VectorDouble** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.co* iterator, std.dd** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorIntConstIterator* iterator, std.VectorInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cp* iterator, std.de** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUCConstIterator* iterator, std.VectorUC** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cq* iterator, std.dr** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorUIntConstIterator* iterator, std.VectorUInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cr* iterator, std.di** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorUCConstIterator* iterator, std.VectorVectorUC** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cs* iterator, std.dh** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorIntConstIterator* iterator, std.VectorVectorInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.ct* iterator, std.dj** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorUIntConstIterator* iterator, std.VectorVectorUInt** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cu* iterator, std.dg** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorDoubleConstIterator* iterator, std.VectorVectorDouble** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.cv* iterator, std.df** pointer)
+    internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.VectorVectorVectorCompXConstIterator* iterator, std.VectorVectorCompX** pointer)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.ck* iterator, int** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorIntConstIterator* iterator, int** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal unsafe static std.dc* UncheckedBase(std.dc** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorDouble* UncheckedBase(std.VectorDouble** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.cx* iterator, uint** pointer)
+    internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(std.VectorUIntConstIterator* iterator, uint** pointer)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
@@ -3960,22 +3935,22 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal unsafe static std.db* UncheckedBase(std.db** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorCompX* UncheckedBase(std.VectorCompX** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dd* UncheckedBase(std.dd** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorInt* UncheckedBase(std.VectorInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.de* UncheckedBase(std.de** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorUC* UncheckedBase(std.VectorUC** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dr* UncheckedBase(std.dr** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorUInt* UncheckedBase(std.VectorUInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
@@ -3985,27 +3960,27 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal unsafe static std.di* UncheckedBase(std.di** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorUC* UncheckedBase(std.VectorVectorUC** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dh* UncheckedBase(std.dh** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorInt* UncheckedBase(std.VectorVectorInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dj* UncheckedBase(std.dj** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorUInt* UncheckedBase(std.VectorVectorUInt** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.dg* UncheckedBase(std.dg** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorDouble* UncheckedBase(std.VectorVectorDouble** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
 
-    internal unsafe static std.df* UncheckedBase(std.df** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
+    internal unsafe static std.VectorVectorCompX* UncheckedBase(std.VectorVectorCompX** iterator, std._Unchanged_checked_iterator_base_type_tag tag)
     {
         return *iterator;
     }
@@ -4019,15 +3994,14 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static void ConstructElement(std.db* pointer, std.db* value)
+    internal unsafe static void ConstructElement(std.VectorCompX* pointer, std.VectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cav(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4035,20 +4009,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.dc* pointer, std.dc* value)
+    internal unsafe static void ConstructElement(std.VectorDouble* pointer, std.VectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cba(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4056,20 +4029,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.dd* pointer, std.dd* value)
+    internal unsafe static void ConstructElement(std.VectorInt* pointer, std.VectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cbj(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4077,20 +4049,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.de* pointer, std.de* value)
+    internal unsafe static void ConstructElement(std.VectorUC* pointer, std.VectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cbp(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4098,20 +4069,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.dr* pointer, std.dr* value)
+    internal unsafe static void ConstructElement(std.VectorUInt* pointer, std.VectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                chq(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4119,20 +4089,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.di* pointer, std.di* value)
+    internal unsafe static void ConstructElement(std.VectorVectorUC* pointer, std.VectorVectorUC* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                ccm(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4140,20 +4109,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.dh* pointer, std.dh* value)
+    internal unsafe static void ConstructElement(std.VectorVectorInt* pointer, std.VectorVectorInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cch(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4161,20 +4129,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.dj* pointer, std.dj* value)
+    internal unsafe static void ConstructElement(std.VectorVectorUInt* pointer, std.VectorVectorUInt* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                ccr(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4182,20 +4149,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.dg* pointer, std.dg* value)
+    internal unsafe static void ConstructElement(std.VectorVectorDouble* pointer, std.VectorVectorDouble* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cca(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4203,20 +4169,19 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
 
-    internal unsafe static void ConstructElement(std.df* pointer, std.df* value)
+    internal unsafe static void ConstructElement(std.VectorVectorCompX* pointer, std.VectorVectorCompX* value)
     {
-        void* place = pointer;
         bool constructed = false;
         try
         {
             if (pointer != null)
             {
-                cbv(pointer, value);
+                CopyConstruct(pointer, value);
             }
             constructed = true;
         }
@@ -4224,7 +4189,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete(pointer, place);
+                delete(pointer, pointer);
             }
         }
     }
@@ -4259,54 +4224,54 @@ internal partial class Module1
         return tag;
     }
 
-    internal unsafe static void SwapContents(std.db* left, std.db* right)
+    internal unsafe static void SwapContents(std.VectorCompX* left, std.VectorCompX* right)
     {
-        dqs(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dc* left, std.dc* right)
+    internal unsafe static void SwapContents(std.VectorDouble* left, std.VectorDouble* right)
     {
-        dqt(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dd* left, std.dd* right)
+    internal unsafe static void SwapContents(std.VectorInt* left, std.VectorInt* right)
     {
-        dqu(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.de* left, std.de* right)
+    internal unsafe static void SwapContents(std.VectorUC* left, std.VectorUC* right)
     {
-        dqv(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dr* left, std.dr* right)
+    internal unsafe static void SwapContents(std.VectorUInt* left, std.VectorUInt* right)
     {
-        drb(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.di* left, std.di* right)
+    internal unsafe static void SwapContents(std.VectorVectorUC* left, std.VectorVectorUC* right)
     {
-        dqz(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dh* left, std.dh* right)
+    internal unsafe static void SwapContents(std.VectorVectorInt* left, std.VectorVectorInt* right)
     {
-        dqy(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dj* left, std.dj* right)
+    internal unsafe static void SwapContents(std.VectorVectorUInt* left, std.VectorVectorUInt* right)
     {
-        dra(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.dg* left, std.dg* right)
+    internal unsafe static void SwapContents(std.VectorVectorDouble* left, std.VectorVectorDouble* right)
     {
-        dqx(left, right);
+        swap(left, right);
     }
 
-    internal unsafe static void SwapContents(std.df* left, std.df* right)
+    internal unsafe static void SwapContents(std.VectorVectorCompX* left, std.VectorVectorCompX* right)
     {
-        dqw(left, right);
+        swap(left, right);
     }
 
     internal unsafe static std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* tag, uint** iterator)
@@ -4315,7 +4280,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ds* left, std.ds* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorCompX* left, std.AllocatorCompX* right)
     {
         return true;
     }
@@ -4331,7 +4296,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.dw* left, std.dw* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorDouble* left, std.AllocatorDouble* right)
     {
         return true;
     }
@@ -4347,7 +4312,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ea* left, std.ea* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorInt* left, std.AllocatorInt* right)
     {
         return true;
     }
@@ -4363,7 +4328,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ee* left, std.ee* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorUC* left, std.AllocatorUC* right)
     {
         return true;
     }
@@ -4379,87 +4344,87 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ei* left, std.ei* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorCompX* left, std.AllocatorVectorCompX* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.db** left, std.db** right)
+    internal unsafe static void Swap(std.VectorCompX** left, std.VectorCompX** right)
     {
         if (left != right)
         {
-            std.db* temp = *left;
+            std.VectorCompX* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.em* left, std.em* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorDouble* left, std.AllocatorVectorDouble* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.dc** left, std.dc** right)
+    internal unsafe static void Swap(std.VectorDouble** left, std.VectorDouble** right)
     {
         if (left != right)
         {
-            std.dc* temp = *left;
+            std.VectorDouble* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.eq* left, std.eq* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorInt* left, std.AllocatorVectorInt* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.dd** left, std.dd** right)
+    internal unsafe static void Swap(std.VectorInt** left, std.VectorInt** right)
     {
         if (left != right)
         {
-            std.dd* temp = *left;
+            std.VectorInt* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.eu* left, std.eu* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorUC* left, std.AllocatorVectorUC* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.de** left, std.de** right)
+    internal unsafe static void Swap(std.VectorUC** left, std.VectorUC** right)
     {
         if (left != right)
         {
-            std.de* temp = *left;
+            std.VectorUC* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.ey* left, std.ey* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorVectorUInt* left, std.AllocatorVectorUInt* right)
     {
         return true;
     }
 
-    internal unsafe static void Swap(std.dr** left, std.dr** right)
+    internal unsafe static void Swap(std.VectorUInt** left, std.VectorUInt** right)
     {
         if (left != right)
         {
-            std.dr* temp = *left;
+            std.VectorUInt* temp = *left;
             *left = *right;
             *right = temp;
         }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AllocatorsEqual(std.gq* left, std.gq* right)
+    internal unsafe static bool AllocatorsEqual(std.AllocatorUInt* left, std.AllocatorUInt* right)
     {
         return true;
     }
