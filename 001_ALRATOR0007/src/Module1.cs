@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 internal unsafe partial class Module1
 {
-  internal static void crt(dn* self)
+  internal static void crt(F2UC* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
@@ -11,12 +11,12 @@ internal unsafe partial class Module1
     Module1.ens((void*) pointer);
   }
 
-  internal static byte* crv(dn* self, int index)
+  internal static byte* crv(F2UC* self, int index)
   {
     return (byte*) ((long) index + *(long*) self);
   }
 
-  internal static void csb(dp* self)
+  internal static void csb(F2I* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
@@ -24,17 +24,17 @@ internal unsafe partial class Module1
     Module1.ens((void*) pointer);
   }
 
-  internal static int* csc(dp* self, int index)
+  internal static int* csc(F2I* self, int index)
   {
     return (int*) (index * 4L + *(long*) self);
   }
 
-  internal static float* cse(dq* self, int index)
+  internal static float* cse(F2F* self, int index)
   {
     return (float*) (index * 4L + *(long*) self);
   }
 
-  internal static void csh(dr* self)
+  internal static void csh(F2D* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
@@ -42,22 +42,22 @@ internal unsafe partial class Module1
     Module1.ens((void*) pointer);
   }
 
-  internal static double* csi(dr* self, int index)
+  internal static double* csi(F2D* self, int index)
   {
     return (double*) (index * 8L + *(long*) self);
   }
 
-  internal static CompX* csk(ds* self, int index)
+  internal static CompX* csk(F2CX* self, int index)
   {
     return (CompX*) (index * 16L + *(long*) self);
   }
 
-  internal static byte* csm(dt* self, int index)
+  internal static byte* csm(F3UC* self, int index)
   {
     return (byte*) ((long) index + *(long*) self);
   }
 
-  internal static void css(du* self)
+  internal static void css(F3I* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
@@ -65,17 +65,17 @@ internal unsafe partial class Module1
     Module1.ens((void*) pointer);
   }
 
-  internal static int* cst(du* self, int index)
+  internal static int* cst(F3I* self, int index)
   {
     return (int*) (index * 4L + *(long*) self);
   }
 
-  internal static float* csv(dv* self, int index)
+  internal static float* csv(F3F* self, int index)
   {
     return (float*) (index * 4L + *(long*) self);
   }
 
-  internal static void csy(dw* self)
+  internal static void csy(F3D* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
@@ -83,12 +83,12 @@ internal unsafe partial class Module1
     Module1.ens((void*) pointer);
   }
 
-  internal static double* csz(dw* self, int index)
+  internal static double* csz(F3D* self, int index)
   {
     return (double*) (index * 8L + *(long*) self);
   }
 
-  internal static CompX* ctb(dx* self, int index)
+  internal static CompX* ctb(F3CX* self, int index)
   {
     return (CompX*) (index * 16L + *(long*) self);
   }
