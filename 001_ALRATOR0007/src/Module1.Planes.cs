@@ -57,15 +57,15 @@ internal unsafe partial class Module1
         p[1] = p[0] + n;
     }
 
-    internal static void cth(std.ec* self, ulong _Newsize, byte _Val) => VcResize(self, _Newsize, _Val);
+    internal static void cth(std.VectorUC* self, ulong _Newsize, byte _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static void ctu(std.ea* self, ulong _Newsize, double _Val) => VcResize(self, _Newsize, _Val);
+    internal static void ctu(std.VectorDouble* self, ulong _Newsize, double _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static void cua(std.eb* self, ulong _Newsize, int _Val) => VcResize(self, _Newsize, _Val);
+    internal static void cua(std.VectorInt* self, ulong _Newsize, int _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static void cvf(std.eq* self, ulong _Newsize, uint _Val) => VcResize(self, _Newsize, _Val);
+    internal static void cvf(std.VectorUInt* self, ulong _Newsize, uint _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static std.cn* dni(std.cn* self, long _Off)
+    internal static std.VectorUCConstIterator* dni(std.VectorUCConstIterator* self, long _Off)
     {
         self->_Myptr += _Off;
         return self;

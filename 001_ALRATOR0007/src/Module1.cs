@@ -93,22 +93,22 @@ internal unsafe partial class Module1
     return (CompX*) (index * 16L + *(long*) self);
   }
 
-  internal static void cth(std.ec* self, ulong _Newsize)
+  internal static void cth(std.VectorUC* self, ulong _Newsize)
   {
     Module1.cth(self, _Newsize, (byte) 0);
   }
 
-  internal static void ctu(std.ea* self, ulong _Newsize)
+  internal static void ctu(std.VectorDouble* self, ulong _Newsize)
   {
     Module1.ctu(self, _Newsize, 0.0);
   }
 
-  internal static void cua(std.eb* self, ulong _Newsize)
+  internal static void cua(std.VectorInt* self, ulong _Newsize)
   {
     Module1.cua(self, _Newsize, 0);
   }
 
-  internal static void cvf(std.eq* self, ulong _Newsize)
+  internal static void cvf(std.VectorUInt* self, ulong _Newsize)
   {
     Module1.cvf(self, _Newsize, 0U);
   }
@@ -141,7 +141,7 @@ internal unsafe partial class Module1
 
   internal static void cww(std.gv* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.eu* cxd(std.eu* self, std.er* _Al)
+  internal static std.eu* cxd(std.eu* self, std.AllocatorUC* _Al)
   {
     std.eu* memory;
     try
@@ -180,12 +180,12 @@ internal unsafe partial class Module1
 
   internal static void cxe(std.gw* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.er* cxf(std.er* self) => self;
+  internal static std.AllocatorUC* cxf(std.AllocatorUC* self) => self;
 
   [SpecialName]
-  internal static std.er* cxf(std.er* self, std.er* other) => self;
+  internal static std.AllocatorUC* cxf(std.AllocatorUC* self, std.AllocatorUC* other) => self;
 
-  internal static std.ey* cxm(std.ey* self, std.ev* _Al)
+  internal static std.ey* cxm(std.ey* self, std.AllocatorCompX* _Al)
   {
     std.ey* memory;
     try
@@ -224,16 +224,16 @@ internal unsafe partial class Module1
 
   internal static void cxn(std.gx* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.ev* cxo(std.ev* self) => self;
+  internal static std.AllocatorCompX* cxo(std.AllocatorCompX* self) => self;
 
   [SpecialName]
-  internal static std.ev* cxo(std.ev* self, std.ev* other) => self;
+  internal static std.AllocatorCompX* cxo(std.AllocatorCompX* self, std.AllocatorCompX* other) => self;
 
-  internal static void cxw(std.ea* self, double* _First, double* _Last)
+  internal static void cxw(std.VectorDouble* self, double* _First, double* _Last)
   {
   }
 
-  internal static std.fc* cxz(std.fc* self, std.ez* _Al)
+  internal static std.fc* cxz(std.fc* self, std.AllocatorDouble* _Al)
   {
     std.fc* memory;
     try
@@ -272,14 +272,14 @@ internal unsafe partial class Module1
 
   internal static void cya(std.gz* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.ez* cyb(std.ez* self) => self;
+  internal static std.AllocatorDouble* cyb(std.AllocatorDouble* self) => self;
 
   [SpecialName]
-  internal static std.ez* cyb(std.ez* self, std.ez* other) => self;
+  internal static std.AllocatorDouble* cyb(std.AllocatorDouble* self, std.AllocatorDouble* other) => self;
 
-  internal static void cyc(std.ez* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void cyc(std.AllocatorDouble* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.fg* cyk(std.fg* self, std.fd* _Al)
+  internal static std.fg* cyk(std.fg* self, std.AllocatorInt* _Al)
   {
     std.fg* memory;
     try
@@ -318,12 +318,12 @@ internal unsafe partial class Module1
 
   internal static void cyl(std.hb* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.fd* cym(std.fd* self) => self;
+  internal static std.AllocatorInt* cym(std.AllocatorInt* self) => self;
 
   [SpecialName]
-  internal static std.fd* cym(std.fd* self, std.fd* other) => self;
+  internal static std.AllocatorInt* cym(std.AllocatorInt* self, std.AllocatorInt* other) => self;
 
-  internal static std.fk* cyr(std.fk* self, std.fh* _Al)
+  internal static std.fk* cyr(std.fk* self, std.AllocatorVectorCompX* _Al)
   {
     std.fk* memory;
     try
@@ -362,12 +362,12 @@ internal unsafe partial class Module1
 
   internal static void cys(std.hc* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.fh* cyt(std.fh* self) => self;
+  internal static std.AllocatorVectorCompX* cyt(std.AllocatorVectorCompX* self) => self;
 
   [SpecialName]
-  internal static std.fh* cyt(std.fh* self, std.fh* other) => self;
+  internal static std.AllocatorVectorCompX* cyt(std.AllocatorVectorCompX* self, std.AllocatorVectorCompX* other) => self;
 
-  internal static std.fp* czc(std.fp* self, std.fl* _Al)
+  internal static std.fp* czc(std.fp* self, std.AllocatorVectorDouble* _Al)
   {
     std.fp* memory;
     try
@@ -406,12 +406,12 @@ internal unsafe partial class Module1
 
   internal static void czd(std.he* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.fl* cze(std.fl* self) => self;
+  internal static std.AllocatorVectorDouble* cze(std.AllocatorVectorDouble* self) => self;
 
   [SpecialName]
-  internal static std.fl* cze(std.fl* self, std.fl* other) => self;
+  internal static std.AllocatorVectorDouble* cze(std.AllocatorVectorDouble* self, std.AllocatorVectorDouble* other) => self;
 
-  internal static std.ft* czj(std.ft* self, std.fq* _Al)
+  internal static std.ft* czj(std.ft* self, std.AllocatorVectorInt* _Al)
   {
     std.ft* memory;
     try
@@ -450,12 +450,12 @@ internal unsafe partial class Module1
 
   internal static void czk(std.hf* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.fq* czl(std.fq* self) => self;
+  internal static std.AllocatorVectorInt* czl(std.AllocatorVectorInt* self) => self;
 
   [SpecialName]
-  internal static std.fq* czl(std.fq* self, std.fq* other) => self;
+  internal static std.AllocatorVectorInt* czl(std.AllocatorVectorInt* self, std.AllocatorVectorInt* other) => self;
 
-  internal static std.fx* czq(std.fx* self, std.fu* _Al)
+  internal static std.fx* czq(std.fx* self, std.AllocatorVectorUC* _Al)
   {
     std.fx* memory;
     try
@@ -494,12 +494,12 @@ internal unsafe partial class Module1
 
   internal static void czr(std.hg* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.fu* czs(std.fu* self) => self;
+  internal static std.AllocatorVectorUC* czs(std.AllocatorVectorUC* self) => self;
 
   [SpecialName]
-  internal static std.fu* czs(std.fu* self, std.fu* other) => self;
+  internal static std.AllocatorVectorUC* czs(std.AllocatorVectorUC* self, std.AllocatorVectorUC* other) => self;
 
-  internal static std.gb* czx(std.gb* self, std.fy* _Al)
+  internal static std.gb* czx(std.gb* self, std.AllocatorVectorUInt* _Al)
   {
     std.gb* memory;
     try
@@ -538,12 +538,12 @@ internal unsafe partial class Module1
 
   internal static void czy(std.hh* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.fy* czz(std.fy* self) => self;
+  internal static std.AllocatorVectorUInt* czz(std.AllocatorVectorUInt* self) => self;
 
   [SpecialName]
-  internal static std.fy* czz(std.fy* self, std.fy* other) => self;
+  internal static std.AllocatorVectorUInt* czz(std.AllocatorVectorUInt* self, std.AllocatorVectorUInt* other) => self;
 
-  internal static std.gf* daj(std.gf* self, std.gc* _Al)
+  internal static std.gf* daj(std.gf* self, std.AllocatorVectorVectorUC* _Al)
   {
     std.gf* memory;
     try
@@ -582,12 +582,12 @@ internal unsafe partial class Module1
 
   internal static void dak(std.hj* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.gc* dal(std.gc* self) => self;
+  internal static std.AllocatorVectorVectorUC* dal(std.AllocatorVectorVectorUC* self) => self;
 
   [SpecialName]
-  internal static std.gc* dal(std.gc* self, std.gc* other) => self;
+  internal static std.AllocatorVectorVectorUC* dal(std.AllocatorVectorVectorUC* self, std.AllocatorVectorVectorUC* other) => self;
 
-  internal static std.gj* daq(std.gj* self, std.gg* _Al)
+  internal static std.gj* daq(std.gj* self, std.AllocatorVectorVectorInt* _Al)
   {
     std.gj* memory;
     try
@@ -626,12 +626,12 @@ internal unsafe partial class Module1
 
   internal static void dar(std.hk* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.gg* das(std.gg* self) => self;
+  internal static std.AllocatorVectorVectorInt* das(std.AllocatorVectorVectorInt* self) => self;
 
   [SpecialName]
-  internal static std.gg* das(std.gg* self, std.gg* other) => self;
+  internal static std.AllocatorVectorVectorInt* das(std.AllocatorVectorVectorInt* self, std.AllocatorVectorVectorInt* other) => self;
 
-  internal static std.gn* dax(std.gn* self, std.gk* _Al)
+  internal static std.gn* dax(std.gn* self, std.AllocatorVectorVectorUInt* _Al)
   {
     std.gn* memory;
     try
@@ -670,12 +670,12 @@ internal unsafe partial class Module1
 
   internal static void day(std.hl* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.gk* daz(std.gk* self) => self;
+  internal static std.AllocatorVectorVectorUInt* daz(std.AllocatorVectorVectorUInt* self) => self;
 
   [SpecialName]
-  internal static std.gk* daz(std.gk* self, std.gk* other) => self;
+  internal static std.AllocatorVectorVectorUInt* daz(std.AllocatorVectorVectorUInt* self, std.AllocatorVectorVectorUInt* other) => self;
 
-  internal static std.gr* dbe(std.gr* self, std.go* _Al)
+  internal static std.gr* dbe(std.gr* self, std.AllocatorVectorVectorDouble* _Al)
   {
     std.gr* memory;
     try
@@ -714,12 +714,12 @@ internal unsafe partial class Module1
 
   internal static void dbf(std.hm* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.go* dbg(std.go* self) => self;
+  internal static std.AllocatorVectorVectorDouble* dbg(std.AllocatorVectorVectorDouble* self) => self;
 
   [SpecialName]
-  internal static std.go* dbg(std.go* self, std.go* other) => self;
+  internal static std.AllocatorVectorVectorDouble* dbg(std.AllocatorVectorVectorDouble* self, std.AllocatorVectorVectorDouble* other) => self;
 
-  internal static std.gv* dbl(std.gv* self, std.gs* _Al)
+  internal static std.gv* dbl(std.gv* self, std.AllocatorVectorVectorCompX* _Al)
   {
     std.gv* memory;
     try
@@ -758,20 +758,20 @@ internal unsafe partial class Module1
 
   internal static void dbm(std.hn* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.gs* dbn(std.gs* self) => self;
+  internal static std.AllocatorVectorVectorCompX* dbn(std.AllocatorVectorVectorCompX* self) => self;
 
   [SpecialName]
-  internal static std.gs* dbn(std.gs* self, std.gs* other) => self;
+  internal static std.AllocatorVectorVectorCompX* dbn(std.AllocatorVectorVectorCompX* self, std.AllocatorVectorVectorCompX* other) => self;
 
   internal static void dbt(std.hs* self) => Module1.delete((void*) *(long*) self);
 
-  internal static ulong dbu(std.ec* self) => ulong.MaxValue;
+  internal static ulong dbu(std.VectorUC* self) => ulong.MaxValue;
 
-  internal static void dbw(std.ec* self, byte* _First, byte* _Last)
+  internal static void dbw(std.VectorUC* self, byte* _First, byte* _Last)
   {
   }
 
-  internal static std.gw* dbz(std.gw* self, std.er* _Al)
+  internal static std.gw* dbz(std.gw* self, std.AllocatorUC* _Al)
   {
     std.gw* memory;
     try
@@ -808,17 +808,17 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dca(std.er* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dca(std.AllocatorUC* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static void dcc(std.ht* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dcc(std.AllocatorAuxCont* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dcg(std.dz* self) => 1152921504606846975UL;
+  internal static ulong dcg(std.VectorCompX* self) => 1152921504606846975UL;
 
-  internal static void dci(std.dz* self, CompX* _First, CompX* _Last)
+  internal static void dci(std.VectorCompX* self, CompX* _First, CompX* _Last)
   {
   }
 
-  internal static std.gx* dcm(std.gx* self, std.ev* _Al)
+  internal static std.gx* dcm(std.gx* self, std.AllocatorCompX* _Al)
   {
     std.gx* memory;
     try
@@ -855,11 +855,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dcn(std.ev* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dcn(std.AllocatorCompX* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dcp(std.ea* self) => 2305843009213693951UL;
+  internal static ulong dcp(std.VectorDouble* self) => 2305843009213693951UL;
 
-  internal static std.gz* dct(std.gz* self, std.ez* _Al)
+  internal static std.gz* dct(std.gz* self, std.AllocatorDouble* _Al)
   {
     std.gz* memory;
     try
@@ -896,13 +896,13 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static ulong dcw(std.eb* self) => 4611686018427387903UL;
+  internal static ulong dcw(std.VectorInt* self) => 4611686018427387903UL;
 
-  internal static void dcy(std.eb* self, int* _First, int* _Last)
+  internal static void dcy(std.VectorInt* self, int* _First, int* _Last)
   {
   }
 
-  internal static std.hb* ddb(std.hb* self, std.fd* _Al)
+  internal static std.hb* ddb(std.hb* self, std.AllocatorInt* _Al)
   {
     std.hb* memory;
     try
@@ -939,11 +939,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void ddc(std.fd* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void ddc(std.AllocatorInt* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dde(std.ed* self) => 384307168202282325UL;
+  internal static ulong dde(std.VectorVectorCompX* self) => 384307168202282325UL;
 
-  internal static std.hc* ddj(std.hc* self, std.fh* _Al)
+  internal static std.hc* ddj(std.hc* self, std.AllocatorVectorCompX* _Al)
   {
     std.hc* memory;
     try
@@ -980,11 +980,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void ddk(std.fh* self, std.dz* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void ddk(std.AllocatorVectorCompX* self, std.VectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong ddn(std.ee* self) => 384307168202282325UL;
+  internal static ulong ddn(std.VectorVectorDouble* self) => 384307168202282325UL;
 
-  internal static std.he* ddr(std.he* self, std.fl* _Al)
+  internal static std.he* ddr(std.he* self, std.AllocatorVectorDouble* _Al)
   {
     std.he* memory;
     try
@@ -1021,11 +1021,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dds(std.fl* self, std.ea* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dds(std.AllocatorVectorDouble* self, std.VectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong ddu(std.ef* self) => 384307168202282325UL;
+  internal static ulong ddu(std.VectorVectorInt* self) => 384307168202282325UL;
 
-  internal static std.hf* ddz(std.hf* self, std.fq* _Al)
+  internal static std.hf* ddz(std.hf* self, std.AllocatorVectorInt* _Al)
   {
     std.hf* memory;
     try
@@ -1062,11 +1062,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dea(std.fq* self, std.eb* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dea(std.AllocatorVectorInt* self, std.VectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dec(std.eg* self) => 384307168202282325UL;
+  internal static ulong dec(std.VectorVectorUC* self) => 384307168202282325UL;
 
-  internal static std.hg* deh(std.hg* self, std.fu* _Al)
+  internal static std.hg* deh(std.hg* self, std.AllocatorVectorUC* _Al)
   {
     std.hg* memory;
     try
@@ -1103,11 +1103,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dei(std.fu* self, std.ec* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dei(std.AllocatorVectorUC* self, std.VectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dek(std.eh* self) => 384307168202282325UL;
+  internal static ulong dek(std.VectorVectorUInt* self) => 384307168202282325UL;
 
-  internal static std.hh* dep(std.hh* self, std.fy* _Al)
+  internal static std.hh* dep(std.hh* self, std.AllocatorVectorUInt* _Al)
   {
     std.hh* memory;
     try
@@ -1144,7 +1144,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void deq(std.fy* self, std.eq* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deq(std.AllocatorVectorUInt* self, std.VectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
   internal static std.hs* dey(std.hs* self, std.hp* _Al)
   {
@@ -1192,7 +1192,7 @@ internal unsafe partial class Module1
 
   internal static ulong dfb(std.ei* self) => 384307168202282325UL;
 
-  internal static std.hj* dfg(std.hj* self, std.gc* _Al)
+  internal static std.hj* dfg(std.hj* self, std.AllocatorVectorVectorUC* _Al)
   {
     std.hj* memory;
     try
@@ -1229,11 +1229,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfh(std.gc* self, std.eg* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dfh(std.AllocatorVectorVectorUC* self, std.VectorVectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
   internal static ulong dfj(std.ej* self) => 384307168202282325UL;
 
-  internal static std.hk* dfo(std.hk* self, std.gg* _Al)
+  internal static std.hk* dfo(std.hk* self, std.AllocatorVectorVectorInt* _Al)
   {
     std.hk* memory;
     try
@@ -1270,11 +1270,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfp(std.gg* self, std.ef* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dfp(std.AllocatorVectorVectorInt* self, std.VectorVectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
   internal static ulong dfr(std.ek* self) => 384307168202282325UL;
 
-  internal static std.hl* dfw(std.hl* self, std.gk* _Al)
+  internal static std.hl* dfw(std.hl* self, std.AllocatorVectorVectorUInt* _Al)
   {
     std.hl* memory;
     try
@@ -1311,11 +1311,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfx(std.gk* self, std.eh* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dfx(std.AllocatorVectorVectorUInt* self, std.VectorVectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
   internal static ulong dfz(std.el* self) => 384307168202282325UL;
 
-  internal static std.hm* dge(std.hm* self, std.go* _Al)
+  internal static std.hm* dge(std.hm* self, std.AllocatorVectorVectorDouble* _Al)
   {
     std.hm* memory;
     try
@@ -1352,11 +1352,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dgf(std.go* self, std.ee* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dgf(std.AllocatorVectorVectorDouble* self, std.VectorVectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
   internal static ulong dgh(std.em* self) => 384307168202282325UL;
 
-  internal static std.hn* dgm(std.hn* self, std.gs* _Al)
+  internal static std.hn* dgm(std.hn* self, std.AllocatorVectorVectorCompX* _Al)
   {
     std.hn* memory;
     try
@@ -1393,7 +1393,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dgn(std.gs* self, std.ed* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void dgn(std.AllocatorVectorVectorCompX* self, std.VectorVectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
   internal static std.ih* did(std.ih* self)
   {
@@ -1551,33 +1551,33 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static ulong dje(std.er* self) => ulong.MaxValue;
+  internal static ulong dje(std.AllocatorUC* self) => ulong.MaxValue;
 
-  internal static std.cl* djg(std.cl* self, long _Off)
+  internal static std.VectorUCIterator* djg(std.VectorUCIterator* self, long _Off)
   {
-    Module1.dni((std.cn*) self, _Off);
+    Module1.dni((std.VectorUCConstIterator*) self, _Off);
     return self;
   }
 
-  internal static ulong djk(std.ev* self) => 1152921504606846975UL;
+  internal static ulong djk(std.AllocatorCompX* self) => 1152921504606846975UL;
 
-  internal static ulong djm(std.ez* self) => 2305843009213693951UL;
+  internal static ulong djm(std.AllocatorDouble* self) => 2305843009213693951UL;
 
-  internal static ulong djo(std.fd* self) => 4611686018427387903UL;
+  internal static ulong djo(std.AllocatorInt* self) => 4611686018427387903UL;
 
-  internal static ulong djs(std.fh* self) => 384307168202282325UL;
+  internal static ulong djs(std.AllocatorVectorCompX* self) => 384307168202282325UL;
 
-  internal static ulong djt(std.fl* self) => 384307168202282325UL;
+  internal static ulong djt(std.AllocatorVectorDouble* self) => 384307168202282325UL;
 
-  internal static ulong djx(std.fq* self) => 384307168202282325UL;
+  internal static ulong djx(std.AllocatorVectorInt* self) => 384307168202282325UL;
 
-  internal static ulong dkb(std.fu* self) => 384307168202282325UL;
+  internal static ulong dkb(std.AllocatorVectorUC* self) => 384307168202282325UL;
 
-  internal static ulong dkf(std.fy* self) => 384307168202282325UL;
+  internal static ulong dkf(std.AllocatorVectorUInt* self) => 384307168202282325UL;
 
-  internal static ulong dki(std.eq* self) => 4611686018427387903UL;
+  internal static ulong dki(std.VectorUInt* self) => 4611686018427387903UL;
 
-  internal static void dkj(std.eq* self, uint* _First, uint* _Last)
+  internal static void dkj(std.VectorUInt* self, uint* _First, uint* _Last)
   {
   }
 }

@@ -42,38 +42,34 @@ namespace std
     }
 
     // Raw buffers of ExtractProfil: element pointer at offset 0.
-    internal unsafe struct dg { internal byte* _Myfirst; }
-    internal unsafe struct dh { internal int* _Myfirst; }
-    internal unsafe struct dj { internal double* _Myfirst; }
-    internal unsafe struct dl { internal dy* _Myfirst; }
-    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct dy { }
+    internal unsafe struct ByteVector { internal byte* _Myfirst; }
+    internal unsafe struct IntVector { internal int* _Myfirst; }
+    internal unsafe struct DoubleVector { internal double* _Myfirst; }
+    internal unsafe struct RecordVector { internal Record* _Myfirst; }
+    [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct Record { }
 
     // STL plumbing of src/Module1.cs, plain structs.
     internal unsafe struct _Aux_cont { internal void* _Mycontainer; }
     // Iterators over vector<byte>: container, then the element pointer.
-    internal unsafe struct cn { internal void* _Mycont; internal byte* _Myptr; }
-    internal unsafe struct cl { internal void* _Mycont; internal byte* _Myptr; }
-    // Vectors (VC9 layout above): ec<byte>, ea<double>, eb<int>, eq<uint>, dz<CompX>; eg, ee, ef, eh, ed of those; ei..em, 3-D.
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ec { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ea { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct eb { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct eq { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct dz { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct eg { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ee { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ef { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct eh { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ed { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorUCConstIterator { internal void* _Mycont; internal byte* _Myptr; }
+    internal unsafe struct VectorUCIterator { internal void* _Mycont; internal byte* _Myptr; }
+    // Vectors (VC9 layout above) of uint and CompX; vectors of the five kinds of vectors; ei..em, 3-D.
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorUInt { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorCompX { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorDouble { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorInt { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorUInt { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorCompX { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ei { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ej { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ek { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct el { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct em { internal _Aux_cont* _Myownedaux; }
     // Allocators (empty).
-    internal struct er { } internal struct ev { } internal struct ez { } internal struct fd { }
-    internal struct fh { } internal struct fl { } internal struct fq { } internal struct fu { }
-    internal struct fy { } internal struct gc { } internal struct gg { } internal struct gk { }
-    internal struct go { } internal struct gs { } internal struct hp { } internal struct ht { }
+    internal struct AllocatorUC { } internal struct AllocatorCompX { } internal struct AllocatorDouble { } internal struct AllocatorInt { }
+    internal struct AllocatorVectorCompX { } internal struct AllocatorVectorDouble { } internal struct AllocatorVectorInt { } internal struct AllocatorVectorUC { }
+    internal struct AllocatorVectorUInt { } internal struct AllocatorVectorVectorUC { } internal struct AllocatorVectorVectorInt { } internal struct AllocatorVectorVectorUInt { }
+    internal struct AllocatorVectorVectorDouble { } internal struct AllocatorVectorVectorCompX { } internal struct hp { } internal struct AllocatorAuxCont { }
     // Proxy holders: the _Aux_cont* at offset 0.
     internal unsafe struct eu { internal _Aux_cont* _Myownedaux; } internal unsafe struct ey { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct fc { internal _Aux_cont* _Myownedaux; } internal unsafe struct fg { internal _Aux_cont* _Myownedaux; }

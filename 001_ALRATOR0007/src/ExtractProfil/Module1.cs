@@ -739,7 +739,7 @@ internal partial class Module1
 		double value=val;
 		sw.WriteLine(value.ToString(provider));
 	}
-	internal static unsafe void FreeByteVector(std.dg* a)
+	internal static unsafe void FreeByteVector(std.ByteVector* a)
 	{
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
@@ -747,17 +747,17 @@ internal partial class Module1
 			Module1.ens((void*)moveptr);
 		}
 	}
-	internal static unsafe byte* ByteVectorAt(std.dg* a, int index)
+	internal static unsafe byte* ByteVectorAt(std.ByteVector* a, int index)
 	{
 		byte* result=(byte*)((long)index+*(long*)a);
 		return result;
 	}
-	internal static unsafe byte* ByteVectorAtConst(std.dg* a, int index)
+	internal static unsafe byte* ByteVectorAtConst(std.ByteVector* a, int index)
 	{
 		byte* result=(byte*)((long)index+*(long*)a);
 		return result;
 	}
-	internal static unsafe void FreeIntVector(std.dh* a)
+	internal static unsafe void FreeIntVector(std.IntVector* a)
 	{
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
@@ -765,17 +765,17 @@ internal partial class Module1
 			Module1.ens((void*)moveptr);
 		}
 	}
-	internal static unsafe int* IntVectorAt(std.dh* a, int index)
+	internal static unsafe int* IntVectorAt(std.IntVector* a, int index)
 	{
 		int* result=(int*)((long)index*4L+*(long*)a);
 		return result;
 	}
-	internal static unsafe int* IntVectorAtConst(std.dh* a, int index)
+	internal static unsafe int* IntVectorAtConst(std.IntVector* a, int index)
 	{
 		int* result=(int*)((long)index*4L+*(long*)a);
 		return result;
 	}
-	internal static unsafe void FreeDoubleVector(std.dj* a)
+	internal static unsafe void FreeDoubleVector(std.DoubleVector* a)
 	{
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
@@ -783,17 +783,17 @@ internal partial class Module1
 			Module1.ens((void*)moveptr);
 		}
 	}
-	internal static unsafe double* DoubleVectorAt(std.dj* a, int index)
+	internal static unsafe double* DoubleVectorAt(std.DoubleVector* a, int index)
 	{
 		double* result=(double*)((long)index*8L+*(long*)a);
 		return result;
 	}
-	internal static unsafe double* DoubleVectorAtConst(std.dj* a, int index)
+	internal static unsafe double* DoubleVectorAtConst(std.DoubleVector* a, int index)
 	{
 		double* result=(double*)((long)index*8L+*(long*)a);
 		return result;
 	}
-	internal static unsafe void FreeRecordVector(std.dl* a)
+	internal static unsafe void FreeRecordVector(std.RecordVector* a)
 	{
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
@@ -801,9 +801,9 @@ internal partial class Module1
 			Module1.ens((void*)moveptr);
 		}
 	}
-	internal static unsafe std.dy* RecordVectorAt(std.dl* a, int index)
+	internal static unsafe std.Record* RecordVectorAt(std.RecordVector* a, int index)
 	{
-		std.dy* result=(std.dy*)((long)index*12L+*(long*)a);
+		std.Record* result=(std.Record*)((long)index*12L+*(long*)a);
 		return result;
 	}
 }
