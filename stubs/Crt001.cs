@@ -1,5 +1,5 @@
 // Stands in for the MSVC C runtime pieces part 001 calls: operator new, operator delete
-// (plain and placement) and free (ens). One heap, the process heap of Marshal.AllocHGlobal.
+// (plain and placement) and free. One heap, the process heap of Marshal.AllocHGlobal.
 internal unsafe partial class Module1
 {
     internal static void* @new(ulong size) => (void*)System.Runtime.InteropServices.Marshal.AllocHGlobal((System.IntPtr)(long)(size == 0UL ? 1UL : size));
@@ -14,5 +14,5 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void ens(void* pointer) => delete(pointer);
+    internal static void free(void* pointer) => delete(pointer);
 }

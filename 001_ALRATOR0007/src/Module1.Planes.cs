@@ -9,7 +9,7 @@ internal unsafe partial class Module1
     // Frees the old buffer, allocates n elements of the given size, zeroed.
     private static void* Alloue(void* old, long n, int size)
     {
-        ens(old);
+        free(old);
         byte* p = (byte*)@new((ulong)(n * size));
         for (long i = 0; i < n * size; i++)
             p[i] = 0;
@@ -57,15 +57,15 @@ internal unsafe partial class Module1
         p[1] = p[0] + n;
     }
 
-    internal static void cth(std.VectorUC* self, ulong _Newsize, byte _Val) => VcResize(self, _Newsize, _Val);
+    internal static void resize(std.VectorUC* self, ulong _Newsize, byte _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static void ctu(std.VectorDouble* self, ulong _Newsize, double _Val) => VcResize(self, _Newsize, _Val);
+    internal static void resize(std.VectorDouble* self, ulong _Newsize, double _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static void cua(std.VectorInt* self, ulong _Newsize, int _Val) => VcResize(self, _Newsize, _Val);
+    internal static void resize(std.VectorInt* self, ulong _Newsize, int _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static void cvf(std.VectorUInt* self, ulong _Newsize, uint _Val) => VcResize(self, _Newsize, _Val);
+    internal static void resize(std.VectorUInt* self, ulong _Newsize, uint _Val) => VcResize(self, _Newsize, _Val);
 
-    internal static std.VectorUCConstIterator* dni(std.VectorUCConstIterator* self, long _Off)
+    internal static std.VectorUCConstIterator* Advance(std.VectorUCConstIterator* self, long _Off)
     {
         self->_Myptr += _Off;
         return self;
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    // One int per pixel, row-major: the packed ARGB of the pixel; the buffer is freed with ens.
+    // One int per pixel, row-major: the packed ARGB of the pixel; the buffer is freed with free.
     internal static int* BmpToI(Bitmap bmp, int* W, int* H)
     {
         *W = bmp.Width;

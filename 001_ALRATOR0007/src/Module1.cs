@@ -3,145 +3,145 @@ using System.Runtime.CompilerServices;
 
 internal unsafe partial class Module1
 {
-  internal static void crt(F2UC* self)
+  internal static void Destroy(F2UC* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free((void*) pointer);
   }
 
-  internal static byte* crv(F2UC* self, int index)
+  internal static byte* At(F2UC* self, int index)
   {
     return (byte*) ((long) index + *(long*) self);
   }
 
-  internal static void csb(F2I* self)
+  internal static void Destroy(F2I* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free((void*) pointer);
   }
 
-  internal static int* csc(F2I* self, int index)
+  internal static int* At(F2I* self, int index)
   {
     return (int*) (index * 4L + *(long*) self);
   }
 
-  internal static float* cse(F2F* self, int index)
+  internal static float* At(F2F* self, int index)
   {
     return (float*) (index * 4L + *(long*) self);
   }
 
-  internal static void csh(F2D* self)
+  internal static void Destroy(F2D* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free((void*) pointer);
   }
 
-  internal static double* csi(F2D* self, int index)
+  internal static double* At(F2D* self, int index)
   {
     return (double*) (index * 8L + *(long*) self);
   }
 
-  internal static CompX* csk(F2CX* self, int index)
+  internal static CompX* At(F2CX* self, int index)
   {
     return (CompX*) (index * 16L + *(long*) self);
   }
 
-  internal static byte* csm(F3UC* self, int index)
+  internal static byte* At(F3UC* self, int index)
   {
     return (byte*) ((long) index + *(long*) self);
   }
 
-  internal static void css(F3I* self)
+  internal static void Destroy(F3I* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free((void*) pointer);
   }
 
-  internal static int* cst(F3I* self, int index)
+  internal static int* At(F3I* self, int index)
   {
     return (int*) (index * 4L + *(long*) self);
   }
 
-  internal static float* csv(F3F* self, int index)
+  internal static float* At(F3F* self, int index)
   {
     return (float*) (index * 4L + *(long*) self);
   }
 
-  internal static void csy(F3D* self)
+  internal static void Destroy(F3D* self)
   {
     ulong pointer = (ulong) *(long*) self;
     if (pointer == 0UL)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free((void*) pointer);
   }
 
-  internal static double* csz(F3D* self, int index)
+  internal static double* At(F3D* self, int index)
   {
     return (double*) (index * 8L + *(long*) self);
   }
 
-  internal static CompX* ctb(F3CX* self, int index)
+  internal static CompX* At(F3CX* self, int index)
   {
     return (CompX*) (index * 16L + *(long*) self);
   }
 
-  internal static void cth(std.VectorUC* self, ulong _Newsize)
+  internal static void resize(std.VectorUC* self, ulong _Newsize)
   {
-    Module1.cth(self, _Newsize, (byte) 0);
+    Module1.resize(self, _Newsize, (byte) 0);
   }
 
-  internal static void ctu(std.VectorDouble* self, ulong _Newsize)
+  internal static void resize(std.VectorDouble* self, ulong _Newsize)
   {
-    Module1.ctu(self, _Newsize, 0.0);
+    Module1.resize(self, _Newsize, 0.0);
   }
 
-  internal static void cua(std.VectorInt* self, ulong _Newsize)
+  internal static void resize(std.VectorInt* self, ulong _Newsize)
   {
-    Module1.cua(self, _Newsize, 0);
+    Module1.resize(self, _Newsize, 0);
   }
 
-  internal static void cvf(std.VectorUInt* self, ulong _Newsize)
+  internal static void resize(std.VectorUInt* self, ulong _Newsize)
   {
-    Module1.cvf(self, _Newsize, 0U);
+    Module1.resize(self, _Newsize, 0U);
   }
 
-  internal static void cwj(std.eu* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.eu* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwk(std.ey* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ey* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwl(std.fc* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.fc* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwm(std.fg* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.fg* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwn(std.fk* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.fk* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwo(std.fp* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.fp* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwp(std.ft* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ft* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwq(std.fx* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.fx* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwr(std.gb* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gb* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cws(std.gf* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gf* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwt(std.gj* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gj* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwu(std.gn* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gn* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cwv(std.gr* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gr* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void cww(std.gv* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gv* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.eu* cxd(std.eu* self, std.AllocatorUC* _Al)
+  internal static std.eu* Construct(std.eu* self, std.AllocatorUC* _Al)
   {
     std.eu* memory;
     try
@@ -178,14 +178,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cxe(std.gw* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gw* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorUC* cxf(std.AllocatorUC* self) => self;
+  internal static std.AllocatorUC* Construct(std.AllocatorUC* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorUC* cxf(std.AllocatorUC* self, std.AllocatorUC* other) => self;
+  internal static std.AllocatorUC* CopyConstruct(std.AllocatorUC* self, std.AllocatorUC* other) => self;
 
-  internal static std.ey* cxm(std.ey* self, std.AllocatorCompX* _Al)
+  internal static std.ey* Construct(std.ey* self, std.AllocatorCompX* _Al)
   {
     std.ey* memory;
     try
@@ -222,18 +222,18 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cxn(std.gx* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gx* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorCompX* cxo(std.AllocatorCompX* self) => self;
+  internal static std.AllocatorCompX* Construct(std.AllocatorCompX* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorCompX* cxo(std.AllocatorCompX* self, std.AllocatorCompX* other) => self;
+  internal static std.AllocatorCompX* CopyConstruct(std.AllocatorCompX* self, std.AllocatorCompX* other) => self;
 
-  internal static void cxw(std.VectorDouble* self, double* _First, double* _Last)
+  internal static void _Destroy(std.VectorDouble* self, double* _First, double* _Last)
   {
   }
 
-  internal static std.fc* cxz(std.fc* self, std.AllocatorDouble* _Al)
+  internal static std.fc* Construct(std.fc* self, std.AllocatorDouble* _Al)
   {
     std.fc* memory;
     try
@@ -270,16 +270,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cya(std.gz* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.gz* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorDouble* cyb(std.AllocatorDouble* self) => self;
+  internal static std.AllocatorDouble* Construct(std.AllocatorDouble* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorDouble* cyb(std.AllocatorDouble* self, std.AllocatorDouble* other) => self;
+  internal static std.AllocatorDouble* CopyConstruct(std.AllocatorDouble* self, std.AllocatorDouble* other) => self;
 
-  internal static void cyc(std.AllocatorDouble* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorDouble* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.fg* cyk(std.fg* self, std.AllocatorInt* _Al)
+  internal static std.fg* Construct(std.fg* self, std.AllocatorInt* _Al)
   {
     std.fg* memory;
     try
@@ -316,14 +316,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cyl(std.hb* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hb* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorInt* cym(std.AllocatorInt* self) => self;
+  internal static std.AllocatorInt* Construct(std.AllocatorInt* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorInt* cym(std.AllocatorInt* self, std.AllocatorInt* other) => self;
+  internal static std.AllocatorInt* CopyConstruct(std.AllocatorInt* self, std.AllocatorInt* other) => self;
 
-  internal static std.fk* cyr(std.fk* self, std.AllocatorVectorCompX* _Al)
+  internal static std.fk* Construct(std.fk* self, std.AllocatorVectorCompX* _Al)
   {
     std.fk* memory;
     try
@@ -360,14 +360,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cys(std.hc* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hc* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorCompX* cyt(std.AllocatorVectorCompX* self) => self;
+  internal static std.AllocatorVectorCompX* Construct(std.AllocatorVectorCompX* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorCompX* cyt(std.AllocatorVectorCompX* self, std.AllocatorVectorCompX* other) => self;
+  internal static std.AllocatorVectorCompX* CopyConstruct(std.AllocatorVectorCompX* self, std.AllocatorVectorCompX* other) => self;
 
-  internal static std.fp* czc(std.fp* self, std.AllocatorVectorDouble* _Al)
+  internal static std.fp* Construct(std.fp* self, std.AllocatorVectorDouble* _Al)
   {
     std.fp* memory;
     try
@@ -404,14 +404,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czd(std.he* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.he* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorDouble* cze(std.AllocatorVectorDouble* self) => self;
+  internal static std.AllocatorVectorDouble* Construct(std.AllocatorVectorDouble* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorDouble* cze(std.AllocatorVectorDouble* self, std.AllocatorVectorDouble* other) => self;
+  internal static std.AllocatorVectorDouble* CopyConstruct(std.AllocatorVectorDouble* self, std.AllocatorVectorDouble* other) => self;
 
-  internal static std.ft* czj(std.ft* self, std.AllocatorVectorInt* _Al)
+  internal static std.ft* Construct(std.ft* self, std.AllocatorVectorInt* _Al)
   {
     std.ft* memory;
     try
@@ -448,14 +448,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czk(std.hf* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hf* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorInt* czl(std.AllocatorVectorInt* self) => self;
+  internal static std.AllocatorVectorInt* Construct(std.AllocatorVectorInt* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorInt* czl(std.AllocatorVectorInt* self, std.AllocatorVectorInt* other) => self;
+  internal static std.AllocatorVectorInt* CopyConstruct(std.AllocatorVectorInt* self, std.AllocatorVectorInt* other) => self;
 
-  internal static std.fx* czq(std.fx* self, std.AllocatorVectorUC* _Al)
+  internal static std.fx* Construct(std.fx* self, std.AllocatorVectorUC* _Al)
   {
     std.fx* memory;
     try
@@ -492,14 +492,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czr(std.hg* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hg* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorUC* czs(std.AllocatorVectorUC* self) => self;
+  internal static std.AllocatorVectorUC* Construct(std.AllocatorVectorUC* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorUC* czs(std.AllocatorVectorUC* self, std.AllocatorVectorUC* other) => self;
+  internal static std.AllocatorVectorUC* CopyConstruct(std.AllocatorVectorUC* self, std.AllocatorVectorUC* other) => self;
 
-  internal static std.gb* czx(std.gb* self, std.AllocatorVectorUInt* _Al)
+  internal static std.gb* Construct(std.gb* self, std.AllocatorVectorUInt* _Al)
   {
     std.gb* memory;
     try
@@ -536,14 +536,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czy(std.hh* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hh* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorUInt* czz(std.AllocatorVectorUInt* self) => self;
+  internal static std.AllocatorVectorUInt* Construct(std.AllocatorVectorUInt* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorUInt* czz(std.AllocatorVectorUInt* self, std.AllocatorVectorUInt* other) => self;
+  internal static std.AllocatorVectorUInt* CopyConstruct(std.AllocatorVectorUInt* self, std.AllocatorVectorUInt* other) => self;
 
-  internal static std.gf* daj(std.gf* self, std.AllocatorVectorVectorUC* _Al)
+  internal static std.gf* Construct(std.gf* self, std.AllocatorVectorVectorUC* _Al)
   {
     std.gf* memory;
     try
@@ -580,14 +580,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dak(std.hj* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hj* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorVectorUC* dal(std.AllocatorVectorVectorUC* self) => self;
+  internal static std.AllocatorVectorVectorUC* Construct(std.AllocatorVectorVectorUC* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorVectorUC* dal(std.AllocatorVectorVectorUC* self, std.AllocatorVectorVectorUC* other) => self;
+  internal static std.AllocatorVectorVectorUC* CopyConstruct(std.AllocatorVectorVectorUC* self, std.AllocatorVectorVectorUC* other) => self;
 
-  internal static std.gj* daq(std.gj* self, std.AllocatorVectorVectorInt* _Al)
+  internal static std.gj* Construct(std.gj* self, std.AllocatorVectorVectorInt* _Al)
   {
     std.gj* memory;
     try
@@ -624,14 +624,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dar(std.hk* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hk* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorVectorInt* das(std.AllocatorVectorVectorInt* self) => self;
+  internal static std.AllocatorVectorVectorInt* Construct(std.AllocatorVectorVectorInt* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorVectorInt* das(std.AllocatorVectorVectorInt* self, std.AllocatorVectorVectorInt* other) => self;
+  internal static std.AllocatorVectorVectorInt* CopyConstruct(std.AllocatorVectorVectorInt* self, std.AllocatorVectorVectorInt* other) => self;
 
-  internal static std.gn* dax(std.gn* self, std.AllocatorVectorVectorUInt* _Al)
+  internal static std.gn* Construct(std.gn* self, std.AllocatorVectorVectorUInt* _Al)
   {
     std.gn* memory;
     try
@@ -668,14 +668,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void day(std.hl* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hl* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorVectorUInt* daz(std.AllocatorVectorVectorUInt* self) => self;
+  internal static std.AllocatorVectorVectorUInt* Construct(std.AllocatorVectorVectorUInt* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorVectorUInt* daz(std.AllocatorVectorVectorUInt* self, std.AllocatorVectorVectorUInt* other) => self;
+  internal static std.AllocatorVectorVectorUInt* CopyConstruct(std.AllocatorVectorVectorUInt* self, std.AllocatorVectorVectorUInt* other) => self;
 
-  internal static std.gr* dbe(std.gr* self, std.AllocatorVectorVectorDouble* _Al)
+  internal static std.gr* Construct(std.gr* self, std.AllocatorVectorVectorDouble* _Al)
   {
     std.gr* memory;
     try
@@ -712,14 +712,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dbf(std.hm* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hm* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorVectorDouble* dbg(std.AllocatorVectorVectorDouble* self) => self;
+  internal static std.AllocatorVectorVectorDouble* Construct(std.AllocatorVectorVectorDouble* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorVectorDouble* dbg(std.AllocatorVectorVectorDouble* self, std.AllocatorVectorVectorDouble* other) => self;
+  internal static std.AllocatorVectorVectorDouble* CopyConstruct(std.AllocatorVectorVectorDouble* self, std.AllocatorVectorVectorDouble* other) => self;
 
-  internal static std.gv* dbl(std.gv* self, std.AllocatorVectorVectorCompX* _Al)
+  internal static std.gv* Construct(std.gv* self, std.AllocatorVectorVectorCompX* _Al)
   {
     std.gv* memory;
     try
@@ -756,22 +756,22 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dbm(std.hn* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hn* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.AllocatorVectorVectorCompX* dbn(std.AllocatorVectorVectorCompX* self) => self;
+  internal static std.AllocatorVectorVectorCompX* Construct(std.AllocatorVectorVectorCompX* self) => self;
 
   [SpecialName]
-  internal static std.AllocatorVectorVectorCompX* dbn(std.AllocatorVectorVectorCompX* self, std.AllocatorVectorVectorCompX* other) => self;
+  internal static std.AllocatorVectorVectorCompX* CopyConstruct(std.AllocatorVectorVectorCompX* self, std.AllocatorVectorVectorCompX* other) => self;
 
-  internal static void dbt(std.hs* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hs* self) => Module1.delete((void*) *(long*) self);
 
-  internal static ulong dbu(std.VectorUC* self) => ulong.MaxValue;
+  internal static ulong max_size(std.VectorUC* self) => ulong.MaxValue;
 
-  internal static void dbw(std.VectorUC* self, byte* _First, byte* _Last)
+  internal static void _Destroy(std.VectorUC* self, byte* _First, byte* _Last)
   {
   }
 
-  internal static std.gw* dbz(std.gw* self, std.AllocatorUC* _Al)
+  internal static std.gw* Construct(std.gw* self, std.AllocatorUC* _Al)
   {
     std.gw* memory;
     try
@@ -808,17 +808,17 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dca(std.AllocatorUC* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorUC* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static void dcc(std.AllocatorAuxCont* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorAuxCont* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dcg(std.VectorCompX* self) => 1152921504606846975UL;
+  internal static ulong max_size(std.VectorCompX* self) => 1152921504606846975UL;
 
-  internal static void dci(std.VectorCompX* self, CompX* _First, CompX* _Last)
+  internal static void _Destroy(std.VectorCompX* self, CompX* _First, CompX* _Last)
   {
   }
 
-  internal static std.gx* dcm(std.gx* self, std.AllocatorCompX* _Al)
+  internal static std.gx* Construct(std.gx* self, std.AllocatorCompX* _Al)
   {
     std.gx* memory;
     try
@@ -855,11 +855,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dcn(std.AllocatorCompX* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorCompX* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dcp(std.VectorDouble* self) => 2305843009213693951UL;
+  internal static ulong max_size(std.VectorDouble* self) => 2305843009213693951UL;
 
-  internal static std.gz* dct(std.gz* self, std.AllocatorDouble* _Al)
+  internal static std.gz* Construct(std.gz* self, std.AllocatorDouble* _Al)
   {
     std.gz* memory;
     try
@@ -896,13 +896,13 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static ulong dcw(std.VectorInt* self) => 4611686018427387903UL;
+  internal static ulong max_size(std.VectorInt* self) => 4611686018427387903UL;
 
-  internal static void dcy(std.VectorInt* self, int* _First, int* _Last)
+  internal static void _Destroy(std.VectorInt* self, int* _First, int* _Last)
   {
   }
 
-  internal static std.hb* ddb(std.hb* self, std.AllocatorInt* _Al)
+  internal static std.hb* Construct(std.hb* self, std.AllocatorInt* _Al)
   {
     std.hb* memory;
     try
@@ -939,11 +939,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void ddc(std.AllocatorInt* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorInt* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dde(std.VectorVectorCompX* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorCompX* self) => 384307168202282325UL;
 
-  internal static std.hc* ddj(std.hc* self, std.AllocatorVectorCompX* _Al)
+  internal static std.hc* Construct(std.hc* self, std.AllocatorVectorCompX* _Al)
   {
     std.hc* memory;
     try
@@ -980,11 +980,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void ddk(std.AllocatorVectorCompX* self, std.VectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorCompX* self, std.VectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong ddn(std.VectorVectorDouble* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorDouble* self) => 384307168202282325UL;
 
-  internal static std.he* ddr(std.he* self, std.AllocatorVectorDouble* _Al)
+  internal static std.he* Construct(std.he* self, std.AllocatorVectorDouble* _Al)
   {
     std.he* memory;
     try
@@ -1021,11 +1021,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dds(std.AllocatorVectorDouble* self, std.VectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorDouble* self, std.VectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong ddu(std.VectorVectorInt* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorInt* self) => 384307168202282325UL;
 
-  internal static std.hf* ddz(std.hf* self, std.AllocatorVectorInt* _Al)
+  internal static std.hf* Construct(std.hf* self, std.AllocatorVectorInt* _Al)
   {
     std.hf* memory;
     try
@@ -1062,11 +1062,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dea(std.AllocatorVectorInt* self, std.VectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorInt* self, std.VectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dec(std.VectorVectorUC* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorUC* self) => 384307168202282325UL;
 
-  internal static std.hg* deh(std.hg* self, std.AllocatorVectorUC* _Al)
+  internal static std.hg* Construct(std.hg* self, std.AllocatorVectorUC* _Al)
   {
     std.hg* memory;
     try
@@ -1103,11 +1103,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dei(std.AllocatorVectorUC* self, std.VectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorUC* self, std.VectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dek(std.VectorVectorUInt* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorUInt* self) => 384307168202282325UL;
 
-  internal static std.hh* dep(std.hh* self, std.AllocatorVectorUInt* _Al)
+  internal static std.hh* Construct(std.hh* self, std.AllocatorVectorUInt* _Al)
   {
     std.hh* memory;
     try
@@ -1144,9 +1144,9 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void deq(std.AllocatorVectorUInt* self, std.VectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorUInt* self, std.VectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.hs* dey(std.hs* self, std.hp* _Al)
+  internal static std.hs* Construct(std.hs* self, std.hp* _Al)
   {
     std.hs* memory;
     try
@@ -1183,16 +1183,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dez(std.ia* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ia* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.hp* dfa(std.hp* self) => self;
+  internal static std.hp* Construct(std.hp* self) => self;
 
   [SpecialName]
-  internal static std.hp* dfa(std.hp* self, std.hp* other) => self;
+  internal static std.hp* CopyConstruct(std.hp* self, std.hp* other) => self;
 
-  internal static ulong dfb(std.ei* self) => 384307168202282325UL;
+  internal static ulong max_size(std.ei* self) => 384307168202282325UL;
 
-  internal static std.hj* dfg(std.hj* self, std.AllocatorVectorVectorUC* _Al)
+  internal static std.hj* Construct(std.hj* self, std.AllocatorVectorVectorUC* _Al)
   {
     std.hj* memory;
     try
@@ -1229,11 +1229,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfh(std.AllocatorVectorVectorUC* self, std.VectorVectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorUC* self, std.VectorVectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dfj(std.ej* self) => 384307168202282325UL;
+  internal static ulong max_size(std.ej* self) => 384307168202282325UL;
 
-  internal static std.hk* dfo(std.hk* self, std.AllocatorVectorVectorInt* _Al)
+  internal static std.hk* Construct(std.hk* self, std.AllocatorVectorVectorInt* _Al)
   {
     std.hk* memory;
     try
@@ -1270,11 +1270,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfp(std.AllocatorVectorVectorInt* self, std.VectorVectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorInt* self, std.VectorVectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dfr(std.ek* self) => 384307168202282325UL;
+  internal static ulong max_size(std.ek* self) => 384307168202282325UL;
 
-  internal static std.hl* dfw(std.hl* self, std.AllocatorVectorVectorUInt* _Al)
+  internal static std.hl* Construct(std.hl* self, std.AllocatorVectorVectorUInt* _Al)
   {
     std.hl* memory;
     try
@@ -1311,11 +1311,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfx(std.AllocatorVectorVectorUInt* self, std.VectorVectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorUInt* self, std.VectorVectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dfz(std.el* self) => 384307168202282325UL;
+  internal static ulong max_size(std.el* self) => 384307168202282325UL;
 
-  internal static std.hm* dge(std.hm* self, std.AllocatorVectorVectorDouble* _Al)
+  internal static std.hm* Construct(std.hm* self, std.AllocatorVectorVectorDouble* _Al)
   {
     std.hm* memory;
     try
@@ -1352,11 +1352,11 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dgf(std.AllocatorVectorVectorDouble* self, std.VectorVectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorDouble* self, std.VectorVectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dgh(std.em* self) => 384307168202282325UL;
+  internal static ulong max_size(std.em* self) => 384307168202282325UL;
 
-  internal static std.hn* dgm(std.hn* self, std.AllocatorVectorVectorCompX* _Al)
+  internal static std.hn* Construct(std.hn* self, std.AllocatorVectorVectorCompX* _Al)
   {
     std.hn* memory;
     try
@@ -1393,191 +1393,191 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dgn(std.AllocatorVectorVectorCompX* self, std.VectorVectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorCompX* self, std.VectorVectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.ih* did(std.ih* self)
+  internal static std.ih* Construct(std.ih* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ii* die(std.ii* self)
+  internal static std.ii* Construct(std.ii* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ij* dif(std.ij* self)
+  internal static std.ij* Construct(std.ij* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ik* dig(std.ik* self)
+  internal static std.ik* Construct(std.ik* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.il* dih(std.il* self)
+  internal static std.il* Construct(std.il* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.io* dii(std.io* self)
+  internal static std.io* Construct(std.io* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ip* dij(std.ip* self)
+  internal static std.ip* Construct(std.ip* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iq* dik(std.iq* self)
+  internal static std.iq* Construct(std.iq* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ir* dil(std.ir* self)
+  internal static std.ir* Construct(std.ir* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.it* dim(std.it* self)
+  internal static std.it* Construct(std.it* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iu* din(std.iu* self)
+  internal static std.iu* Construct(std.iu* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iv* dio(std.iv* self)
+  internal static std.iv* Construct(std.iv* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iw* dip(std.iw* self)
+  internal static std.iw* Construct(std.iw* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ix* diq(std.ix* self)
+  internal static std.ix* Construct(std.ix* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iy* dir(std.iy* self)
+  internal static std.iy* Construct(std.iy* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iz* dis(std.iz* self)
+  internal static std.iz* Construct(std.iz* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ja* dit(std.ja* self)
+  internal static std.ja* Construct(std.ja* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jb* diu(std.jb* self)
+  internal static std.jb* Construct(std.jb* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jc* div(std.jc* self)
+  internal static std.jc* Construct(std.jc* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jd* diw(std.jd* self)
+  internal static std.jd* Construct(std.jd* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.je* dix(std.je* self)
+  internal static std.je* Construct(std.je* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jf* diy(std.jf* self)
+  internal static std.jf* Construct(std.jf* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jg* diz(std.jg* self)
+  internal static std.jg* Construct(std.jg* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jh* dja(std.jh* self)
+  internal static std.jh* Construct(std.jh* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ji* djb(std.ji* self)
+  internal static std.ji* Construct(std.ji* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jj* djc(std.jj* self)
+  internal static std.jj* Construct(std.jj* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static ulong dje(std.AllocatorUC* self) => ulong.MaxValue;
+  internal static ulong max_size(std.AllocatorUC* self) => ulong.MaxValue;
 
-  internal static std.VectorUCIterator* djg(std.VectorUCIterator* self, long _Off)
+  internal static std.VectorUCIterator* Advance(std.VectorUCIterator* self, long _Off)
   {
-    Module1.dni((std.VectorUCConstIterator*) self, _Off);
+    Module1.Advance((std.VectorUCConstIterator*) self, _Off);
     return self;
   }
 
-  internal static ulong djk(std.AllocatorCompX* self) => 1152921504606846975UL;
+  internal static ulong max_size(std.AllocatorCompX* self) => 1152921504606846975UL;
 
-  internal static ulong djm(std.AllocatorDouble* self) => 2305843009213693951UL;
+  internal static ulong max_size(std.AllocatorDouble* self) => 2305843009213693951UL;
 
-  internal static ulong djo(std.AllocatorInt* self) => 4611686018427387903UL;
+  internal static ulong max_size(std.AllocatorInt* self) => 4611686018427387903UL;
 
-  internal static ulong djs(std.AllocatorVectorCompX* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorCompX* self) => 384307168202282325UL;
 
-  internal static ulong djt(std.AllocatorVectorDouble* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorDouble* self) => 384307168202282325UL;
 
-  internal static ulong djx(std.AllocatorVectorInt* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorInt* self) => 384307168202282325UL;
 
-  internal static ulong dkb(std.AllocatorVectorUC* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorUC* self) => 384307168202282325UL;
 
-  internal static ulong dkf(std.AllocatorVectorUInt* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorUInt* self) => 384307168202282325UL;
 
-  internal static ulong dki(std.VectorUInt* self) => 4611686018427387903UL;
+  internal static ulong max_size(std.VectorUInt* self) => 4611686018427387903UL;
 
-  internal static void dkj(std.VectorUInt* self, uint* _First, uint* _Last)
+  internal static void _Destroy(std.VectorUInt* self, uint* _First, uint* _Last)
   {
   }
 }

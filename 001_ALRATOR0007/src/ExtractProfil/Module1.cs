@@ -744,7 +744,7 @@ internal partial class Module1
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
 		{
-			Module1.ens((void*)moveptr);
+			Module1.free((void*)moveptr);
 		}
 	}
 	internal static unsafe byte* ByteVectorAt(std.ByteVector* a, int index)
@@ -762,7 +762,7 @@ internal partial class Module1
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
 		{
-			Module1.ens((void*)moveptr);
+			Module1.free((void*)moveptr);
 		}
 	}
 	internal static unsafe int* IntVectorAt(std.IntVector* a, int index)
@@ -780,7 +780,7 @@ internal partial class Module1
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
 		{
-			Module1.ens((void*)moveptr);
+			Module1.free((void*)moveptr);
 		}
 	}
 	internal static unsafe double* DoubleVectorAt(std.DoubleVector* a, int index)
@@ -798,7 +798,7 @@ internal partial class Module1
 		ulong moveptr = *(ulong*)a;
 		if (moveptr != 0)
 		{
-			Module1.ens((void*)moveptr);
+			Module1.free((void*)moveptr);
 		}
 	}
 	internal static unsafe std.Record* RecordVectorAt(std.RecordVector* a, int index)
