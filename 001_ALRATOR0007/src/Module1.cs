@@ -113,40 +113,40 @@ internal unsafe partial class Module1
     Module1.resize(self, _Newsize, 0U);
   }
 
-  internal static void Destroy(std.eu* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValUC* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.ey* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValCompX* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.fc* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValDouble* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.fg* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValInt* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.fk* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorCompX* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.fp* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorDouble* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.ft* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorInt* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.fx* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorUC* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.gb* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorUInt* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.gf* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorUC* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.gj* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorInt* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.gn* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorUInt* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.gr* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorDouble* self) => Module1.delete((void*) *(long*) self);
 
-  internal static void Destroy(std.gv* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorCompX* self) => Module1.delete((void*) *(long*) self);
 
-  internal static std.eu* Construct(std.eu* self, std.AllocatorUC* _Al)
+  internal static std.VectorValUC* Construct(std.VectorValUC* self, std.AllocatorUC* _Al)
   {
-    std.eu* memory;
+    std.VectorValUC* memory;
     try
     {
-      memory = (std.eu*) Module1.@new(8UL);
+      memory = (std.VectorValUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -178,19 +178,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.gw* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealUC* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorUC* Construct(std.AllocatorUC* self) => self;
 
   [SpecialName]
   internal static std.AllocatorUC* CopyConstruct(std.AllocatorUC* self, std.AllocatorUC* other) => self;
 
-  internal static std.ey* Construct(std.ey* self, std.AllocatorCompX* _Al)
+  internal static std.VectorValCompX* Construct(std.VectorValCompX* self, std.AllocatorCompX* _Al)
   {
-    std.ey* memory;
+    std.VectorValCompX* memory;
     try
     {
-      memory = (std.ey*) Module1.@new(8UL);
+      memory = (std.VectorValCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.gx* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealCompX* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorCompX* Construct(std.AllocatorCompX* self) => self;
 
@@ -233,12 +233,12 @@ internal unsafe partial class Module1
   {
   }
 
-  internal static std.fc* Construct(std.fc* self, std.AllocatorDouble* _Al)
+  internal static std.VectorValDouble* Construct(std.VectorValDouble* self, std.AllocatorDouble* _Al)
   {
-    std.fc* memory;
+    std.VectorValDouble* memory;
     try
     {
-      memory = (std.fc*) Module1.@new(8UL);
+      memory = (std.VectorValDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.gz* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealDouble* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorDouble* Construct(std.AllocatorDouble* self) => self;
 
@@ -279,12 +279,12 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorDouble* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.fg* Construct(std.fg* self, std.AllocatorInt* _Al)
+  internal static std.VectorValInt* Construct(std.VectorValInt* self, std.AllocatorInt* _Al)
   {
-    std.fg* memory;
+    std.VectorValInt* memory;
     try
     {
-      memory = (std.fg*) Module1.@new(8UL);
+      memory = (std.VectorValInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -316,19 +316,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hb* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealInt* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorInt* Construct(std.AllocatorInt* self) => self;
 
   [SpecialName]
   internal static std.AllocatorInt* CopyConstruct(std.AllocatorInt* self, std.AllocatorInt* other) => self;
 
-  internal static std.fk* Construct(std.fk* self, std.AllocatorVectorCompX* _Al)
+  internal static std.VectorValVectorCompX* Construct(std.VectorValVectorCompX* self, std.AllocatorVectorCompX* _Al)
   {
-    std.fk* memory;
+    std.VectorValVectorCompX* memory;
     try
     {
-      memory = (std.fk*) Module1.@new(8UL);
+      memory = (std.VectorValVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -360,19 +360,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hc* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorCompX* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorCompX* Construct(std.AllocatorVectorCompX* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorCompX* CopyConstruct(std.AllocatorVectorCompX* self, std.AllocatorVectorCompX* other) => self;
 
-  internal static std.fp* Construct(std.fp* self, std.AllocatorVectorDouble* _Al)
+  internal static std.VectorValVectorDouble* Construct(std.VectorValVectorDouble* self, std.AllocatorVectorDouble* _Al)
   {
-    std.fp* memory;
+    std.VectorValVectorDouble* memory;
     try
     {
-      memory = (std.fp*) Module1.@new(8UL);
+      memory = (std.VectorValVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -404,19 +404,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.he* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorDouble* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorDouble* Construct(std.AllocatorVectorDouble* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorDouble* CopyConstruct(std.AllocatorVectorDouble* self, std.AllocatorVectorDouble* other) => self;
 
-  internal static std.ft* Construct(std.ft* self, std.AllocatorVectorInt* _Al)
+  internal static std.VectorValVectorInt* Construct(std.VectorValVectorInt* self, std.AllocatorVectorInt* _Al)
   {
-    std.ft* memory;
+    std.VectorValVectorInt* memory;
     try
     {
-      memory = (std.ft*) Module1.@new(8UL);
+      memory = (std.VectorValVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -448,19 +448,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hf* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorInt* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorInt* Construct(std.AllocatorVectorInt* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorInt* CopyConstruct(std.AllocatorVectorInt* self, std.AllocatorVectorInt* other) => self;
 
-  internal static std.fx* Construct(std.fx* self, std.AllocatorVectorUC* _Al)
+  internal static std.VectorValVectorUC* Construct(std.VectorValVectorUC* self, std.AllocatorVectorUC* _Al)
   {
-    std.fx* memory;
+    std.VectorValVectorUC* memory;
     try
     {
-      memory = (std.fx*) Module1.@new(8UL);
+      memory = (std.VectorValVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -492,19 +492,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hg* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUC* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorUC* Construct(std.AllocatorVectorUC* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorUC* CopyConstruct(std.AllocatorVectorUC* self, std.AllocatorVectorUC* other) => self;
 
-  internal static std.gb* Construct(std.gb* self, std.AllocatorVectorUInt* _Al)
+  internal static std.VectorValVectorUInt* Construct(std.VectorValVectorUInt* self, std.AllocatorVectorUInt* _Al)
   {
-    std.gb* memory;
+    std.VectorValVectorUInt* memory;
     try
     {
-      memory = (std.gb*) Module1.@new(8UL);
+      memory = (std.VectorValVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -536,19 +536,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hh* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUInt* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorUInt* Construct(std.AllocatorVectorUInt* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorUInt* CopyConstruct(std.AllocatorVectorUInt* self, std.AllocatorVectorUInt* other) => self;
 
-  internal static std.gf* Construct(std.gf* self, std.AllocatorVectorVectorUC* _Al)
+  internal static std.VectorValVectorVectorUC* Construct(std.VectorValVectorVectorUC* self, std.AllocatorVectorVectorUC* _Al)
   {
-    std.gf* memory;
+    std.VectorValVectorVectorUC* memory;
     try
     {
-      memory = (std.gf*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -580,19 +580,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hj* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUC* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorVectorUC* Construct(std.AllocatorVectorVectorUC* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorVectorUC* CopyConstruct(std.AllocatorVectorVectorUC* self, std.AllocatorVectorVectorUC* other) => self;
 
-  internal static std.gj* Construct(std.gj* self, std.AllocatorVectorVectorInt* _Al)
+  internal static std.VectorValVectorVectorInt* Construct(std.VectorValVectorVectorInt* self, std.AllocatorVectorVectorInt* _Al)
   {
-    std.gj* memory;
+    std.VectorValVectorVectorInt* memory;
     try
     {
-      memory = (std.gj*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -624,19 +624,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hk* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorInt* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorVectorInt* Construct(std.AllocatorVectorVectorInt* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorVectorInt* CopyConstruct(std.AllocatorVectorVectorInt* self, std.AllocatorVectorVectorInt* other) => self;
 
-  internal static std.gn* Construct(std.gn* self, std.AllocatorVectorVectorUInt* _Al)
+  internal static std.VectorValVectorVectorUInt* Construct(std.VectorValVectorVectorUInt* self, std.AllocatorVectorVectorUInt* _Al)
   {
-    std.gn* memory;
+    std.VectorValVectorVectorUInt* memory;
     try
     {
-      memory = (std.gn*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -668,19 +668,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hl* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUInt* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorVectorUInt* Construct(std.AllocatorVectorVectorUInt* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorVectorUInt* CopyConstruct(std.AllocatorVectorVectorUInt* self, std.AllocatorVectorVectorUInt* other) => self;
 
-  internal static std.gr* Construct(std.gr* self, std.AllocatorVectorVectorDouble* _Al)
+  internal static std.VectorValVectorVectorDouble* Construct(std.VectorValVectorVectorDouble* self, std.AllocatorVectorVectorDouble* _Al)
   {
-    std.gr* memory;
+    std.VectorValVectorVectorDouble* memory;
     try
     {
-      memory = (std.gr*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -712,19 +712,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hm* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorDouble* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorVectorDouble* Construct(std.AllocatorVectorVectorDouble* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorVectorDouble* CopyConstruct(std.AllocatorVectorVectorDouble* self, std.AllocatorVectorVectorDouble* other) => self;
 
-  internal static std.gv* Construct(std.gv* self, std.AllocatorVectorVectorCompX* _Al)
+  internal static std.VectorValVectorVectorCompX* Construct(std.VectorValVectorVectorCompX* self, std.AllocatorVectorVectorCompX* _Al)
   {
-    std.gv* memory;
+    std.VectorValVectorVectorCompX* memory;
     try
     {
-      memory = (std.gv*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -756,7 +756,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.hn* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorCompX* self) => Module1.delete((void*) *(long*) self);
 
   internal static std.AllocatorVectorVectorCompX* Construct(std.AllocatorVectorVectorCompX* self) => self;
 
@@ -771,12 +771,12 @@ internal unsafe partial class Module1
   {
   }
 
-  internal static std.gw* Construct(std.gw* self, std.AllocatorUC* _Al)
+  internal static std.ContainerBaseAuxAllocRealUC* Construct(std.ContainerBaseAuxAllocRealUC* self, std.AllocatorUC* _Al)
   {
-    std.gw* memory;
+    std.ContainerBaseAuxAllocRealUC* memory;
     try
     {
-      memory = (std.gw*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -818,12 +818,12 @@ internal unsafe partial class Module1
   {
   }
 
-  internal static std.gx* Construct(std.gx* self, std.AllocatorCompX* _Al)
+  internal static std.ContainerBaseAuxAllocRealCompX* Construct(std.ContainerBaseAuxAllocRealCompX* self, std.AllocatorCompX* _Al)
   {
-    std.gx* memory;
+    std.ContainerBaseAuxAllocRealCompX* memory;
     try
     {
-      memory = (std.gx*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -859,12 +859,12 @@ internal unsafe partial class Module1
 
   internal static ulong max_size(std.VectorDouble* self) => 2305843009213693951UL;
 
-  internal static std.gz* Construct(std.gz* self, std.AllocatorDouble* _Al)
+  internal static std.ContainerBaseAuxAllocRealDouble* Construct(std.ContainerBaseAuxAllocRealDouble* self, std.AllocatorDouble* _Al)
   {
-    std.gz* memory;
+    std.ContainerBaseAuxAllocRealDouble* memory;
     try
     {
-      memory = (std.gz*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -902,12 +902,12 @@ internal unsafe partial class Module1
   {
   }
 
-  internal static std.hb* Construct(std.hb* self, std.AllocatorInt* _Al)
+  internal static std.ContainerBaseAuxAllocRealInt* Construct(std.ContainerBaseAuxAllocRealInt* self, std.AllocatorInt* _Al)
   {
-    std.hb* memory;
+    std.ContainerBaseAuxAllocRealInt* memory;
     try
     {
-      memory = (std.hb*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -943,12 +943,12 @@ internal unsafe partial class Module1
 
   internal static ulong max_size(std.VectorVectorCompX* self) => 384307168202282325UL;
 
-  internal static std.hc* Construct(std.hc* self, std.AllocatorVectorCompX* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorCompX* Construct(std.ContainerBaseAuxAllocRealVectorCompX* self, std.AllocatorVectorCompX* _Al)
   {
-    std.hc* memory;
+    std.ContainerBaseAuxAllocRealVectorCompX* memory;
     try
     {
-      memory = (std.hc*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -984,12 +984,12 @@ internal unsafe partial class Module1
 
   internal static ulong max_size(std.VectorVectorDouble* self) => 384307168202282325UL;
 
-  internal static std.he* Construct(std.he* self, std.AllocatorVectorDouble* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorDouble* Construct(std.ContainerBaseAuxAllocRealVectorDouble* self, std.AllocatorVectorDouble* _Al)
   {
-    std.he* memory;
+    std.ContainerBaseAuxAllocRealVectorDouble* memory;
     try
     {
-      memory = (std.he*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1025,12 +1025,12 @@ internal unsafe partial class Module1
 
   internal static ulong max_size(std.VectorVectorInt* self) => 384307168202282325UL;
 
-  internal static std.hf* Construct(std.hf* self, std.AllocatorVectorInt* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorInt* Construct(std.ContainerBaseAuxAllocRealVectorInt* self, std.AllocatorVectorInt* _Al)
   {
-    std.hf* memory;
+    std.ContainerBaseAuxAllocRealVectorInt* memory;
     try
     {
-      memory = (std.hf*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1066,12 +1066,12 @@ internal unsafe partial class Module1
 
   internal static ulong max_size(std.VectorVectorUC* self) => 384307168202282325UL;
 
-  internal static std.hg* Construct(std.hg* self, std.AllocatorVectorUC* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorUC* Construct(std.ContainerBaseAuxAllocRealVectorUC* self, std.AllocatorVectorUC* _Al)
   {
-    std.hg* memory;
+    std.ContainerBaseAuxAllocRealVectorUC* memory;
     try
     {
-      memory = (std.hg*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1107,12 +1107,12 @@ internal unsafe partial class Module1
 
   internal static ulong max_size(std.VectorVectorUInt* self) => 384307168202282325UL;
 
-  internal static std.hh* Construct(std.hh* self, std.AllocatorVectorUInt* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorUInt* Construct(std.ContainerBaseAuxAllocRealVectorUInt* self, std.AllocatorVectorUInt* _Al)
   {
-    std.hh* memory;
+    std.ContainerBaseAuxAllocRealVectorUInt* memory;
     try
     {
-      memory = (std.hh*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1190,14 +1190,14 @@ internal unsafe partial class Module1
   [SpecialName]
   internal static std.hp* CopyConstruct(std.hp* self, std.hp* other) => self;
 
-  internal static ulong max_size(std.ei* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorUC* self) => 384307168202282325UL;
 
-  internal static std.hj* Construct(std.hj* self, std.AllocatorVectorVectorUC* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorUC* Construct(std.ContainerBaseAuxAllocRealVectorVectorUC* self, std.AllocatorVectorVectorUC* _Al)
   {
-    std.hj* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorUC* memory;
     try
     {
-      memory = (std.hj*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1231,14 +1231,14 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorVectorVectorUC* self, std.VectorVectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong max_size(std.ej* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorInt* self) => 384307168202282325UL;
 
-  internal static std.hk* Construct(std.hk* self, std.AllocatorVectorVectorInt* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorInt* Construct(std.ContainerBaseAuxAllocRealVectorVectorInt* self, std.AllocatorVectorVectorInt* _Al)
   {
-    std.hk* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorInt* memory;
     try
     {
-      memory = (std.hk*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1272,14 +1272,14 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorVectorVectorInt* self, std.VectorVectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong max_size(std.ek* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorUInt* self) => 384307168202282325UL;
 
-  internal static std.hl* Construct(std.hl* self, std.AllocatorVectorVectorUInt* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorUInt* Construct(std.ContainerBaseAuxAllocRealVectorVectorUInt* self, std.AllocatorVectorVectorUInt* _Al)
   {
-    std.hl* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorUInt* memory;
     try
     {
-      memory = (std.hl*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1313,14 +1313,14 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorVectorVectorUInt* self, std.VectorVectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong max_size(std.el* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorDouble* self) => 384307168202282325UL;
 
-  internal static std.hm* Construct(std.hm* self, std.AllocatorVectorVectorDouble* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorDouble* Construct(std.ContainerBaseAuxAllocRealVectorVectorDouble* self, std.AllocatorVectorVectorDouble* _Al)
   {
-    std.hm* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorDouble* memory;
     try
     {
-      memory = (std.hm*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1354,14 +1354,14 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorVectorVectorDouble* self, std.VectorVectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong max_size(std.em* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorCompX* self) => 384307168202282325UL;
 
-  internal static std.hn* Construct(std.hn* self, std.AllocatorVectorVectorCompX* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorCompX* Construct(std.ContainerBaseAuxAllocRealVectorVectorCompX* self, std.AllocatorVectorVectorCompX* _Al)
   {
-    std.hn* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorCompX* memory;
     try
     {
-      memory = (std.hn*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;

@@ -53,38 +53,38 @@ namespace std
     // Iterators over vector<byte>: container, then the element pointer.
     internal unsafe struct VectorUCConstIterator { internal void* _Mycont; internal byte* _Myptr; }
     internal unsafe struct VectorUCIterator { internal void* _Mycont; internal byte* _Myptr; }
-    // Vectors (VC9 layout above) of uint and CompX; vectors of the five kinds of vectors; ei..em, 3-D.
+    // Vectors (VC9 layout above) of uint and CompX; vectors of the vectors; vectors of those.
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorUInt { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorCompX { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorDouble { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorInt { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorUInt { internal _Aux_cont* _Myownedaux; }
     [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorCompX { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ei { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ej { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct ek { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct el { internal _Aux_cont* _Myownedaux; }
-    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct em { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorVectorUC { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorVectorInt { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorVectorUInt { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorVectorDouble { internal _Aux_cont* _Myownedaux; }
+    [StructLayout(LayoutKind.Sequential, Size = 48)] internal unsafe struct VectorVectorVectorCompX { internal _Aux_cont* _Myownedaux; }
     // Allocators (empty).
     internal struct AllocatorUC { } internal struct AllocatorCompX { } internal struct AllocatorDouble { } internal struct AllocatorInt { }
     internal struct AllocatorVectorCompX { } internal struct AllocatorVectorDouble { } internal struct AllocatorVectorInt { } internal struct AllocatorVectorUC { }
     internal struct AllocatorVectorUInt { } internal struct AllocatorVectorVectorUC { } internal struct AllocatorVectorVectorInt { } internal struct AllocatorVectorVectorUInt { }
     internal struct AllocatorVectorVectorDouble { } internal struct AllocatorVectorVectorCompX { } internal struct hp { } internal struct AllocatorAuxCont { }
-    // Proxy holders: the _Aux_cont* at offset 0.
-    internal unsafe struct eu { internal _Aux_cont* _Myownedaux; } internal unsafe struct ey { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct fc { internal _Aux_cont* _Myownedaux; } internal unsafe struct fg { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct fk { internal _Aux_cont* _Myownedaux; } internal unsafe struct fp { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct ft { internal _Aux_cont* _Myownedaux; } internal unsafe struct fx { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct gb { internal _Aux_cont* _Myownedaux; } internal unsafe struct gf { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct gj { internal _Aux_cont* _Myownedaux; } internal unsafe struct gn { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct gr { internal _Aux_cont* _Myownedaux; } internal unsafe struct gv { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct gw { internal _Aux_cont* _Myownedaux; } internal unsafe struct gx { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct gz { internal _Aux_cont* _Myownedaux; } internal unsafe struct hb { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct hc { internal _Aux_cont* _Myownedaux; } internal unsafe struct he { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct hf { internal _Aux_cont* _Myownedaux; } internal unsafe struct hg { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct hh { internal _Aux_cont* _Myownedaux; } internal unsafe struct hj { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct hk { internal _Aux_cont* _Myownedaux; } internal unsafe struct hl { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct hm { internal _Aux_cont* _Myownedaux; } internal unsafe struct hn { internal _Aux_cont* _Myownedaux; }
+    // _Vector_val and _Container_base_aux_alloc_real of each allocator, proxy holders: the _Aux_cont* at offset 0.
+    internal unsafe struct VectorValUC { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValCompX { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValInt { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorCompX { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValVectorDouble { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValVectorUC { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorUInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValVectorVectorUC { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValVectorVectorUInt { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValVectorVectorDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValVectorVectorCompX { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealUC { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealCompX { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealInt { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorCompX { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorDouble { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorUC { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorUInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUC { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUInt { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorCompX { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct hs { internal _Aux_cont* _Myownedaux; } internal unsafe struct ia { internal _Aux_cont* _Myownedaux; }
     // Iterator bases: the container pointer at offset 0.
     internal unsafe struct ih { internal void* _Mycont; } internal unsafe struct ii { internal void* _Mycont; }
