@@ -61,14 +61,12 @@ internal partial class Module1
 	}
 	internal static unsafe System.Drawing.Bitmap V2UCToBmp(std.VectorVectorUC* TR)
 	{
-		System.Drawing.Bitmap bitmap  =V2UCToBmp(TR, TR, TR);
-		return bitmap;
+		return V2UCToBmp(TR, TR, TR);
 	}
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool V2UCToBmp(std.VectorVectorUC* TR, string fnOUT)
 	{
-		bool result=V2UCToBmp(TR, TR, TR, fnOUT);
-		return result;
+		return V2UCToBmp(TR, TR, TR, fnOUT);
 	}
 	internal static string LectureTITRECUR(string fn)
 	{
@@ -174,8 +172,7 @@ internal partial class Module1
 	{
 		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fn, notnew);
 		streamWriter.WriteLine("NEWTITRE");
-		string value=new string(titre);
-		streamWriter.WriteLine(value);
+		streamWriter.WriteLine(new string(titre));
 		streamWriter.Close();
 	}
 	internal static unsafe void SauvegardeCUR(string fn, string titre, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
@@ -183,22 +180,19 @@ internal partial class Module1
 		void* ansiTitre=(void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(titre);
 		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fn, notnew);
 		streamWriter.WriteLine("NEWTITRE");
-		string value=new string((sbyte*)ansiTitre);
-		streamWriter.WriteLine(value);
+		streamWriter.WriteLine(new string((sbyte*)ansiTitre));
 		streamWriter.Close();
 	}
 	internal static unsafe void SauvegardeCUR(System.IO.StreamWriter sw, sbyte* titre)
 	{
 		sw.WriteLine("NEWTITRE");
-		string value=new string(titre);
-		sw.WriteLine(value);
+		sw.WriteLine(new string(titre));
 	}
 	internal static unsafe void SauvegardeCUR(System.IO.StreamWriter sw, string titre)
 	{
 		void* ansiTitre=(void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(titre);
 		sw.WriteLine("NEWTITRE");
-		string value=new string((sbyte*)ansiTitre);
-		sw.WriteLine(value);
+		sw.WriteLine(new string((sbyte*)ansiTitre));
 	}
 	internal static unsafe void SauvegardeCURXLegend(string fn, sbyte* legendx, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -211,8 +205,7 @@ internal partial class Module1
 		{
 			streamWriter.WriteLine("NEWLEGENDX");
 		}
-		string value=new string(legendx);
-		streamWriter.WriteLine(value);
+		streamWriter.WriteLine(new string(legendx));
 		streamWriter.Close();
 	}
 	internal static unsafe void SauvegardeCURXLegend(System.IO.StreamWriter sw, sbyte* legendx, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
@@ -225,8 +218,7 @@ internal partial class Module1
 		{
 			sw.WriteLine("NEWLEGENDX");
 		}
-		string value=new string(legendx);
-		sw.WriteLine(value);
+		sw.WriteLine(new string(legendx));
 	}
 	internal static unsafe void SauvegardeCURXLegend(string fn, string legendx, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -245,8 +237,7 @@ internal partial class Module1
 		{
 			sw.WriteLine("NEWLEGENDX");
 		}
-		string value=new string((sbyte*)ansiLegend);
-		sw.WriteLine(value);
+		sw.WriteLine(new string((sbyte*)ansiLegend));
 	}
 	internal static unsafe void SauvegardeCURYLegend(string fn, sbyte* legendy, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -259,8 +250,7 @@ internal partial class Module1
 		{
 			streamWriter.WriteLine("NEWLEGENDY");
 		}
-		string value=new string(legendy);
-		streamWriter.WriteLine(value);
+		streamWriter.WriteLine(new string(legendy));
 		streamWriter.Close();
 	}
 	internal static unsafe void SauvegardeCURYLegend(System.IO.StreamWriter sw, sbyte* legendy, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
@@ -273,8 +263,7 @@ internal partial class Module1
 		{
 			sw.WriteLine("NEWLEGENDY");
 		}
-		string value=new string(legendy);
-		sw.WriteLine(value);
+		sw.WriteLine(new string(legendy));
 	}
 	internal static unsafe void SauvegardeCURYLegend(string fn, string legendy, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -293,8 +282,7 @@ internal partial class Module1
 		{
 			sw.WriteLine("NEWLEGENDY");
 		}
-		string value=new string((sbyte*)ansiLegend);
-		sw.WriteLine(value);
+		sw.WriteLine(new string((sbyte*)ansiLegend));
 	}
 	internal static unsafe void SauvegardeCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
 	{
@@ -308,23 +296,14 @@ internal partial class Module1
 		}
 		checked
 		{
-			double textSize=size;
-			streamWriter.WriteLine(textSize.ToString());
-			byte red=tR;
-			streamWriter.WriteLine(red.ToString());
-			byte green=tG;
-			streamWriter.WriteLine(green.ToString());
-			byte blue=tB;
-			streamWriter.WriteLine(blue.ToString());
-			byte alpha=tA;
-			streamWriter.WriteLine(alpha.ToString());
-			int textType=type;
-			streamWriter.WriteLine(textType.ToString());
-			double y=posY;
-			double x=posX;
-			streamWriter.WriteLine(x.ToString() + " " + y);
-			string text=new string(TX);
-			streamWriter.WriteLine(text);
+			streamWriter.WriteLine(size.ToString());
+			streamWriter.WriteLine(tR.ToString());
+			streamWriter.WriteLine(tG.ToString());
+			streamWriter.WriteLine(tB.ToString());
+			streamWriter.WriteLine(tA.ToString());
+			streamWriter.WriteLine(type.ToString());
+			streamWriter.WriteLine(posX.ToString() + " " + posY);
+			streamWriter.WriteLine(new string(TX));
 			streamWriter.Close();
 		}
 	}
@@ -338,23 +317,14 @@ internal partial class Module1
 		}
 		checked
 		{
-			double textSize=size;
-			sw.WriteLine(textSize.ToString());
-			byte red=tR;
-			sw.WriteLine(red.ToString());
-			byte green=tG;
-			sw.WriteLine(green.ToString());
-			byte blue=tB;
-			sw.WriteLine(blue.ToString());
-			byte alpha=tA;
-			sw.WriteLine(alpha.ToString());
-			int textType=type;
-			sw.WriteLine(textType.ToString());
-			double y=posY;
-			double x=posX;
-			sw.WriteLine(x.ToString() + " " + y);
-			string text=new string(TX);
-			sw.WriteLine(text);
+			sw.WriteLine(size.ToString());
+			sw.WriteLine(tR.ToString());
+			sw.WriteLine(tG.ToString());
+			sw.WriteLine(tB.ToString());
+			sw.WriteLine(tA.ToString());
+			sw.WriteLine(type.ToString());
+			sw.WriteLine(posX.ToString() + " " + posY);
+			sw.WriteLine(new string(TX));
 		}
 	}
 	internal static unsafe void SauvegardeForceDotCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
@@ -369,23 +339,14 @@ internal partial class Module1
 		}
 		checked
 		{
-			double textSize=size;
-			streamWriter.WriteLine(textSize.ToString(provider));
-			byte red=tR;
-			streamWriter.WriteLine(red.ToString());
-			byte green=tG;
-			streamWriter.WriteLine(green.ToString());
-			byte blue=tB;
-			streamWriter.WriteLine(blue.ToString());
-			byte alpha=tA;
-			streamWriter.WriteLine(alpha.ToString());
-			int textType=type;
-			streamWriter.WriteLine(textType.ToString());
-			double y=posY;
-			double x=posX;
-			streamWriter.WriteLine(x.ToString(provider) + " " + y.ToString(provider));
-			string text=new string(TX);
-			streamWriter.WriteLine(text);
+			streamWriter.WriteLine(size.ToString(provider));
+			streamWriter.WriteLine(tR.ToString());
+			streamWriter.WriteLine(tG.ToString());
+			streamWriter.WriteLine(tB.ToString());
+			streamWriter.WriteLine(tA.ToString());
+			streamWriter.WriteLine(type.ToString());
+			streamWriter.WriteLine(posX.ToString(provider) + " " + posY.ToString(provider));
+			streamWriter.WriteLine(new string(TX));
 			streamWriter.Close();
 		}
 	}
@@ -400,23 +361,14 @@ internal partial class Module1
 		}
 		checked
 		{
-			double textSize=size;
-			sw.WriteLine(textSize.ToString(provider));
-			byte red=tR;
-			sw.WriteLine(red.ToString());
-			byte green=tG;
-			sw.WriteLine(green.ToString());
-			byte blue=tB;
-			sw.WriteLine(blue.ToString());
-			byte alpha=tA;
-			sw.WriteLine(alpha.ToString());
-			int textType=type;
-			sw.WriteLine(textType.ToString());
-			double y=posY;
-			double x=posX;
-			sw.WriteLine(x.ToString(provider) + " " + y.ToString(provider));
-			string text=new string(TX);
-			sw.WriteLine(text);
+			sw.WriteLine(size.ToString(provider));
+			sw.WriteLine(tR.ToString());
+			sw.WriteLine(tG.ToString());
+			sw.WriteLine(tB.ToString());
+			sw.WriteLine(tA.ToString());
+			sw.WriteLine(type.ToString());
+			sw.WriteLine(posX.ToString(provider) + " " + posY.ToString(provider));
+			sw.WriteLine(new string(TX));
 		}
 	}
 	internal static void SauvegardeCUR(string fn, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
@@ -435,32 +387,21 @@ internal partial class Module1
 		}
 		checked
 		{
-			int lineWidth=width;
-			streamWriter.WriteLine(lineWidth.ToString());
-			byte red=tR;
-			streamWriter.WriteLine(red.ToString());
-			byte green=tG;
-			streamWriter.WriteLine(green.ToString());
-			byte blue=tB;
-			streamWriter.WriteLine(blue.ToString());
-			byte alpha=tA;
-			streamWriter.WriteLine(alpha.ToString());
+			streamWriter.WriteLine(width.ToString());
+			streamWriter.WriteLine(tR.ToString());
+			streamWriter.WriteLine(tG.ToString());
+			streamWriter.WriteLine(tB.ToString());
+			streamWriter.WriteLine(tA.ToString());
 			double halfSize=crosssize * 0.5;
-			double y1=Intensity;
 			double x1 = Minute - halfSize;
-			streamWriter.WriteLine(x1.ToString() + " " + y1.ToString());
-			double y2=Intensity;
+			streamWriter.WriteLine(x1.ToString() + " " + Intensity.ToString());
 			double x2 = halfSize + Minute;
-			streamWriter.WriteLine(x2.ToString() + " " + y2.ToString());
-			double y3=Intensity;
-			double x3=Minute;
-			streamWriter.WriteLine(x3.ToString() + " " + y3.ToString());
+			streamWriter.WriteLine(x2.ToString() + " " + Intensity.ToString());
+			streamWriter.WriteLine(Minute.ToString() + " " + Intensity.ToString());
 			double y4 = halfSize + Intensity;
-			double x4=Minute;
-			streamWriter.WriteLine(x4.ToString() + " " + y4.ToString());
+			streamWriter.WriteLine(Minute.ToString() + " " + y4.ToString());
 			double y5 = Intensity - halfSize;
-			double x5=Minute;
-			streamWriter.WriteLine(x5.ToString() + " " + y5.ToString());
+			streamWriter.WriteLine(Minute.ToString() + " " + y5.ToString());
 		}
 		streamWriter.Close();
 	}
@@ -480,33 +421,22 @@ internal partial class Module1
 		}
 		checked
 		{
-			int lineWidth=width;
-			streamWriter.WriteLine(lineWidth.ToString());
-			byte red=tR;
-			streamWriter.WriteLine(red.ToString());
-			byte green=tG;
-			streamWriter.WriteLine(green.ToString());
-			byte blue=tB;
-			streamWriter.WriteLine(blue.ToString());
-			byte alpha=tA;
-			streamWriter.WriteLine(alpha.ToString());
+			streamWriter.WriteLine(width.ToString());
+			streamWriter.WriteLine(tR.ToString());
+			streamWriter.WriteLine(tG.ToString());
+			streamWriter.WriteLine(tB.ToString());
+			streamWriter.WriteLine(tA.ToString());
 			double halfX=crosssizeX * 0.5;
 			double halfY=crosssizeY * 0.5;
-			double y1=Intensity;
 			double x1 = Minute - halfX;
-			streamWriter.WriteLine(x1.ToString() + " " + y1.ToString());
-			double y2=Intensity;
+			streamWriter.WriteLine(x1.ToString() + " " + Intensity.ToString());
 			double x2 = halfX + Minute;
-			streamWriter.WriteLine(x2.ToString() + " " + y2.ToString());
-			double y3=Intensity;
-			double x3=Minute;
-			streamWriter.WriteLine(x3.ToString() + " " + y3.ToString());
+			streamWriter.WriteLine(x2.ToString() + " " + Intensity.ToString());
+			streamWriter.WriteLine(Minute.ToString() + " " + Intensity.ToString());
 			double y4 = halfY + Intensity;
-			double x4=Minute;
-			streamWriter.WriteLine(x4.ToString() + " " + y4.ToString());
+			streamWriter.WriteLine(Minute.ToString() + " " + y4.ToString());
 			double y5 = Intensity - halfY;
-			double x5=Minute;
-			streamWriter.WriteLine(x5.ToString() + " " + y5.ToString());
+			streamWriter.WriteLine(Minute.ToString() + " " + y5.ToString());
 		}
 		streamWriter.Close();
 	}
@@ -524,33 +454,22 @@ internal partial class Module1
 		}
 		checked
 		{
-			int lineWidth=width;
-			sw.WriteLine(lineWidth.ToString());
-			byte red=tR;
-			sw.WriteLine(red.ToString());
-			byte green=tG;
-			sw.WriteLine(green.ToString());
-			byte blue=tB;
-			sw.WriteLine(blue.ToString());
-			byte alpha=tA;
-			sw.WriteLine(alpha.ToString());
+			sw.WriteLine(width.ToString());
+			sw.WriteLine(tR.ToString());
+			sw.WriteLine(tG.ToString());
+			sw.WriteLine(tB.ToString());
+			sw.WriteLine(tA.ToString());
 			double halfX=crosssizeX * 0.5;
 			double halfY=crosssizeY * 0.5;
-			double y1=Intensity;
 			double x1 = Minute - halfX;
-			sw.WriteLine(x1.ToString() + " " + y1.ToString());
-			double y2=Intensity;
+			sw.WriteLine(x1.ToString() + " " + Intensity.ToString());
 			double x2 = halfX + Minute;
-			sw.WriteLine(x2.ToString() + " " + y2.ToString());
-			double y3=Intensity;
-			double x3=Minute;
-			sw.WriteLine(x3.ToString() + " " + y3.ToString());
+			sw.WriteLine(x2.ToString() + " " + Intensity.ToString());
+			sw.WriteLine(Minute.ToString() + " " + Intensity.ToString());
 			double y4 = halfY + Intensity;
-			double x4=Minute;
-			sw.WriteLine(x4.ToString() + " " + y4.ToString());
+			sw.WriteLine(Minute.ToString() + " " + y4.ToString());
 			double y5 = Intensity - halfY;
-			double x5=Minute;
-			sw.WriteLine(x5.ToString() + " " + y5.ToString());
+			sw.WriteLine(Minute.ToString() + " " + y5.ToString());
 		}
 	}
 	internal static void SauvegardeCUR(System.IO.StreamWriter sw, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA)
@@ -573,32 +492,21 @@ internal partial class Module1
 		}
 		checked
 		{
-			int lineWidth=width;
-			streamWriter.WriteLine(lineWidth.ToString());
-			byte red=tR;
-			streamWriter.WriteLine(red.ToString());
-			byte green=tG;
-			streamWriter.WriteLine(green.ToString());
-			byte blue=tB;
-			streamWriter.WriteLine(blue.ToString());
-			byte alpha=tA;
-			streamWriter.WriteLine(alpha.ToString());
+			streamWriter.WriteLine(width.ToString());
+			streamWriter.WriteLine(tR.ToString());
+			streamWriter.WriteLine(tG.ToString());
+			streamWriter.WriteLine(tB.ToString());
+			streamWriter.WriteLine(tA.ToString());
 			double halfSize=crosssize * 0.5;
-			double y1=Intensity;
 			double x1 = Minute - halfSize;
-			streamWriter.WriteLine(x1.ToString(provider) + " " + y1.ToString(provider));
-			double y2=Intensity;
+			streamWriter.WriteLine(x1.ToString(provider) + " " + Intensity.ToString(provider));
 			double x2 = halfSize + Minute;
-			streamWriter.WriteLine(x2.ToString(provider) + " " + y2.ToString(provider));
-			double y3=Intensity;
-			double x3=Minute;
-			streamWriter.WriteLine(x3.ToString(provider) + " " + y3.ToString(provider));
+			streamWriter.WriteLine(x2.ToString(provider) + " " + Intensity.ToString(provider));
+			streamWriter.WriteLine(Minute.ToString(provider) + " " + Intensity.ToString(provider));
 			double y4 = halfSize + Intensity;
-			double x4=Minute;
-			streamWriter.WriteLine(x4.ToString(provider) + " " + y4.ToString(provider));
+			streamWriter.WriteLine(Minute.ToString(provider) + " " + y4.ToString(provider));
 			double y5 = Intensity - halfSize;
-			double x5=Minute;
-			streamWriter.WriteLine(x5.ToString(provider) + " " + y5.ToString(provider));
+			streamWriter.WriteLine(Minute.ToString(provider) + " " + y5.ToString(provider));
 		}
 		streamWriter.Close();
 	}
@@ -618,33 +526,22 @@ internal partial class Module1
 		}
 		checked
 		{
-			int lineWidth=width;
-			streamWriter.WriteLine(lineWidth.ToString());
-			byte red=tR;
-			streamWriter.WriteLine(red.ToString());
-			byte green=tG;
-			streamWriter.WriteLine(green.ToString());
-			byte blue=tB;
-			streamWriter.WriteLine(blue.ToString());
-			byte alpha=tA;
-			streamWriter.WriteLine(alpha.ToString());
+			streamWriter.WriteLine(width.ToString());
+			streamWriter.WriteLine(tR.ToString());
+			streamWriter.WriteLine(tG.ToString());
+			streamWriter.WriteLine(tB.ToString());
+			streamWriter.WriteLine(tA.ToString());
 			double halfX=crosssizeX * 0.5;
 			double halfY=crosssizeY * 0.5;
-			double y1=Intensity;
 			double x1 = Minute - halfX;
-			streamWriter.WriteLine(x1.ToString(provider) + " " + y1.ToString(provider));
-			double y2=Intensity;
+			streamWriter.WriteLine(x1.ToString(provider) + " " + Intensity.ToString(provider));
 			double x2 = halfX + Minute;
-			streamWriter.WriteLine(x2.ToString(provider) + " " + y2.ToString(provider));
-			double y3=Intensity;
-			double x3=Minute;
-			streamWriter.WriteLine(x3.ToString(provider) + " " + y3.ToString(provider));
+			streamWriter.WriteLine(x2.ToString(provider) + " " + Intensity.ToString(provider));
+			streamWriter.WriteLine(Minute.ToString(provider) + " " + Intensity.ToString(provider));
 			double y4 = halfY + Intensity;
-			double x4=Minute;
-			streamWriter.WriteLine(x4.ToString(provider) + " " + y4.ToString(provider));
+			streamWriter.WriteLine(Minute.ToString(provider) + " " + y4.ToString(provider));
 			double y5 = Intensity - halfY;
-			double x5=Minute;
-			streamWriter.WriteLine(x5.ToString(provider) + " " + y5.ToString(provider));
+			streamWriter.WriteLine(Minute.ToString(provider) + " " + y5.ToString(provider));
 		}
 		streamWriter.Close();
 	}
@@ -663,33 +560,22 @@ internal partial class Module1
 		}
 		checked
 		{
-			int lineWidth=width;
-			sw.WriteLine(lineWidth.ToString());
-			byte red=tR;
-			sw.WriteLine(red.ToString());
-			byte green=tG;
-			sw.WriteLine(green.ToString());
-			byte blue=tB;
-			sw.WriteLine(blue.ToString());
-			byte alpha=tA;
-			sw.WriteLine(alpha.ToString());
+			sw.WriteLine(width.ToString());
+			sw.WriteLine(tR.ToString());
+			sw.WriteLine(tG.ToString());
+			sw.WriteLine(tB.ToString());
+			sw.WriteLine(tA.ToString());
 			double halfX=crosssizeX * 0.5;
 			double halfY=crosssizeY * 0.5;
-			double y1=Intensity;
 			double x1 = Minute - halfX;
-			sw.WriteLine(x1.ToString(provider) + " " + y1.ToString(provider));
-			double y2=Intensity;
+			sw.WriteLine(x1.ToString(provider) + " " + Intensity.ToString(provider));
 			double x2 = halfX + Minute;
-			sw.WriteLine(x2.ToString(provider) + " " + y2.ToString(provider));
-			double y3=Intensity;
-			double x3=Minute;
-			sw.WriteLine(x3.ToString(provider) + " " + y3.ToString(provider));
+			sw.WriteLine(x2.ToString(provider) + " " + Intensity.ToString(provider));
+			sw.WriteLine(Minute.ToString(provider) + " " + Intensity.ToString(provider));
 			double y4 = halfY + Intensity;
-			double x4=Minute;
-			sw.WriteLine(x4.ToString(provider) + " " + y4.ToString(provider));
+			sw.WriteLine(Minute.ToString(provider) + " " + y4.ToString(provider));
 			double y5 = Intensity - halfY;
-			double x5=Minute;
-			sw.WriteLine(x5.ToString(provider) + " " + y5.ToString(provider));
+			sw.WriteLine(Minute.ToString(provider) + " " + y5.ToString(provider));
 		}
 	}
 	internal static void SauvegardeForceDotCUR(System.IO.StreamWriter sw, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA)
@@ -716,28 +602,24 @@ internal partial class Module1
 	{
 		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fn, notnew);
 		System.Globalization.CultureInfo.CreateSpecificCulture("fr-FR");
-		double value=val;
-		streamWriter.WriteLine(value.ToString());
+		streamWriter.WriteLine(val.ToString());
 		streamWriter.Close();
 	}
 	internal static void SauvegardeCUR(System.IO.StreamWriter sw, double val)
 	{
-		double value=val;
-		sw.WriteLine(value.ToString());
+		sw.WriteLine(val.ToString());
 	}
 	internal static void SauvegardeForceDotCUR(string fn, double val, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
 	{
 		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fn, notnew);
 		System.Globalization.CultureInfo provider=System.Globalization.CultureInfo.CreateSpecificCulture("en-EN");
-		double value=val;
-		streamWriter.WriteLine(value.ToString(provider));
+		streamWriter.WriteLine(val.ToString(provider));
 		streamWriter.Close();
 	}
 	internal static void SauvegardeForceDotCUR(System.IO.StreamWriter sw, double val)
 	{
 		System.Globalization.CultureInfo provider=System.Globalization.CultureInfo.CreateSpecificCulture("en-EN");
-		double value=val;
-		sw.WriteLine(value.ToString(provider));
+		sw.WriteLine(val.ToString(provider));
 	}
 	internal static unsafe void FreeByteVector(std.ByteVector* a)
 	{
