@@ -5,97 +5,97 @@ internal unsafe partial class Module1
 {
   internal static void Destroy(F2UC* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    byte* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.free((void*) pointer);
+    Module1.free(pointer);
   }
 
   internal static byte* At(F2UC* self, int index)
   {
-    return (byte*) ((long) index + *(long*) self);
+    return self->Data + index;
   }
 
   internal static void Destroy(F2I* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    int* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.free((void*) pointer);
+    Module1.free(pointer);
   }
 
   internal static int* At(F2I* self, int index)
   {
-    return (int*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static float* At(F2F* self, int index)
   {
-    return (float*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static void Destroy(F2D* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    double* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.free((void*) pointer);
+    Module1.free(pointer);
   }
 
   internal static double* At(F2D* self, int index)
   {
-    return (double*) (index * 8L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static CompX* At(F2CX* self, int index)
   {
-    return (CompX*) (index * 16L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static byte* At(F3UC* self, int index)
   {
-    return (byte*) ((long) index + *(long*) self);
+    return self->Data + index;
   }
 
   internal static void Destroy(F3I* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    int* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.free((void*) pointer);
+    Module1.free(pointer);
   }
 
   internal static int* At(F3I* self, int index)
   {
-    return (int*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static float* At(F3F* self, int index)
   {
-    return (float*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static void Destroy(F3D* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    double* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.free((void*) pointer);
+    Module1.free(pointer);
   }
 
   internal static double* At(F3D* self, int index)
   {
-    return (double*) (index * 8L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static CompX* At(F3CX* self, int index)
   {
-    return (CompX*) (index * 16L + *(long*) self);
+    return self->Data + index;
   }
 
   internal static void resize(std.VectorUC* self, ulong _Newsize)
   {
-    Module1.resize(self, _Newsize, (byte) 0);
+    Module1.resize(self, _Newsize, 0);
   }
 
   internal static void resize(std.VectorDouble* self, ulong _Newsize)
@@ -113,33 +113,33 @@ internal unsafe partial class Module1
     Module1.resize(self, _Newsize, 0U);
   }
 
-  internal static void Destroy(std.VectorValUC* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValCompX* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValDouble* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorCompX* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorDouble* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorUC* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorUInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorVectorUC* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorVectorInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorVectorUInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorVectorDouble* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void Destroy(std.VectorValVectorVectorCompX* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.VectorValUC* Construct(std.VectorValUC* self, std.AllocatorUC* _Al)
   {
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealUC* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealUC* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorUC* Construct(std.AllocatorUC* self) => self;
 
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealCompX* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealCompX* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorCompX* Construct(std.AllocatorCompX* self) => self;
 
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealDouble* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealDouble* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorDouble* Construct(std.AllocatorDouble* self) => self;
 
@@ -316,7 +316,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealInt* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorInt* Construct(std.AllocatorInt* self) => self;
 
@@ -360,7 +360,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorCompX* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorCompX* Construct(std.AllocatorVectorCompX* self) => self;
 
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorDouble* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorDouble* Construct(std.AllocatorVectorDouble* self) => self;
 
@@ -448,7 +448,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorInt* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorInt* Construct(std.AllocatorVectorInt* self) => self;
 
@@ -492,7 +492,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUC* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUC* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorUC* Construct(std.AllocatorVectorUC* self) => self;
 
@@ -536,7 +536,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorUInt* Construct(std.AllocatorVectorUInt* self) => self;
 
@@ -580,7 +580,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUC* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUC* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorVectorUC* Construct(std.AllocatorVectorVectorUC* self) => self;
 
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorInt* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorVectorInt* Construct(std.AllocatorVectorVectorInt* self) => self;
 
@@ -668,7 +668,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUInt* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorVectorUInt* Construct(std.AllocatorVectorVectorUInt* self) => self;
 
@@ -712,7 +712,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorDouble* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorVectorDouble* Construct(std.AllocatorVectorVectorDouble* self) => self;
 
@@ -756,14 +756,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorCompX* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.AllocatorVectorVectorCompX* Construct(std.AllocatorVectorVectorCompX* self) => self;
 
   [SpecialName]
   internal static std.AllocatorVectorVectorCompX* CopyConstruct(std.AllocatorVectorVectorCompX* self, std.AllocatorVectorVectorCompX* other) => self;
 
-  internal static void Destroy(std.hs* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.hs* self) => Module1.delete(self->_Myownedaux);
 
   internal static ulong max_size(std.VectorUC* self) => ulong.MaxValue;
 
@@ -1183,7 +1183,7 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ia* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ia* self) => Module1.delete(self->_Myownedaux);
 
   internal static std.hp* Construct(std.hp* self) => self;
 

@@ -142,22 +142,22 @@ internal partial class Module1
 					if (string.CompareOrdinal(text, "NEWLEGENDX") == 0)
 					{
 						XLegend=streamReader.ReadLine();
-						*(sbyte*)xcenter=0;
+						*xcenter=false;
 					}
 					if (string.CompareOrdinal(text, "NEWLEGENDY") == 0)
 					{
 						YLegend=streamReader.ReadLine();
-						*(sbyte*)ycenter=0;
+						*ycenter=false;
 					}
 					if (string.CompareOrdinal(text, "NEWLEGENDXCENTER") == 0)
 					{
 						XLegend=streamReader.ReadLine();
-						*(sbyte*)xcenter=1;
+						*xcenter=true;
 					}
 					if (string.CompareOrdinal(text, "NEWLEGENDYCENTER") == 0)
 					{
 						YLegend=streamReader.ReadLine();
-						*(sbyte*)ycenter=1;
+						*ycenter=true;
 					}
 					text=streamReader.ReadLine();
 				}
@@ -623,69 +623,62 @@ internal partial class Module1
 	}
 	internal static unsafe void FreeByteVector(std.ByteVector* a)
 	{
-		ulong moveptr = *(ulong*)a;
-		if (moveptr != 0)
+		byte* moveptr = a->_Myfirst;
+		if (moveptr != null)
 		{
-			Module1.free((void*)moveptr);
+			Module1.free(moveptr);
 		}
 	}
 	internal static unsafe byte* ByteVectorAt(std.ByteVector* a, int index)
 	{
-		byte* result=(byte*)((long)index+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 	internal static unsafe byte* ByteVectorAtConst(std.ByteVector* a, int index)
 	{
-		byte* result=(byte*)((long)index+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 	internal static unsafe void FreeIntVector(std.IntVector* a)
 	{
-		ulong moveptr = *(ulong*)a;
-		if (moveptr != 0)
+		int* moveptr = a->_Myfirst;
+		if (moveptr != null)
 		{
-			Module1.free((void*)moveptr);
+			Module1.free(moveptr);
 		}
 	}
 	internal static unsafe int* IntVectorAt(std.IntVector* a, int index)
 	{
-		int* result=(int*)((long)index*4L+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 	internal static unsafe int* IntVectorAtConst(std.IntVector* a, int index)
 	{
-		int* result=(int*)((long)index*4L+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 	internal static unsafe void FreeDoubleVector(std.DoubleVector* a)
 	{
-		ulong moveptr = *(ulong*)a;
-		if (moveptr != 0)
+		double* moveptr = a->_Myfirst;
+		if (moveptr != null)
 		{
-			Module1.free((void*)moveptr);
+			Module1.free(moveptr);
 		}
 	}
 	internal static unsafe double* DoubleVectorAt(std.DoubleVector* a, int index)
 	{
-		double* result=(double*)((long)index*8L+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 	internal static unsafe double* DoubleVectorAtConst(std.DoubleVector* a, int index)
 	{
-		double* result=(double*)((long)index*8L+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 	internal static unsafe void FreeRecordVector(std.RecordVector* a)
 	{
-		ulong moveptr = *(ulong*)a;
-		if (moveptr != 0)
+		std.Record* moveptr = a->_Myfirst;
+		if (moveptr != null)
 		{
-			Module1.free((void*)moveptr);
+			Module1.free(moveptr);
 		}
 	}
 	internal static unsafe std.Record* RecordVectorAt(std.RecordVector* a, int index)
 	{
-		std.Record* result=(std.Record*)((long)index*12L+*(long*)a);
-		return result;
+		return a->_Myfirst + index;
 	}
 }
