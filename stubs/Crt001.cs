@@ -1,4 +1,4 @@
-// Stands in for the MSVC C runtime pieces part 001 calls: operator new, operator delete
+// The MSVC C runtime pieces part 001 calls: operator new, operator delete
 // (plain and placement) and free. One heap, the process heap of Marshal.AllocHGlobal.
 internal unsafe partial class Module1
 {

@@ -440,8 +440,7 @@ internal partial class Module1
         int level = 0;
         do
         {
-            System.Drawing.Color c = System.Drawing.Color.FromArgb(255, level, level, level);
-            pal.Entries[level] = c;
+            pal.Entries[level] = System.Drawing.Color.FromArgb(255, level, level, level);
             level = level + 1;
         }
         while (level <= 255);
@@ -562,9 +561,7 @@ internal partial class Module1
     }
     internal static unsafe bool F2UCPourAffichage(F2UC* IM, F2UC* IMR, F2UC* IMG, F2UC* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
     {
-        bool b;
-        b = F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact);
-        return b;
+        return F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact);
     }
 
     internal static int FASTABS(int x)
