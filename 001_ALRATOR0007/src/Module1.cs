@@ -763,7 +763,7 @@ internal unsafe partial class Module1
   [SpecialName]
   internal static std.AllocatorVectorVectorCompX* CopyConstruct(std.AllocatorVectorVectorCompX* self, std.AllocatorVectorVectorCompX* other) => self;
 
-  internal static void Destroy(std.hs* self) => Module1.delete(self->_Myownedaux);
+  internal static void Destroy(std.VectorValUInt* self) => Module1.delete(self->_Myownedaux);
 
   internal static ulong max_size(std.VectorUC* self) => ulong.MaxValue;
 
@@ -1146,12 +1146,12 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorVectorUInt* self, std.VectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.hs* Construct(std.hs* self, std.hp* _Al)
+  internal static std.VectorValUInt* Construct(std.VectorValUInt* self, std.AllocatorUInt* _Al)
   {
-    std.hs* memory;
+    std.VectorValUInt* memory;
     try
     {
-      memory = (std.hs*) Module1.@new(8UL);
+      memory = (std.VectorValUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1183,12 +1183,12 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void Destroy(std.ia* self) => Module1.delete(self->_Myownedaux);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.hp* Construct(std.hp* self) => self;
+  internal static std.AllocatorUInt* Construct(std.AllocatorUInt* self) => self;
 
   [SpecialName]
-  internal static std.hp* CopyConstruct(std.hp* self, std.hp* other) => self;
+  internal static std.AllocatorUInt* CopyConstruct(std.AllocatorUInt* self, std.AllocatorUInt* other) => self;
 
   internal static ulong max_size(std.VectorVectorVectorUC* self) => 384307168202282325UL;
 

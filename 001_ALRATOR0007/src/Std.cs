@@ -69,7 +69,7 @@ namespace std
     internal struct AllocatorUC { } internal struct AllocatorCompX { } internal struct AllocatorDouble { } internal struct AllocatorInt { }
     internal struct AllocatorVectorCompX { } internal struct AllocatorVectorDouble { } internal struct AllocatorVectorInt { } internal struct AllocatorVectorUC { }
     internal struct AllocatorVectorUInt { } internal struct AllocatorVectorVectorUC { } internal struct AllocatorVectorVectorInt { } internal struct AllocatorVectorVectorUInt { }
-    internal struct AllocatorVectorVectorDouble { } internal struct AllocatorVectorVectorCompX { } internal struct hp { } internal struct AllocatorAuxCont { }
+    internal struct AllocatorVectorVectorDouble { } internal struct AllocatorVectorVectorCompX { } internal struct AllocatorUInt { } internal struct AllocatorAuxCont { }
     // _Vector_val and _Container_base_aux_alloc_real of each allocator, proxy holders: the _Aux_cont* at offset 0.
     internal unsafe struct VectorValUC { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValCompX { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct VectorValDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct VectorValInt { internal _Aux_cont* _Myownedaux; }
@@ -85,7 +85,7 @@ namespace std
     internal unsafe struct ContainerBaseAuxAllocRealVectorUInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUC { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct ContainerBaseAuxAllocRealVectorVectorInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUInt { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct ContainerBaseAuxAllocRealVectorVectorDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorCompX { internal _Aux_cont* _Myownedaux; }
-    internal unsafe struct hs { internal _Aux_cont* _Myownedaux; } internal unsafe struct ia { internal _Aux_cont* _Myownedaux; }
+    internal unsafe struct VectorValUInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealUInt { internal _Aux_cont* _Myownedaux; }
     // Iterator bases: the container pointer at offset 0.
     internal unsafe struct ih { internal void* _Mycont; } internal unsafe struct ii { internal void* _Mycont; }
     internal unsafe struct ij { internal void* _Mycont; } internal unsafe struct ik { internal void* _Mycont; }
