@@ -3,150 +3,150 @@ using System.Runtime.CompilerServices;
 
 internal unsafe partial class Module1
 {
-  internal static void crt(dn* self)
+  internal static void Destroy(F2UC* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    byte* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free(pointer);
   }
 
-  internal static byte* crv(dn* self, int index)
+  internal static byte* At(F2UC* self, int index)
   {
-    return (byte*) ((long) index + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static void csb(dp* self)
+  internal static void Destroy(F2I* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    int* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free(pointer);
   }
 
-  internal static int* csc(dp* self, int index)
+  internal static int* At(F2I* self, int index)
   {
-    return (int*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static float* cse(dq* self, int index)
+  internal static float* At(F2F* self, int index)
   {
-    return (float*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static void csh(dr* self)
+  internal static void Destroy(F2D* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    double* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free(pointer);
   }
 
-  internal static double* csi(dr* self, int index)
+  internal static double* At(F2D* self, int index)
   {
-    return (double*) (index * 8L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static CompX* csk(ds* self, int index)
+  internal static CompX* At(F2CX* self, int index)
   {
-    return (CompX*) (index * 16L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static byte* csm(dt* self, int index)
+  internal static byte* At(F3UC* self, int index)
   {
-    return (byte*) ((long) index + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static void css(du* self)
+  internal static void Destroy(F3I* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    int* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free(pointer);
   }
 
-  internal static int* cst(du* self, int index)
+  internal static int* At(F3I* self, int index)
   {
-    return (int*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static float* csv(dv* self, int index)
+  internal static float* At(F3F* self, int index)
   {
-    return (float*) (index * 4L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static void csy(dw* self)
+  internal static void Destroy(F3D* self)
   {
-    ulong pointer = (ulong) *(long*) self;
-    if (pointer == 0UL)
+    double* pointer = self->Data;
+    if (pointer == null)
       return;
-    Module1.ens((void*) pointer);
+    Module1.free(pointer);
   }
 
-  internal static double* csz(dw* self, int index)
+  internal static double* At(F3D* self, int index)
   {
-    return (double*) (index * 8L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static CompX* ctb(dx* self, int index)
+  internal static CompX* At(F3CX* self, int index)
   {
-    return (CompX*) (index * 16L + *(long*) self);
+    return self->Data + index;
   }
 
-  internal static void cth(std.ec* self, ulong _Newsize)
+  internal static void resize(std.VectorUC* self, ulong _Newsize)
   {
-    Module1.cth(self, _Newsize, (byte) 0);
+    Module1.resize(self, _Newsize, 0);
   }
 
-  internal static void ctu(std.ea* self, ulong _Newsize)
+  internal static void resize(std.VectorDouble* self, ulong _Newsize)
   {
-    Module1.ctu(self, _Newsize, 0.0);
+    Module1.resize(self, _Newsize, 0.0);
   }
 
-  internal static void cua(std.eb* self, ulong _Newsize)
+  internal static void resize(std.VectorInt* self, ulong _Newsize)
   {
-    Module1.cua(self, _Newsize, 0);
+    Module1.resize(self, _Newsize, 0);
   }
 
-  internal static void cvf(std.eq* self, ulong _Newsize)
+  internal static void resize(std.VectorUInt* self, ulong _Newsize)
   {
-    Module1.cvf(self, _Newsize, 0U);
+    Module1.resize(self, _Newsize, 0U);
   }
 
-  internal static void cwj(std.eu* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwk(std.ey* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwl(std.fc* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwm(std.fg* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwn(std.fk* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwo(std.fp* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwp(std.ft* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwq(std.fx* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwr(std.gb* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cws(std.gf* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwt(std.gj* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwu(std.gn* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cwv(std.gr* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static void cww(std.gv* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValVectorVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.eu* cxd(std.eu* self, std.er* _Al)
+  internal static std.VectorValUC* Construct(std.VectorValUC* self, std.AllocatorUC* _Al)
   {
-    std.eu* memory;
+    std.VectorValUC* memory;
     try
     {
-      memory = (std.eu*) Module1.@new(8UL);
+      memory = (std.VectorValUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -178,19 +178,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cxe(std.gw* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.er* cxf(std.er* self) => self;
+  internal static std.AllocatorUC* Construct(std.AllocatorUC* self) => self;
 
   [SpecialName]
-  internal static std.er* cxf(std.er* self, std.er* other) => self;
+  internal static std.AllocatorUC* CopyConstruct(std.AllocatorUC* self, std.AllocatorUC* other) => self;
 
-  internal static std.ey* cxm(std.ey* self, std.ev* _Al)
+  internal static std.VectorValCompX* Construct(std.VectorValCompX* self, std.AllocatorCompX* _Al)
   {
-    std.ey* memory;
+    std.VectorValCompX* memory;
     try
     {
-      memory = (std.ey*) Module1.@new(8UL);
+      memory = (std.VectorValCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -222,23 +222,23 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cxn(std.gx* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.ev* cxo(std.ev* self) => self;
+  internal static std.AllocatorCompX* Construct(std.AllocatorCompX* self) => self;
 
   [SpecialName]
-  internal static std.ev* cxo(std.ev* self, std.ev* other) => self;
+  internal static std.AllocatorCompX* CopyConstruct(std.AllocatorCompX* self, std.AllocatorCompX* other) => self;
 
-  internal static void cxw(std.ea* self, double* _First, double* _Last)
+  internal static void _Destroy(std.VectorDouble* self, double* _First, double* _Last)
   {
   }
 
-  internal static std.fc* cxz(std.fc* self, std.ez* _Al)
+  internal static std.VectorValDouble* Construct(std.VectorValDouble* self, std.AllocatorDouble* _Al)
   {
-    std.fc* memory;
+    std.VectorValDouble* memory;
     try
     {
-      memory = (std.fc*) Module1.@new(8UL);
+      memory = (std.VectorValDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -270,21 +270,21 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cya(std.gz* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.ez* cyb(std.ez* self) => self;
+  internal static std.AllocatorDouble* Construct(std.AllocatorDouble* self) => self;
 
   [SpecialName]
-  internal static std.ez* cyb(std.ez* self, std.ez* other) => self;
+  internal static std.AllocatorDouble* CopyConstruct(std.AllocatorDouble* self, std.AllocatorDouble* other) => self;
 
-  internal static void cyc(std.ez* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorDouble* self, double* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.fg* cyk(std.fg* self, std.fd* _Al)
+  internal static std.VectorValInt* Construct(std.VectorValInt* self, std.AllocatorInt* _Al)
   {
-    std.fg* memory;
+    std.VectorValInt* memory;
     try
     {
-      memory = (std.fg*) Module1.@new(8UL);
+      memory = (std.VectorValInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -316,19 +316,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cyl(std.hb* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.fd* cym(std.fd* self) => self;
+  internal static std.AllocatorInt* Construct(std.AllocatorInt* self) => self;
 
   [SpecialName]
-  internal static std.fd* cym(std.fd* self, std.fd* other) => self;
+  internal static std.AllocatorInt* CopyConstruct(std.AllocatorInt* self, std.AllocatorInt* other) => self;
 
-  internal static std.fk* cyr(std.fk* self, std.fh* _Al)
+  internal static std.VectorValVectorCompX* Construct(std.VectorValVectorCompX* self, std.AllocatorVectorCompX* _Al)
   {
-    std.fk* memory;
+    std.VectorValVectorCompX* memory;
     try
     {
-      memory = (std.fk*) Module1.@new(8UL);
+      memory = (std.VectorValVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -360,19 +360,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void cys(std.hc* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.fh* cyt(std.fh* self) => self;
+  internal static std.AllocatorVectorCompX* Construct(std.AllocatorVectorCompX* self) => self;
 
   [SpecialName]
-  internal static std.fh* cyt(std.fh* self, std.fh* other) => self;
+  internal static std.AllocatorVectorCompX* CopyConstruct(std.AllocatorVectorCompX* self, std.AllocatorVectorCompX* other) => self;
 
-  internal static std.fp* czc(std.fp* self, std.fl* _Al)
+  internal static std.VectorValVectorDouble* Construct(std.VectorValVectorDouble* self, std.AllocatorVectorDouble* _Al)
   {
-    std.fp* memory;
+    std.VectorValVectorDouble* memory;
     try
     {
-      memory = (std.fp*) Module1.@new(8UL);
+      memory = (std.VectorValVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -404,19 +404,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czd(std.he* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.fl* cze(std.fl* self) => self;
+  internal static std.AllocatorVectorDouble* Construct(std.AllocatorVectorDouble* self) => self;
 
   [SpecialName]
-  internal static std.fl* cze(std.fl* self, std.fl* other) => self;
+  internal static std.AllocatorVectorDouble* CopyConstruct(std.AllocatorVectorDouble* self, std.AllocatorVectorDouble* other) => self;
 
-  internal static std.ft* czj(std.ft* self, std.fq* _Al)
+  internal static std.VectorValVectorInt* Construct(std.VectorValVectorInt* self, std.AllocatorVectorInt* _Al)
   {
-    std.ft* memory;
+    std.VectorValVectorInt* memory;
     try
     {
-      memory = (std.ft*) Module1.@new(8UL);
+      memory = (std.VectorValVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -448,19 +448,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czk(std.hf* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.fq* czl(std.fq* self) => self;
+  internal static std.AllocatorVectorInt* Construct(std.AllocatorVectorInt* self) => self;
 
   [SpecialName]
-  internal static std.fq* czl(std.fq* self, std.fq* other) => self;
+  internal static std.AllocatorVectorInt* CopyConstruct(std.AllocatorVectorInt* self, std.AllocatorVectorInt* other) => self;
 
-  internal static std.fx* czq(std.fx* self, std.fu* _Al)
+  internal static std.VectorValVectorUC* Construct(std.VectorValVectorUC* self, std.AllocatorVectorUC* _Al)
   {
-    std.fx* memory;
+    std.VectorValVectorUC* memory;
     try
     {
-      memory = (std.fx*) Module1.@new(8UL);
+      memory = (std.VectorValVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -492,19 +492,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czr(std.hg* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.fu* czs(std.fu* self) => self;
+  internal static std.AllocatorVectorUC* Construct(std.AllocatorVectorUC* self) => self;
 
   [SpecialName]
-  internal static std.fu* czs(std.fu* self, std.fu* other) => self;
+  internal static std.AllocatorVectorUC* CopyConstruct(std.AllocatorVectorUC* self, std.AllocatorVectorUC* other) => self;
 
-  internal static std.gb* czx(std.gb* self, std.fy* _Al)
+  internal static std.VectorValVectorUInt* Construct(std.VectorValVectorUInt* self, std.AllocatorVectorUInt* _Al)
   {
-    std.gb* memory;
+    std.VectorValVectorUInt* memory;
     try
     {
-      memory = (std.gb*) Module1.@new(8UL);
+      memory = (std.VectorValVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -536,19 +536,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void czy(std.hh* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.fy* czz(std.fy* self) => self;
+  internal static std.AllocatorVectorUInt* Construct(std.AllocatorVectorUInt* self) => self;
 
   [SpecialName]
-  internal static std.fy* czz(std.fy* self, std.fy* other) => self;
+  internal static std.AllocatorVectorUInt* CopyConstruct(std.AllocatorVectorUInt* self, std.AllocatorVectorUInt* other) => self;
 
-  internal static std.gf* daj(std.gf* self, std.gc* _Al)
+  internal static std.VectorValVectorVectorUC* Construct(std.VectorValVectorVectorUC* self, std.AllocatorVectorVectorUC* _Al)
   {
-    std.gf* memory;
+    std.VectorValVectorVectorUC* memory;
     try
     {
-      memory = (std.gf*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -580,19 +580,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dak(std.hj* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUC* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.gc* dal(std.gc* self) => self;
+  internal static std.AllocatorVectorVectorUC* Construct(std.AllocatorVectorVectorUC* self) => self;
 
   [SpecialName]
-  internal static std.gc* dal(std.gc* self, std.gc* other) => self;
+  internal static std.AllocatorVectorVectorUC* CopyConstruct(std.AllocatorVectorVectorUC* self, std.AllocatorVectorVectorUC* other) => self;
 
-  internal static std.gj* daq(std.gj* self, std.gg* _Al)
+  internal static std.VectorValVectorVectorInt* Construct(std.VectorValVectorVectorInt* self, std.AllocatorVectorVectorInt* _Al)
   {
-    std.gj* memory;
+    std.VectorValVectorVectorInt* memory;
     try
     {
-      memory = (std.gj*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -624,19 +624,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dar(std.hk* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.gg* das(std.gg* self) => self;
+  internal static std.AllocatorVectorVectorInt* Construct(std.AllocatorVectorVectorInt* self) => self;
 
   [SpecialName]
-  internal static std.gg* das(std.gg* self, std.gg* other) => self;
+  internal static std.AllocatorVectorVectorInt* CopyConstruct(std.AllocatorVectorVectorInt* self, std.AllocatorVectorVectorInt* other) => self;
 
-  internal static std.gn* dax(std.gn* self, std.gk* _Al)
+  internal static std.VectorValVectorVectorUInt* Construct(std.VectorValVectorVectorUInt* self, std.AllocatorVectorVectorUInt* _Al)
   {
-    std.gn* memory;
+    std.VectorValVectorVectorUInt* memory;
     try
     {
-      memory = (std.gn*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -668,19 +668,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void day(std.hl* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.gk* daz(std.gk* self) => self;
+  internal static std.AllocatorVectorVectorUInt* Construct(std.AllocatorVectorVectorUInt* self) => self;
 
   [SpecialName]
-  internal static std.gk* daz(std.gk* self, std.gk* other) => self;
+  internal static std.AllocatorVectorVectorUInt* CopyConstruct(std.AllocatorVectorVectorUInt* self, std.AllocatorVectorVectorUInt* other) => self;
 
-  internal static std.gr* dbe(std.gr* self, std.go* _Al)
+  internal static std.VectorValVectorVectorDouble* Construct(std.VectorValVectorVectorDouble* self, std.AllocatorVectorVectorDouble* _Al)
   {
-    std.gr* memory;
+    std.VectorValVectorVectorDouble* memory;
     try
     {
-      memory = (std.gr*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -712,19 +712,19 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dbf(std.hm* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorDouble* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.go* dbg(std.go* self) => self;
+  internal static std.AllocatorVectorVectorDouble* Construct(std.AllocatorVectorVectorDouble* self) => self;
 
   [SpecialName]
-  internal static std.go* dbg(std.go* self, std.go* other) => self;
+  internal static std.AllocatorVectorVectorDouble* CopyConstruct(std.AllocatorVectorVectorDouble* self, std.AllocatorVectorVectorDouble* other) => self;
 
-  internal static std.gv* dbl(std.gv* self, std.gs* _Al)
+  internal static std.VectorValVectorVectorCompX* Construct(std.VectorValVectorVectorCompX* self, std.AllocatorVectorVectorCompX* _Al)
   {
-    std.gv* memory;
+    std.VectorValVectorVectorCompX* memory;
     try
     {
-      memory = (std.gv*) Module1.@new(8UL);
+      memory = (std.VectorValVectorVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -756,27 +756,27 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dbm(std.hn* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealVectorVectorCompX* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.gs* dbn(std.gs* self) => self;
+  internal static std.AllocatorVectorVectorCompX* Construct(std.AllocatorVectorVectorCompX* self) => self;
 
   [SpecialName]
-  internal static std.gs* dbn(std.gs* self, std.gs* other) => self;
+  internal static std.AllocatorVectorVectorCompX* CopyConstruct(std.AllocatorVectorVectorCompX* self, std.AllocatorVectorVectorCompX* other) => self;
 
-  internal static void dbt(std.hs* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.VectorValUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static ulong dbu(std.ec* self) => ulong.MaxValue;
+  internal static ulong max_size(std.VectorUC* self) => ulong.MaxValue;
 
-  internal static void dbw(std.ec* self, byte* _First, byte* _Last)
+  internal static void _Destroy(std.VectorUC* self, byte* _First, byte* _Last)
   {
   }
 
-  internal static std.gw* dbz(std.gw* self, std.er* _Al)
+  internal static std.ContainerBaseAuxAllocRealUC* Construct(std.ContainerBaseAuxAllocRealUC* self, std.AllocatorUC* _Al)
   {
-    std.gw* memory;
+    std.ContainerBaseAuxAllocRealUC* memory;
     try
     {
-      memory = (std.gw*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -808,22 +808,22 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dca(std.er* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorUC* self, byte* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static void dcc(std.ht* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorAuxCont* self, std._Aux_cont* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dcg(std.dz* self) => 1152921504606846975UL;
+  internal static ulong max_size(std.VectorCompX* self) => 1152921504606846975UL;
 
-  internal static void dci(std.dz* self, CompX* _First, CompX* _Last)
+  internal static void _Destroy(std.VectorCompX* self, CompX* _First, CompX* _Last)
   {
   }
 
-  internal static std.gx* dcm(std.gx* self, std.ev* _Al)
+  internal static std.ContainerBaseAuxAllocRealCompX* Construct(std.ContainerBaseAuxAllocRealCompX* self, std.AllocatorCompX* _Al)
   {
-    std.gx* memory;
+    std.ContainerBaseAuxAllocRealCompX* memory;
     try
     {
-      memory = (std.gx*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -855,16 +855,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dcn(std.ev* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorCompX* self, CompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dcp(std.ea* self) => 2305843009213693951UL;
+  internal static ulong max_size(std.VectorDouble* self) => 2305843009213693951UL;
 
-  internal static std.gz* dct(std.gz* self, std.ez* _Al)
+  internal static std.ContainerBaseAuxAllocRealDouble* Construct(std.ContainerBaseAuxAllocRealDouble* self, std.AllocatorDouble* _Al)
   {
-    std.gz* memory;
+    std.ContainerBaseAuxAllocRealDouble* memory;
     try
     {
-      memory = (std.gz*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -896,18 +896,18 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static ulong dcw(std.eb* self) => 4611686018427387903UL;
+  internal static ulong max_size(std.VectorInt* self) => 4611686018427387903UL;
 
-  internal static void dcy(std.eb* self, int* _First, int* _Last)
+  internal static void _Destroy(std.VectorInt* self, int* _First, int* _Last)
   {
   }
 
-  internal static std.hb* ddb(std.hb* self, std.fd* _Al)
+  internal static std.ContainerBaseAuxAllocRealInt* Construct(std.ContainerBaseAuxAllocRealInt* self, std.AllocatorInt* _Al)
   {
-    std.hb* memory;
+    std.ContainerBaseAuxAllocRealInt* memory;
     try
     {
-      memory = (std.hb*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -939,16 +939,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void ddc(std.fd* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorInt* self, int* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dde(std.ed* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorCompX* self) => 384307168202282325UL;
 
-  internal static std.hc* ddj(std.hc* self, std.fh* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorCompX* Construct(std.ContainerBaseAuxAllocRealVectorCompX* self, std.AllocatorVectorCompX* _Al)
   {
-    std.hc* memory;
+    std.ContainerBaseAuxAllocRealVectorCompX* memory;
     try
     {
-      memory = (std.hc*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -980,16 +980,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void ddk(std.fh* self, std.dz* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorCompX* self, std.VectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong ddn(std.ee* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorDouble* self) => 384307168202282325UL;
 
-  internal static std.he* ddr(std.he* self, std.fl* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorDouble* Construct(std.ContainerBaseAuxAllocRealVectorDouble* self, std.AllocatorVectorDouble* _Al)
   {
-    std.he* memory;
+    std.ContainerBaseAuxAllocRealVectorDouble* memory;
     try
     {
-      memory = (std.he*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1021,16 +1021,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dds(std.fl* self, std.ea* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorDouble* self, std.VectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong ddu(std.ef* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorInt* self) => 384307168202282325UL;
 
-  internal static std.hf* ddz(std.hf* self, std.fq* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorInt* Construct(std.ContainerBaseAuxAllocRealVectorInt* self, std.AllocatorVectorInt* _Al)
   {
-    std.hf* memory;
+    std.ContainerBaseAuxAllocRealVectorInt* memory;
     try
     {
-      memory = (std.hf*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1062,16 +1062,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dea(std.fq* self, std.eb* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorInt* self, std.VectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dec(std.eg* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorUC* self) => 384307168202282325UL;
 
-  internal static std.hg* deh(std.hg* self, std.fu* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorUC* Construct(std.ContainerBaseAuxAllocRealVectorUC* self, std.AllocatorVectorUC* _Al)
   {
-    std.hg* memory;
+    std.ContainerBaseAuxAllocRealVectorUC* memory;
     try
     {
-      memory = (std.hg*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1103,16 +1103,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dei(std.fu* self, std.ec* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorUC* self, std.VectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dek(std.eh* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorUInt* self) => 384307168202282325UL;
 
-  internal static std.hh* dep(std.hh* self, std.fy* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorUInt* Construct(std.ContainerBaseAuxAllocRealVectorUInt* self, std.AllocatorVectorUInt* _Al)
   {
-    std.hh* memory;
+    std.ContainerBaseAuxAllocRealVectorUInt* memory;
     try
     {
-      memory = (std.hh*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1144,14 +1144,14 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void deq(std.fy* self, std.eq* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorUInt* self, std.VectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.hs* dey(std.hs* self, std.hp* _Al)
+  internal static std.VectorValUInt* Construct(std.VectorValUInt* self, std.AllocatorUInt* _Al)
   {
-    std.hs* memory;
+    std.VectorValUInt* memory;
     try
     {
-      memory = (std.hs*) Module1.@new(8UL);
+      memory = (std.VectorValUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1183,21 +1183,21 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dez(std.ia* self) => Module1.delete((void*) *(long*) self);
+  internal static void Destroy(std.ContainerBaseAuxAllocRealUInt* self) => Module1.delete(self->_Myownedaux);
 
-  internal static std.hp* dfa(std.hp* self) => self;
+  internal static std.AllocatorUInt* Construct(std.AllocatorUInt* self) => self;
 
   [SpecialName]
-  internal static std.hp* dfa(std.hp* self, std.hp* other) => self;
+  internal static std.AllocatorUInt* CopyConstruct(std.AllocatorUInt* self, std.AllocatorUInt* other) => self;
 
-  internal static ulong dfb(std.ei* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorUC* self) => 384307168202282325UL;
 
-  internal static std.hj* dfg(std.hj* self, std.gc* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorUC* Construct(std.ContainerBaseAuxAllocRealVectorVectorUC* self, std.AllocatorVectorVectorUC* _Al)
   {
-    std.hj* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorUC* memory;
     try
     {
-      memory = (std.hj*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorUC*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1229,16 +1229,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfh(std.gc* self, std.eg* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorUC* self, std.VectorVectorUC* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dfj(std.ej* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorInt* self) => 384307168202282325UL;
 
-  internal static std.hk* dfo(std.hk* self, std.gg* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorInt* Construct(std.ContainerBaseAuxAllocRealVectorVectorInt* self, std.AllocatorVectorVectorInt* _Al)
   {
-    std.hk* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorInt* memory;
     try
     {
-      memory = (std.hk*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1270,16 +1270,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfp(std.gg* self, std.ef* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorInt* self, std.VectorVectorInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dfr(std.ek* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorUInt* self) => 384307168202282325UL;
 
-  internal static std.hl* dfw(std.hl* self, std.gk* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorUInt* Construct(std.ContainerBaseAuxAllocRealVectorVectorUInt* self, std.AllocatorVectorVectorUInt* _Al)
   {
-    std.hl* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorUInt* memory;
     try
     {
-      memory = (std.hl*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorUInt*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1311,16 +1311,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dfx(std.gk* self, std.eh* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorUInt* self, std.VectorVectorUInt* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dfz(std.el* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorDouble* self) => 384307168202282325UL;
 
-  internal static std.hm* dge(std.hm* self, std.go* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorDouble* Construct(std.ContainerBaseAuxAllocRealVectorVectorDouble* self, std.AllocatorVectorVectorDouble* _Al)
   {
-    std.hm* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorDouble* memory;
     try
     {
-      memory = (std.hm*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorDouble*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1352,16 +1352,16 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dgf(std.go* self, std.ee* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorDouble* self, std.VectorVectorDouble* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static ulong dgh(std.em* self) => 384307168202282325UL;
+  internal static ulong max_size(std.VectorVectorVectorCompX* self) => 384307168202282325UL;
 
-  internal static std.hn* dgm(std.hn* self, std.gs* _Al)
+  internal static std.ContainerBaseAuxAllocRealVectorVectorCompX* Construct(std.ContainerBaseAuxAllocRealVectorVectorCompX* self, std.AllocatorVectorVectorCompX* _Al)
   {
-    std.hn* memory;
+    std.ContainerBaseAuxAllocRealVectorVectorCompX* memory;
     try
     {
-      memory = (std.hn*) Module1.@new(8UL);
+      memory = (std.ContainerBaseAuxAllocRealVectorVectorCompX*) Module1.@new(8UL);
       std._Aux_cont* proxy;
       std._Aux_cont* allocated = (std._Aux_cont*) memory;
       bool constructed = false;
@@ -1393,191 +1393,191 @@ internal unsafe partial class Module1
     return self;
   }
 
-  internal static void dgn(std.gs* self, std.ed* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
+  internal static void deallocate(std.AllocatorVectorVectorCompX* self, std.VectorVectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.ih* did(std.ih* self)
+  internal static std.ih* Construct(std.ih* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ii* die(std.ii* self)
+  internal static std.ii* Construct(std.ii* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ij* dif(std.ij* self)
+  internal static std.ij* Construct(std.ij* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ik* dig(std.ik* self)
+  internal static std.ik* Construct(std.ik* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.il* dih(std.il* self)
+  internal static std.il* Construct(std.il* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.io* dii(std.io* self)
+  internal static std.io* Construct(std.io* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ip* dij(std.ip* self)
+  internal static std.ip* Construct(std.ip* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iq* dik(std.iq* self)
+  internal static std.iq* Construct(std.iq* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ir* dil(std.ir* self)
+  internal static std.ir* Construct(std.ir* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.it* dim(std.it* self)
+  internal static std.it* Construct(std.it* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iu* din(std.iu* self)
+  internal static std.iu* Construct(std.iu* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iv* dio(std.iv* self)
+  internal static std.iv* Construct(std.iv* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iw* dip(std.iw* self)
+  internal static std.iw* Construct(std.iw* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ix* diq(std.ix* self)
+  internal static std.ix* Construct(std.ix* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iy* dir(std.iy* self)
+  internal static std.iy* Construct(std.iy* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iz* dis(std.iz* self)
+  internal static std.iz* Construct(std.iz* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ja* dit(std.ja* self)
+  internal static std.ja* Construct(std.ja* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jb* diu(std.jb* self)
+  internal static std.jb* Construct(std.jb* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jc* div(std.jc* self)
+  internal static std.jc* Construct(std.jc* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jd* diw(std.jd* self)
+  internal static std.jd* Construct(std.jd* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.je* dix(std.je* self)
+  internal static std.je* Construct(std.je* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jf* diy(std.jf* self)
+  internal static std.jf* Construct(std.jf* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jg* diz(std.jg* self)
+  internal static std.jg* Construct(std.jg* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jh* dja(std.jh* self)
+  internal static std.jh* Construct(std.jh* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ji* djb(std.ji* self)
+  internal static std.ji* Construct(std.ji* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jj* djc(std.jj* self)
+  internal static std.jj* Construct(std.jj* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static ulong dje(std.er* self) => ulong.MaxValue;
+  internal static ulong max_size(std.AllocatorUC* self) => ulong.MaxValue;
 
-  internal static std.cl* djg(std.cl* self, long _Off)
+  internal static std.VectorUCIterator* Advance(std.VectorUCIterator* self, long _Off)
   {
-    Module1.dni((std.cn*) self, _Off);
+    Module1.Advance((std.VectorUCConstIterator*) self, _Off);
     return self;
   }
 
-  internal static ulong djk(std.ev* self) => 1152921504606846975UL;
+  internal static ulong max_size(std.AllocatorCompX* self) => 1152921504606846975UL;
 
-  internal static ulong djm(std.ez* self) => 2305843009213693951UL;
+  internal static ulong max_size(std.AllocatorDouble* self) => 2305843009213693951UL;
 
-  internal static ulong djo(std.fd* self) => 4611686018427387903UL;
+  internal static ulong max_size(std.AllocatorInt* self) => 4611686018427387903UL;
 
-  internal static ulong djs(std.fh* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorCompX* self) => 384307168202282325UL;
 
-  internal static ulong djt(std.fl* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorDouble* self) => 384307168202282325UL;
 
-  internal static ulong djx(std.fq* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorInt* self) => 384307168202282325UL;
 
-  internal static ulong dkb(std.fu* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorUC* self) => 384307168202282325UL;
 
-  internal static ulong dkf(std.fy* self) => 384307168202282325UL;
+  internal static ulong max_size(std.AllocatorVectorUInt* self) => 384307168202282325UL;
 
-  internal static ulong dki(std.eq* self) => 4611686018427387903UL;
+  internal static ulong max_size(std.VectorUInt* self) => 4611686018427387903UL;
 
-  internal static void dkj(std.eq* self, uint* _First, uint* _Last)
+  internal static void _Destroy(std.VectorUInt* self, uint* _First, uint* _Last)
   {
   }
 }
