@@ -1,15 +1,3 @@
-global using en = F2UC;
-global using eo = F2I;
-global using ep = F2F;
-global using eq = F2D;
-global using er = F2CX;
-global using es = F3UC;
-global using et = F3I;
-global using eu = F3F;
-global using ev = F3D;
-global using ew = F3CX;
-global using eg = F1UC;
-global using ej = F1D;
 global using DoubleVector = std.vector<double>;
 global using BytePlane = std.vector<std.vector<byte>>;
 global using ByteImage = std.vector<std.vector<byte>>;

@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 internal partial class Module1
 {
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean TiffToFDA(string fn, en* IM, en* IR, en* IG, en* IB, eo* II, ep* IF, es* VUC, et* VI, eu* VF, es* VUCR, es* VUCG, es* VUCB, int* Type)
+    internal static unsafe Boolean TiffToFDA(string fn, F2UC* IM, F2UC* IR, F2UC* IG, F2UC* IB, F2I* II, F2F* IF, F3UC* VUC, F3I* VI, F3F* VF, F3UC* VUCR, F3UC* VUCG, F3UC* VUCB, int* Type)
     {
         int iw, ih, tn, i, j;
         BitmapSource bms = null;
@@ -410,7 +410,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean TiffMPToF3F(string fn, eu* I)
+    internal static unsafe Boolean TiffMPToF3F(string fn, F3F* I)
     {
         int i, j;
         System.IO.FileStream fs = null;
@@ -482,7 +482,7 @@ internal partial class Module1
     //*************************************************************************
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToTif(en* I, string fn)
+    internal static unsafe Boolean F2UCToTif(F2UC* I, string fn)
     {
         int i, tn;
         Byte[] I_UC = null;
@@ -522,7 +522,7 @@ internal partial class Module1
     //*************************************************************************
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2IToTif(eo* I, string fn)
+    internal static unsafe Boolean F2IToTif(F2I* I, string fn)
     {
         int i, tn;
         Int16[] I_UC = null;
@@ -562,7 +562,7 @@ internal partial class Module1
     //*************************************************************************
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F3UCToTif(es* I, string fn)
+    internal static unsafe Boolean F3UCToTif(F3UC* I, string fn)
     {
         int i, j, tn;
         int iw, ih, ifn;
@@ -614,7 +614,7 @@ internal partial class Module1
     //    SAVE a FDA that has short int values (0-2^16-1) as a Multi-Page TIF file
     //*************************************************************************
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F3IToTif(et* I, string fn)
+    internal static unsafe Boolean F3IToTif(F3I* I, string fn)
     {
         int i, j, tn;
         int iw, ih, ifn;
@@ -663,7 +663,7 @@ internal partial class Module1
     }
     //******************              Build RGB bitmap for display               **********************************
     //*****************************************************************************************************************
-    internal static unsafe System.Drawing.Bitmap F2UCToBmp(en* TR, en* TG, en* TB)
+    internal static unsafe System.Drawing.Bitmap F2UCToBmp(F2UC* TR, F2UC* TG, F2UC* TB)
     {
         int i, iw, ih, locs, j;
         BitmapData bmd = null;
@@ -726,7 +726,7 @@ internal partial class Module1
         return pal;
     }
 
-    internal static unsafe System.Drawing.Bitmap F2UCToBmp(en* TR)
+    internal static unsafe System.Drawing.Bitmap F2UCToBmp(F2UC* TR)
     {
         int i, iw, ih, locs, j, lt;
         BitmapData bmd = null;
@@ -780,7 +780,7 @@ internal partial class Module1
     //  Save TR, TG, TB as Windows Bitmap file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToBmp(en* TR, en* TG, en* TB, string fn)
+    internal static unsafe Boolean F2UCToBmp(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;
@@ -805,7 +805,7 @@ internal partial class Module1
     //    Save TR, TG, TB as PNG file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToPng(en* TR, en* TG, en* TB, string fn)
+    internal static unsafe Boolean F2UCToPng(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;
@@ -829,7 +829,7 @@ internal partial class Module1
     //    Save TR, TG, TB as TIF file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToTif(en* TR, en* TG, en* TB, string fn)
+    internal static unsafe Boolean F2UCToTif(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;
@@ -853,7 +853,7 @@ internal partial class Module1
     //    Save TR as Windows Bitmap file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToBmp(en* TR, string fn)
+    internal static unsafe Boolean F2UCToBmp(F2UC* TR, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;

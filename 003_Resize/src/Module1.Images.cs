@@ -35,28 +35,28 @@ internal partial class Module1
         if (dims > 2) s[2] = Z;
     }
 
-    internal static unsafe void Resize(eg* T, int W) { ResizeImage(T, 1, 1, W, 1, 1); }
-    internal static unsafe void Resize(en* T, int W, int H) { ResizeImage(T, 1, 2, W, H, 1); }
-    internal static unsafe void Resize(eo* T, int W, int H) { ResizeImage(T, 4, 2, W, H, 1); }
-    internal static unsafe void Resize(ep* T, int W, int H) { ResizeImage(T, 4, 2, W, H, 1); }
-    internal static unsafe void Resize(eq* T, int W, int H) { ResizeImage(T, 8, 2, W, H, 1); }
-    internal static unsafe void Resize(er* T, int W, int H) { ResizeImage(T, 16, 2, W, H, 1); }
-    internal static unsafe void Resize(es* T, int W, int H, int Z) { ResizeImage(T, 1, 3, W, H, Z); }
-    internal static unsafe void Resize(et* T, int W, int H, int Z) { ResizeImage(T, 4, 3, W, H, Z); }
-    internal static unsafe void Resize(eu* T, int W, int H, int Z) { ResizeImage(T, 4, 3, W, H, Z); }
-    internal static unsafe void Resize(ev* T, int W, int H, int Z) { ResizeImage(T, 8, 3, W, H, Z); }
-    internal static unsafe void Resize(ew* T, int W, int H, int Z) { ResizeImage(T, 16, 3, W, H, Z); }
+    internal static unsafe void Resize(F1UC* T, int W) { ResizeImage(T, 1, 1, W, 1, 1); }
+    internal static unsafe void Resize(F2UC* T, int W, int H) { ResizeImage(T, 1, 2, W, H, 1); }
+    internal static unsafe void Resize(F2I* T, int W, int H) { ResizeImage(T, 4, 2, W, H, 1); }
+    internal static unsafe void Resize(F2F* T, int W, int H) { ResizeImage(T, 4, 2, W, H, 1); }
+    internal static unsafe void Resize(F2D* T, int W, int H) { ResizeImage(T, 8, 2, W, H, 1); }
+    internal static unsafe void Resize(F2CX* T, int W, int H) { ResizeImage(T, 16, 2, W, H, 1); }
+    internal static unsafe void Resize(F3UC* T, int W, int H, int Z) { ResizeImage(T, 1, 3, W, H, Z); }
+    internal static unsafe void Resize(F3I* T, int W, int H, int Z) { ResizeImage(T, 4, 3, W, H, Z); }
+    internal static unsafe void Resize(F3F* T, int W, int H, int Z) { ResizeImage(T, 4, 3, W, H, Z); }
+    internal static unsafe void Resize(F3D* T, int W, int H, int Z) { ResizeImage(T, 8, 3, W, H, Z); }
+    internal static unsafe void Resize(F3CX* T, int W, int H, int Z) { ResizeImage(T, 16, 3, W, H, Z); }
 
-    internal static unsafe int drj(en* a) { return a->W; }
-    internal static unsafe int drk(en* a) { return a->H; }
-    internal static unsafe int drj(es* a) { return a->W; }
-    internal static unsafe int drk(es* a) { return a->H; }
-    internal static unsafe int drn(es* a) { return a->Z; }
-    internal static unsafe int drl(eo* a) { return a->W; }
-    internal static unsafe int drm(eo* a) { return a->H; }
-    internal static unsafe int drl(et* a) { return a->W; }
-    internal static unsafe int drm(et* a) { return a->H; }
-    internal static unsafe int dro(et* a) { return a->Z; }
+    internal static unsafe int drj(F2UC* a) { return a->W; }
+    internal static unsafe int drk(F2UC* a) { return a->H; }
+    internal static unsafe int drj(F3UC* a) { return a->W; }
+    internal static unsafe int drk(F3UC* a) { return a->H; }
+    internal static unsafe int drn(F3UC* a) { return a->Z; }
+    internal static unsafe int drl(F2I* a) { return a->W; }
+    internal static unsafe int drm(F2I* a) { return a->H; }
+    internal static unsafe int drl(F3I* a) { return a->W; }
+    internal static unsafe int drm(F3I* a) { return a->H; }
+    internal static unsafe int dro(F3I* a) { return a->Z; }
 
     // Int or float values to bytes: linear stretch of min..max to 0..255; a flat image gives 0.
     private static unsafe void Etirement(int* vi, float* vf, long n, byte* o)
@@ -75,16 +75,16 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void F2ItoF2UC(eo* I, en* O) { Etirement(I->Data, null, (long)I->W * I->H, O->Data); }
-    internal static unsafe void F2FtoF2UC(ep* I, en* O) { Etirement(null, I->Data, (long)I->W * I->H, O->Data); }
+    internal static unsafe void F2ItoF2UC(F2I* I, F2UC* O) { Etirement(I->Data, null, (long)I->W * I->H, O->Data); }
+    internal static unsafe void F2FtoF2UC(F2F* I, F2UC* O) { Etirement(null, I->Data, (long)I->W * I->H, O->Data); }
 
-    internal static unsafe void F3ItoF3UC(et* I, es* O)
+    internal static unsafe void F3ItoF3UC(F3I* I, F3UC* O)
     {
         Resize(O, I->W, I->H, I->Z);
         Etirement(I->Data, null, (long)I->W * I->H * I->Z, O->Data);
     }
 
-    internal static unsafe void F3FtoF3UC(eu* I, es* O)
+    internal static unsafe void F3FtoF3UC(F3F* I, F3UC* O)
     {
         Resize(O, I->W, I->H, I->Z);
         Etirement(null, I->Data, (long)I->W * I->H * I->Z, O->Data);
@@ -95,7 +95,7 @@ internal partial class Module1
     // is taken for each f x f block. A volume shows its slice number Plan3D across axis Axe3D
     // (0: z, the slice is x by y; 1: y, x by z; 2: x, y by z). cta passes each plane through
     // the table of its colour.
-    private static unsafe void Affiche(byte* src, long origine, long da, long db, int sw, int sh, en* IM, int WB, int HB, int decalX, int decalY, double scale, int f)
+    private static unsafe void Affiche(byte* src, long origine, long da, long db, int sw, int sh, F2UC* IM, int WB, int HB, int decalX, int decalY, double scale, int f)
     {
         if (IM->W != WB || IM->H != HB) Resize(IM, WB, HB);
         for (int v = 0; v < HB; v++)
@@ -110,7 +110,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool F3UCPourAffichage(es* VOL, en* IM, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    internal static unsafe bool F3UCPourAffichage(F3UC* VOL, F2UC* IM, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
     {
         long W = VOL->W, WH = (long)VOL->W * VOL->H;
         int prof = Axe3D == 0 ? VOL->Z : Axe3D == 1 ? VOL->H : VOL->W;
@@ -125,7 +125,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool F3UCPourAffichage(es* VOL, en* IMR, en* IMG, en* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    internal static unsafe bool F3UCPourAffichage(F3UC* VOL, F2UC* IMR, F2UC* IMG, F2UC* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
     {
         F3UCPourAffichage(VOL, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
         F3UCPourAffichage(VOL, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
@@ -134,7 +134,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool F2UCPourAffichage(en* IR, en* IG, en* IB, en* IMR, en* IMG, en* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
+    internal static unsafe bool F2UCPourAffichage(F2UC* IR, F2UC* IG, F2UC* IB, F2UC* IMR, F2UC* IMG, F2UC* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
     {
         Affiche(IR->Data, 0, 1, IR->W, IR->W, IR->H, IMR, WB, HB, decalX, decalY, s, fact);
         Affiche(IG->Data, 0, 1, IG->W, IG->W, IG->H, IMG, WB, HB, decalX, decalY, s, fact);
@@ -143,7 +143,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cta(cLUT* CLUT, en* R, en* G, en* B)
+    internal static unsafe bool cta(cLUT* CLUT, F2UC* R, F2UC* G, F2UC* B)
     {
         for (int i = 0; i < R->W * R->H; i++)
         {
@@ -183,21 +183,21 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool dxn(string fn, en* R) { return LoadRaw(fn, R, 1, 2); }
-    internal static unsafe bool dxo(string fn, eo* R) { return LoadRaw(fn, R, 4, 2); }
-    internal static unsafe bool dxp(string fn, ep* R) { return LoadRaw(fn, R, 4, 2); }
-    internal static unsafe bool dxq(string fn, eq* R) { return LoadRaw(fn, R, 8, 2); }
-    internal static unsafe bool dxr(string fn, es* R) { return LoadRaw(fn, R, 1, 3); }
-    internal static unsafe bool dxs(string fn, et* R) { return LoadRaw(fn, R, 4, 3); }
-    internal static unsafe bool dxt(string fn, eu* R) { return LoadRaw(fn, R, 4, 3); }
-    internal static unsafe bool dxu(string fn, ev* R) { return LoadRaw(fn, R, 8, 3); }
-    internal static unsafe bool dxv(string fn, ew* R) { return LoadRaw(fn, R, 16, 3); }
+    internal static unsafe bool dxn(string fn, F2UC* R) { return LoadRaw(fn, R, 1, 2); }
+    internal static unsafe bool dxo(string fn, F2I* R) { return LoadRaw(fn, R, 4, 2); }
+    internal static unsafe bool dxp(string fn, F2F* R) { return LoadRaw(fn, R, 4, 2); }
+    internal static unsafe bool dxq(string fn, F2D* R) { return LoadRaw(fn, R, 8, 2); }
+    internal static unsafe bool dxr(string fn, F3UC* R) { return LoadRaw(fn, R, 1, 3); }
+    internal static unsafe bool dxs(string fn, F3I* R) { return LoadRaw(fn, R, 4, 3); }
+    internal static unsafe bool dxt(string fn, F3F* R) { return LoadRaw(fn, R, 4, 3); }
+    internal static unsafe bool dxu(string fn, F3D* R) { return LoadRaw(fn, R, 8, 3); }
+    internal static unsafe bool dxv(string fn, F3CX* R) { return LoadRaw(fn, R, 16, 3); }
     internal static unsafe bool LoadF2CX_2(string fn, F2CX* I) { return LoadRaw(fn, I, 16, 2); }
 
-    internal static unsafe bool dxw(en* R, string fn) { return SaveRaw(R, 1, fn); }
-    internal static unsafe bool dxx(eo* R, string fn) { return SaveRaw(R, 4, fn); }
-    internal static unsafe bool dxy(eq* R, string fn) { return SaveRaw(R, 8, fn); }
-    internal static unsafe bool dxz(ep* R, string fn) { return SaveRaw(R, 4, fn); }
+    internal static unsafe bool dxw(F2UC* R, string fn) { return SaveRaw(R, 1, fn); }
+    internal static unsafe bool dxx(F2I* R, string fn) { return SaveRaw(R, 4, fn); }
+    internal static unsafe bool dxy(F2D* R, string fn) { return SaveRaw(R, 8, fn); }
+    internal static unsafe bool dxz(F2F* R, string fn) { return SaveRaw(R, 4, fn); }
 
     internal static unsafe bool SaveRGBF2UC_2(F2UC* IR, F2UC* IG, F2UC* IB, string fn)
     {
@@ -222,7 +222,7 @@ internal partial class Module1
     }
 
     // Copies a plane of rows into an image of its size, then frees the rows.
-    private static unsafe void VersF2UC(ByteImage* P, en* O)
+    private static unsafe void VersF2UC(ByteImage* P, F2UC* O)
     {
         int W = GetW(P), H = GetH(P);
         Resize(O, W, H);

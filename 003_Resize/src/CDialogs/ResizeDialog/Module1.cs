@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe Bitmap F2UCToBmpWithCompose(Bitmap bmp, en* TR, en* TG, en* TB, byte compose)
+    internal static unsafe Bitmap F2UCToBmpWithCompose(Bitmap bmp, F2UC* TR, F2UC* TG, F2UC* TB, byte compose)
     {
         Bitmap result;
         if (Module1.drj(TR) != Module1.drj(TG) || Module1.drj(TG) != Module1.drj(TB))
@@ -67,7 +67,7 @@ internal partial class Module1
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool F3UCPourAffichage(int Type, cLUT* CLUT, es* VOL, es* VOLR, es* VOLG, es* VOLB, en* IMR, en* IMG, en* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
+    internal static unsafe bool F3UCPourAffichage(int Type, cLUT* CLUT, F3UC* VOL, F3UC* VOLR, F3UC* VOLG, F3UC* VOLB, F2UC* IMR, F2UC* IMG, F2UC* IMB, int WB, int HB, int Plan3D, int Axe3D, int decalX, int decalY, double scale, int fAcc)
     {
         bool result;
         if (Type == 310)
@@ -87,13 +87,13 @@ internal partial class Module1
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool F2UCPourAffichage(en* IM, en* IMR, en* IMG, en* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
+    internal static unsafe bool F2UCPourAffichage(F2UC* IM, F2UC* IMR, F2UC* IMG, F2UC* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
     {
         bool result = Module1.F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SendToClipboard(en* I)
+    internal static unsafe bool SendToClipboard(F2UC* I)
     {
         int num = Module1.drj(I);
         int num2 = Module1.drk(I);
@@ -139,118 +139,118 @@ internal partial class Module1
     {
         Module1.cvh(a, _Newsize, 0u);
     }
-    internal static unsafe void cwm(eg* a)
+    internal static unsafe void cwm(F1UC* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe byte* cwn(eg* a, int index)
+    internal static unsafe byte* cwn(F1UC* a, int index)
     {
         byte* result = (byte*)(*(long*)a + index);
         return result;
     }
-    internal static unsafe void cwp(ej* a)
+    internal static unsafe void cwp(F1D* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe double* cwq(ej* a, int index)
+    internal static unsafe double* cwq(F1D* a, int index)
     {
         double* result = (double*)(*(long*)a + index * 8L);
         return result;
     }
-    internal static unsafe void cwu(en* a)
+    internal static unsafe void cwu(F2UC* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe byte* cww(en* a, int index)
+    internal static unsafe byte* cww(F2UC* a, int index)
     {
         byte* result = (byte*)(*(long*)a + index);
         return result;
     }
-    internal static unsafe void cxc(eo* a)
+    internal static unsafe void cxc(F2I* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe int* cxd(eo* a, int index)
+    internal static unsafe int* cxd(F2I* a, int index)
     {
         int* result = (int*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe void cxg(ep* a)
+    internal static unsafe void cxg(F2F* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe float* cxh(ep* a, int index)
+    internal static unsafe float* cxh(F2F* a, int index)
     {
         float* result = (float*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe void cxk(eq* a)
+    internal static unsafe void cxk(F2D* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe double* cxl(eq* a, int index)
+    internal static unsafe double* cxl(F2D* a, int index)
     {
         double* result = (double*)(*(long*)a + index * 8L);
         return result;
     }
-    internal static unsafe CompX* cxn(er* a, int index)
+    internal static unsafe CompX* cxn(F2CX* a, int index)
     {
         CompX* result = (CompX*)(*(long*)a + index * 16L);
         return result;
     }
-    internal static unsafe byte* cxp(es* a, int index)
+    internal static unsafe byte* cxp(F3UC* a, int index)
     {
         byte* result = (byte*)(*(long*)a + index);
         return result;
     }
-    internal static unsafe void cxv(et* a)
+    internal static unsafe void cxv(F3I* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe int* cxw(et* a, int index)
+    internal static unsafe int* cxw(F3I* a, int index)
     {
         int* result = (int*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe float* cxy(eu* a, int index)
+    internal static unsafe float* cxy(F3F* a, int index)
     {
         float* result = (float*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe void cyb(ev* a)
+    internal static unsafe void cyb(F3D* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe double* cyc(ev* a, int index)
+    internal static unsafe double* cyc(F3D* a, int index)
     {
         double* result = (double*)(*(long*)a + index * 8L);
         return result;
     }
-    internal static unsafe CompX* cye(ew* a, int index)
+    internal static unsafe CompX* cye(F3CX* a, int index)
     {
         CompX* result = (CompX*)(*(long*)a + index * 16L);
         return result;
