@@ -76,10 +76,10 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cww(IM, i) = BVal1[i];
-                        *cww(IR, i) = BVal1[i];
-                        *cww(IG, i) = BVal1[i];
-                        *cww(IB, i) = BVal1[i];
+                        *At(IM, i) = BVal1[i];
+                        *At(IR, i) = BVal1[i];
+                        *At(IG, i) = BVal1[i];
+                        *At(IB, i) = BVal1[i];
                     }
 
                     *Type = 200;
@@ -99,11 +99,11 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cww(IB, j) = I_UC[i]; i++;
-                        *cww(IG, j) = I_UC[i]; i++;
-                        *cww(IR, j) = I_UC[i];
-                        int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
-                        *(sbyte*)cww(IM, j) = (sbyte)(iv);
+                        *At(IB, j) = I_UC[i]; i++;
+                        *At(IG, j) = I_UC[i]; i++;
+                        *At(IR, j) = I_UC[i];
+                        int iv = (int)((*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3);
+                        *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
 
@@ -124,11 +124,11 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cww(IR, j) = I_UCt[i]; i++;
-                        *cww(IG, j) = I_UCt[i]; i++;
-                        *cww(IB, j) = I_UCt[i];
-                        int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
-                        *(sbyte*)cww(IM, j) = (sbyte)(iv);
+                        *At(IR, j) = I_UCt[i]; i++;
+                        *At(IG, j) = I_UCt[i]; i++;
+                        *At(IB, j) = I_UCt[i];
+                        int iv = (int)((*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3);
+                        *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
 
@@ -149,11 +149,11 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 4; i++)
                     {
-                        *cww(IB, j) = I_UCs[i]; i++;
-                        *cww(IG, j) = I_UCs[i]; i++;
-                        *cww(IR, j) = I_UCs[i]; i++;
-                        int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
-                        *(sbyte*)cww(IM, j) = (sbyte)(iv);
+                        *At(IB, j) = I_UCs[i]; i++;
+                        *At(IG, j) = I_UCs[i]; i++;
+                        *At(IR, j) = I_UCs[i]; i++;
+                        int iv = (int)((*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3);
+                        *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
 
@@ -173,14 +173,14 @@ internal partial class Module1
                     Resize(IB, iw, ih);
 
                     for (i = 0; i < tn; i++)
-                        *cxd(II, i) = I_UI[i];
+                        *At(II, i) = I_UI[i];
                     F2ItoF2UC(II, IR);
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cww(IG, i) = *cww(IR, i);
-                        *cww(IB, i) = *cww(IR, i);
-                        *cww(IM, i) = *cww(IR, i);
+                        *At(IG, i) = *At(IR, i);
+                        *At(IB, i) = *At(IR, i);
+                        *At(IM, i) = *At(IR, i);
                     }
                     *Type = 201;
                     return true;
@@ -198,14 +198,14 @@ internal partial class Module1
                     Resize(IB, iw, ih);
 
                     for (i = 0; i < tn; i++)
-                        *cxh(IF, i) = I_F[i];
+                        *At(IF, i) = I_F[i];
                     F2FtoF2UC(IF, IR);
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cww(IG, i) = *cww(IR, i);
-                        *cww(IB, i) = *cww(IR, i);
-                        *cww(IM, i) = *cww(IR, i);
+                        *At(IG, i) = *At(IR, i);
+                        *At(IB, i) = *At(IR, i);
+                        *At(IM, i) = *At(IR, i);
                     }
                     *Type = 202;
                     return true;
@@ -238,7 +238,7 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cxp(VUC, j) = BVal1[i];
+                        *At(VUC, j) = BVal1[i];
                         j++;
                     }
                 }
@@ -267,11 +267,11 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cxp(VUCB, BanNUMz) = I_UC[i]; i++;
-                        *cxp(VUCG, BanNUMz) = I_UC[i]; i++;
-                        *cxp(VUCR, BanNUMz) = I_UC[i];
-                        int iv = (int)((*cxp(VUCR, BanNUMz) + *cxp(VUCG, BanNUMz) + *cxp(VUCB, BanNUMz)) / 3);
-                        *(sbyte*)cxp(VUC, BanNUMz) = (sbyte)(iv);
+                        *At(VUCB, BanNUMz) = I_UC[i]; i++;
+                        *At(VUCG, BanNUMz) = I_UC[i]; i++;
+                        *At(VUCR, BanNUMz) = I_UC[i];
+                        int iv = (int)((*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3);
+                        *(sbyte*)At(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
                     }
                 }
@@ -300,11 +300,11 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cxp(VUCR, qar) = I_UCn[i]; i++;
-                        *cxp(VUCG, qar) = I_UCn[i]; i++;
-                        *cxp(VUCB, qar) = I_UCn[i];
-                        int iv = (int)((*cxp(VUCR, qar) + *cxp(VUCG, qar) + *cxp(VUCB, qar)) / 3);
-                        *(sbyte*)cxp(VUC, qar) = (sbyte)(iv);
+                        *At(VUCR, qar) = I_UCn[i]; i++;
+                        *At(VUCG, qar) = I_UCn[i]; i++;
+                        *At(VUCB, qar) = I_UCn[i];
+                        int iv = (int)((*At(VUCR, qar) + *At(VUCG, qar) + *At(VUCB, qar)) / 3);
+                        *(sbyte*)At(VUC, qar) = (sbyte)(iv);
                         qar++;
                     }
                 }
@@ -333,11 +333,11 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 4; i++)
                     {
-                        *cxp(VUCB, BanNUMz) = I_UCp[i]; i++;
-                        *cxp(VUCG, BanNUMz) = I_UCp[i]; i++;
-                        *cxp(VUCR, BanNUMz) = I_UCp[i]; i++;
-                        int iv = (int)((*cxp(VUCR, BanNUMz) + *cxp(VUCG, BanNUMz) + *cxp(VUCB, BanNUMz)) / 3);
-                        *(sbyte*)cxp(VUC, BanNUMz) = (sbyte)(iv);
+                        *At(VUCB, BanNUMz) = I_UCp[i]; i++;
+                        *At(VUCG, BanNUMz) = I_UCp[i]; i++;
+                        *At(VUCR, BanNUMz) = I_UCp[i]; i++;
+                        int iv = (int)((*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3);
+                        *(sbyte*)At(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
                     }
                 }
@@ -362,7 +362,7 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cxw(VI, qar) = I_UI[i];
+                        *At(VI, qar) = I_UI[i];
                         qar++;
                     }
                 }
@@ -388,7 +388,7 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cxy(VF, j) = I_F[i];
+                        *At(VF, j) = I_F[i];
                         j++;
                     }
                 }
@@ -456,7 +456,7 @@ internal partial class Module1
         j = 0;
         for (i = 0; i < iw * ih; i++)
         {
-            *cxy(I, j) = I_F[i];
+            *At(I, j) = I_F[i];
             j++;
         }
 
@@ -468,7 +468,7 @@ internal partial class Module1
 
             for (i = 0; i < iw * ih; i++)
             {
-                *cxy(I, j) = I_F[i];
+                *At(I, j) = I_F[i];
                 j++;
             }
         }
@@ -493,13 +493,13 @@ internal partial class Module1
 
         try
         {
-            iw = drj(I);
-            ih = drk(I);
+            iw = GetW(I);
+            ih = GetH(I);
             tn = iw * ih;
             I_UC = new Byte[iw * ih];
 
             for (i = 0; i < tn; i++)
-                I_UC[i] = *cww(I, i);
+                I_UC[i] = *At(I, i);
 
             signToDisplay = new TiffBitmapEncoder();
             System.Windows.Media.PixelFormat pf = PixelFormats.Gray8;
@@ -533,13 +533,13 @@ internal partial class Module1
 
         try
         {
-            iw = drl(I);
-            ih = drm(I);
+            iw = GetW(I);
+            ih = GetH(I);
             tn = iw * ih;
             I_UC = new Int16[iw * ih];
 
             for (i = 0; i < tn; i++)
-                I_UC[i] = (Int16)(*cxd(I, i));
+                I_UC[i] = (Int16)(*At(I, i));
 
             signToDisplay = new TiffBitmapEncoder();
             System.Windows.Media.PixelFormat pf = PixelFormats.Gray16;
@@ -574,10 +574,10 @@ internal partial class Module1
         stm = null;
         try
         {
-            iw = drj(I);
-            ih = drk(I);
+            iw = GetW(I);
+            ih = GetH(I);
 
-            ifn = drn(I);
+            ifn = GetZ(I);
             tn = iw * ih;
             int NumBan = iw * ih * ifn;
 
@@ -589,7 +589,7 @@ internal partial class Module1
             {
                 for (i = 0; i < tn; i++)
                 {
-                    I_UC[i] = *cxp(I, j);
+                    I_UC[i] = *At(I, j);
                     j++;
                 }
 
@@ -626,10 +626,10 @@ internal partial class Module1
         stm = null;
         try
         {
-            iw = drl(I);
-            ih = drm(I);
+            iw = GetW(I);
+            ih = GetH(I);
 
-            ifn = dro(I);
+            ifn = GetZ(I);
             tn = iw * ih;
             int NumBan = iw * ih * ifn;
 
@@ -640,7 +640,7 @@ internal partial class Module1
             {
                 for (i = 0; i < tn; i++)
                 {
-                    I_UC[i] = (Int16)(*cxw(I, j));
+                    I_UC[i] = (Int16)(*At(I, j));
                     j++;
                 }
 
@@ -670,17 +670,17 @@ internal partial class Module1
         System.Drawing.Bitmap bd = null;
         byte[] tbv = null;
 
-        if (drj(TR) != drj(TG) || drj(TG) != drj(TB))
+        if (GetW(TR) != GetW(TG) || GetW(TG) != GetW(TB))
         {
             return new System.Drawing.Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
-        if (drk(TR) != drk(TG) || drk(TG) != drk(TB))
+        if (GetH(TR) != GetH(TG) || GetH(TG) != GetH(TB))
         {
             return new System.Drawing.Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
 
-        iw = drj(TR);
-        ih = drk(TR);
+        iw = GetW(TR);
+        ih = GetH(TR);
 
         if (iw <= 0 || ih <= 0)
         {
@@ -702,9 +702,9 @@ internal partial class Module1
         for (i = 0; i < ih * bmd.Stride; i += (bmd.Stride))
             for (locs = i; locs < (i + (iw * 3)); locs++)
             {
-                tbv[locs] = *cww(TB, j); locs++;
-                tbv[locs] = *cww(TG, j); locs++;
-                tbv[locs] = *cww(TR, j++);
+                tbv[locs] = *At(TB, j); locs++;
+                tbv[locs] = *At(TG, j); locs++;
+                tbv[locs] = *At(TR, j++);
             }
 
         Iptr = bmd.Scan0;
@@ -733,8 +733,8 @@ internal partial class Module1
         System.Drawing.Bitmap bd = null;
         byte[] tbv = null;
 
-        iw = drj(TR);
-        ih = drk(TR);
+        iw = GetW(TR);
+        ih = GetH(TR);
 
         if (iw <= 0 || ih <= 0)
         {
@@ -758,7 +758,7 @@ internal partial class Module1
             lt = i * bmd.Stride;
             for (int k = 0; k < iw; k++)
             {
-            byte bt1=*cww(TR, j);
+            byte bt1=*At(TR, j);
             UInt32 kl = (UInt32)(lt + k);
               
             tbv[(int)kl] = bt1;

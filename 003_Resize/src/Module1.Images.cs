@@ -47,16 +47,11 @@ internal partial class Module1
     internal static unsafe void Resize(F3D* T, int W, int H, int Z) { ResizeImage(T, 8, 3, W, H, Z); }
     internal static unsafe void Resize(F3CX* T, int W, int H, int Z) { ResizeImage(T, 16, 3, W, H, Z); }
 
-    internal static unsafe int drj(F2UC* a) { return a->W; }
-    internal static unsafe int drk(F2UC* a) { return a->H; }
-    internal static unsafe int drj(F3UC* a) { return a->W; }
-    internal static unsafe int drk(F3UC* a) { return a->H; }
-    internal static unsafe int drn(F3UC* a) { return a->Z; }
-    internal static unsafe int drl(F2I* a) { return a->W; }
-    internal static unsafe int drm(F2I* a) { return a->H; }
-    internal static unsafe int drl(F3I* a) { return a->W; }
-    internal static unsafe int drm(F3I* a) { return a->H; }
-    internal static unsafe int dro(F3I* a) { return a->Z; }
+    internal static unsafe int GetW(F2I* a) { return a->W; }
+    internal static unsafe int GetH(F2I* a) { return a->H; }
+    internal static unsafe int GetW(F3I* a) { return a->W; }
+    internal static unsafe int GetH(F3I* a) { return a->H; }
+    internal static unsafe int GetZ(F3I* a) { return a->Z; }
 
     // Int or float values to bytes: linear stretch of min..max to 0..255; a flat image gives 0.
     private static unsafe void Etirement(int* vi, float* vf, long n, byte* o)
@@ -93,7 +88,7 @@ internal partial class Module1
     // Display: the output planes are WB x HB. Output pixel (u, v) shows the source pixel
     // (decalX + u/scale, decalY + v/scale) (nearest, 0 outside); with a step f > 1 one sample
     // is taken for each f x f block. A volume shows its slice number Plan3D across axis Axe3D
-    // (0: z, the slice is x by y; 1: y, x by z; 2: x, y by z). cta passes each plane through
+    // (0: z, the slice is x by y; 1: y, x by z; 2: x, y by z). F2UCToLUTtoF2BMP passes each plane through
     // the table of its colour.
     private static unsafe void Affiche(byte* src, long origine, long da, long db, int sw, int sh, F2UC* IM, int WB, int HB, int decalX, int decalY, double scale, int f)
     {
@@ -139,11 +134,11 @@ internal partial class Module1
         Affiche(IR->Data, 0, 1, IR->W, IR->W, IR->H, IMR, WB, HB, decalX, decalY, s, fact);
         Affiche(IG->Data, 0, 1, IG->W, IG->W, IG->H, IMG, WB, HB, decalX, decalY, s, fact);
         Affiche(IB->Data, 0, 1, IB->W, IB->W, IB->H, IMB, WB, HB, decalX, decalY, s, fact);
-        return cta(CLUT, IMR, IMG, IMB);
+        return F2UCToLUTtoF2BMP(CLUT, IMR, IMG, IMB);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cta(cLUT* CLUT, F2UC* R, F2UC* G, F2UC* B)
+    internal static unsafe bool F2UCToLUTtoF2BMP(cLUT* CLUT, F2UC* R, F2UC* G, F2UC* B)
     {
         for (int i = 0; i < R->W * R->H; i++)
         {
@@ -183,21 +178,21 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe bool dxn(string fn, F2UC* R) { return LoadRaw(fn, R, 1, 2); }
-    internal static unsafe bool dxo(string fn, F2I* R) { return LoadRaw(fn, R, 4, 2); }
-    internal static unsafe bool dxp(string fn, F2F* R) { return LoadRaw(fn, R, 4, 2); }
-    internal static unsafe bool dxq(string fn, F2D* R) { return LoadRaw(fn, R, 8, 2); }
-    internal static unsafe bool dxr(string fn, F3UC* R) { return LoadRaw(fn, R, 1, 3); }
-    internal static unsafe bool dxs(string fn, F3I* R) { return LoadRaw(fn, R, 4, 3); }
-    internal static unsafe bool dxt(string fn, F3F* R) { return LoadRaw(fn, R, 4, 3); }
-    internal static unsafe bool dxu(string fn, F3D* R) { return LoadRaw(fn, R, 8, 3); }
-    internal static unsafe bool dxv(string fn, F3CX* R) { return LoadRaw(fn, R, 16, 3); }
+    internal static unsafe bool RawToF2UC(string fn, F2UC* R) { return LoadRaw(fn, R, 1, 2); }
+    internal static unsafe bool RawToF2I(string fn, F2I* R) { return LoadRaw(fn, R, 4, 2); }
+    internal static unsafe bool RawToF2F(string fn, F2F* R) { return LoadRaw(fn, R, 4, 2); }
+    internal static unsafe bool RawToF2D(string fn, F2D* R) { return LoadRaw(fn, R, 8, 2); }
+    internal static unsafe bool RawToF3UC(string fn, F3UC* R) { return LoadRaw(fn, R, 1, 3); }
+    internal static unsafe bool RawToF3I(string fn, F3I* R) { return LoadRaw(fn, R, 4, 3); }
+    internal static unsafe bool RawToF3F(string fn, F3F* R) { return LoadRaw(fn, R, 4, 3); }
+    internal static unsafe bool RawToF3D(string fn, F3D* R) { return LoadRaw(fn, R, 8, 3); }
+    internal static unsafe bool RawToF3CX(string fn, F3CX* R) { return LoadRaw(fn, R, 16, 3); }
     internal static unsafe bool LoadF2CX_2(string fn, F2CX* I) { return LoadRaw(fn, I, 16, 2); }
 
-    internal static unsafe bool dxw(F2UC* R, string fn) { return SaveRaw(R, 1, fn); }
-    internal static unsafe bool dxx(F2I* R, string fn) { return SaveRaw(R, 4, fn); }
-    internal static unsafe bool dxy(F2D* R, string fn) { return SaveRaw(R, 8, fn); }
-    internal static unsafe bool dxz(F2F* R, string fn) { return SaveRaw(R, 4, fn); }
+    internal static unsafe bool F2UCToRaw(F2UC* R, string fn) { return SaveRaw(R, 1, fn); }
+    internal static unsafe bool F2IToRaw(F2I* R, string fn) { return SaveRaw(R, 4, fn); }
+    internal static unsafe bool F2DToRaw(F2D* R, string fn) { return SaveRaw(R, 8, fn); }
+    internal static unsafe bool F2FToRaw(F2F* R, string fn) { return SaveRaw(R, 4, fn); }
 
     internal static unsafe bool SaveRGBF2UC_2(F2UC* IR, F2UC* IG, F2UC* IB, string fn)
     {

@@ -7,20 +7,20 @@ internal partial class Module1
     internal static unsafe Bitmap F2UCToBmpWithCompose(Bitmap bmp, F2UC* TR, F2UC* TG, F2UC* TB, byte compose)
     {
         Bitmap result;
-        if (Module1.drj(TR) != Module1.drj(TG) || Module1.drj(TG) != Module1.drj(TB))
+        if (Module1.GetW(TR) != Module1.GetW(TG) || Module1.GetW(TG) != Module1.GetW(TB))
         {
             result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
         else
         {
-            if (Module1.drk(TR) != Module1.drk(TG) || Module1.drk(TG) != Module1.drk(TB))
+            if (Module1.GetH(TR) != Module1.GetH(TG) || Module1.GetH(TG) != Module1.GetH(TB))
             {
                 result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             }
             else
             {
-                int num = Module1.drj(TR);
-                int num2 = Module1.drk(TR);
+                int num = Module1.GetW(TR);
+                int num2 = Module1.GetH(TR);
                 if (num != bmp.Width || num2 != bmp.Height)
                 {
                     result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
@@ -46,11 +46,11 @@ internal partial class Module1
                             int num4 = i * bitmapData.Stride;
                             for (int j = 0; j < num; j++)
                             {
-                                int num5 = ((int)compose * *Module1.cww(TB, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
+                                int num5 = ((int)compose * *Module1.At(TB, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
                                 array[num4 + j * 3] = (byte)num5;
-                                int num6 = ((int)compose * *Module1.cww(TG, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
+                                int num6 = ((int)compose * *Module1.At(TG, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
                                 array[num4 + j * 3 + 1] = (byte)num6;
-                                int num7 = ((int)compose * *Module1.cww(TR, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
+                                int num7 = ((int)compose * *Module1.At(TR, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
                                 array[num4 + j * 3 + 2] = (byte)num7;
                                 num3++;
                             }
@@ -75,13 +75,13 @@ internal partial class Module1
             Module1.F3UCPourAffichage(VOLR, IMR, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
             Module1.F3UCPourAffichage(VOLG, IMG, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
             Module1.F3UCPourAffichage(VOLB, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
-            Module1.cta(CLUT, IMR, IMG, IMB);
+            Module1.F2UCToLUTtoF2BMP(CLUT, IMR, IMG, IMB);
             result = true;
         }
         else
         {
             Module1.F3UCPourAffichage(VOL, IMR, IMG, IMB, WB, HB, Plan3D, Axe3D, decalX, decalY, scale, fAcc);
-            Module1.cta(CLUT, IMR, IMG, IMB);
+            Module1.F2UCToLUTtoF2BMP(CLUT, IMR, IMG, IMB);
             result = true;
         }
         return result;
@@ -95,15 +95,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SendToClipboard(F2UC* I)
     {
-        int num = Module1.drj(I);
-        int num2 = Module1.drk(I);
+        int num = Module1.GetW(I);
+        int num2 = Module1.GetH(I);
         int num3 = num * num2;
         byte[] array = null;
         array = new byte[num3];
         int i = 0;
         for (i = 0; i < num3; i++)
         {
-            array[i] = *Module1.cww(I, i);
+            array[i] = *Module1.At(I, i);
         }
         System.Windows.Media.Imaging.BitmapSource bitmapSource = null;
         double dpiX = 96.0;
@@ -139,118 +139,118 @@ internal partial class Module1
     {
         Module1.cvh(a, _Newsize, 0u);
     }
-    internal static unsafe void cwm(F1UC* a)
+    internal static unsafe void Destroy(F1UC* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe byte* cwn(F1UC* a, int index)
+    internal static unsafe byte* At(F1UC* a, int index)
     {
         byte* result = (byte*)(*(long*)a + index);
         return result;
     }
-    internal static unsafe void cwp(F1D* a)
+    internal static unsafe void Destroy(F1D* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe double* cwq(F1D* a, int index)
+    internal static unsafe double* At(F1D* a, int index)
     {
         double* result = (double*)(*(long*)a + index * 8L);
         return result;
     }
-    internal static unsafe void cwu(F2UC* a)
+    internal static unsafe void Destroy(F2UC* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe byte* cww(F2UC* a, int index)
+    internal static unsafe byte* At(F2UC* a, int index)
     {
         byte* result = (byte*)(*(long*)a + index);
         return result;
     }
-    internal static unsafe void cxc(F2I* a)
+    internal static unsafe void Destroy(F2I* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe int* cxd(F2I* a, int index)
+    internal static unsafe int* At(F2I* a, int index)
     {
         int* result = (int*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe void cxg(F2F* a)
+    internal static unsafe void Destroy(F2F* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe float* cxh(F2F* a, int index)
+    internal static unsafe float* At(F2F* a, int index)
     {
         float* result = (float*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe void cxk(F2D* a)
+    internal static unsafe void Destroy(F2D* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe double* cxl(F2D* a, int index)
+    internal static unsafe double* At(F2D* a, int index)
     {
         double* result = (double*)(*(long*)a + index * 8L);
         return result;
     }
-    internal static unsafe CompX* cxn(F2CX* a, int index)
+    internal static unsafe CompX* At(F2CX* a, int index)
     {
         CompX* result = (CompX*)(*(long*)a + index * 16L);
         return result;
     }
-    internal static unsafe byte* cxp(F3UC* a, int index)
+    internal static unsafe byte* At(F3UC* a, int index)
     {
         byte* result = (byte*)(*(long*)a + index);
         return result;
     }
-    internal static unsafe void cxv(F3I* a)
+    internal static unsafe void Destroy(F3I* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe int* cxw(F3I* a, int index)
+    internal static unsafe int* At(F3I* a, int index)
     {
         int* result = (int*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe float* cxy(F3F* a, int index)
+    internal static unsafe float* At(F3F* a, int index)
     {
         float* result = (float*)(*(long*)a + index * 4L);
         return result;
     }
-    internal static unsafe void cyb(F3D* a)
+    internal static unsafe void Destroy(F3D* a)
     {
         if (*(long*)a != 0L)
         {
             Module1.eoy((void*)*(long*)a);
         }
     }
-    internal static unsafe double* cyc(F3D* a, int index)
+    internal static unsafe double* At(F3D* a, int index)
     {
         double* result = (double*)(*(long*)a + index * 8L);
         return result;
     }
-    internal static unsafe CompX* cye(F3CX* a, int index)
+    internal static unsafe CompX* At(F3CX* a, int index)
     {
         CompX* result = (CompX*)(*(long*)a + index * 16L);
         return result;
