@@ -123,21 +123,21 @@ internal partial class Module1
         result = true;
         return result;
     }
-    internal static unsafe void ctp(std.ds* a, ulong _Newsize)
+    internal static unsafe void resize(std.ds* a, ulong _Newsize)
     {
-        Module1.ctp(a, _Newsize, 0.0);
+        Module1.resize(a, _Newsize, 0.0);
     }
-    internal static unsafe void ctv(std.dt* a, ulong _Newsize)
+    internal static unsafe void resize(std.dt* a, ulong _Newsize)
     {
-        Module1.ctv(a, _Newsize, 0);
+        Module1.resize(a, _Newsize, 0);
     }
-    internal static unsafe void cub(std.du* a, ulong _Newsize)
+    internal static unsafe void resize(std.du* a, ulong _Newsize)
     {
-        Module1.cub(a, _Newsize, (byte)0);
+        Module1.resize(a, _Newsize, (byte)0);
     }
-    internal static unsafe void cvh(std.ex* a, ulong _Newsize)
+    internal static unsafe void resize(std.ex* a, ulong _Newsize)
     {
-        Module1.cvh(a, _Newsize, 0u);
+        Module1.resize(a, _Newsize, 0u);
     }
     internal static unsafe void Destroy(F1UC* a)
     {
@@ -255,498 +255,498 @@ internal partial class Module1
         CompX* result = (CompX*)(*(long*)a + index * 16L);
         return result;
     }
-    internal static unsafe void cyg(std.fo* a)
+    internal static unsafe void Destroy(std.fo* a)
     {
         Module1.cza((std.hp*)a);
     }
-    internal static unsafe void cyh(std.fs* a)
+    internal static unsafe void Destroy(std.fs* a)
     {
         Module1.czn((std.hr*)a);
     }
-    internal static unsafe void cyi(std.fw* a)
+    internal static unsafe void Destroy(std.fw* a)
     {
         Module1.czy((std.ht*)a);
     }
-    internal static unsafe void cyj(std.ga* a)
+    internal static unsafe void Destroy(std.ga* a)
     {
         Module1.daj((std.hv*)a);
     }
-    internal static unsafe void cyk(std.ge* a)
+    internal static unsafe void Destroy(std.ge* a)
     {
         Module1.daq((std.hw*)a);
     }
-    internal static unsafe void cyl(std.gi* a)
+    internal static unsafe void Destroy(std.gi* a)
     {
         Module1.dbb((std.hy*)a);
     }
-    internal static unsafe void cym(std.gm* a)
+    internal static unsafe void Destroy(std.gm* a)
     {
         Module1.dbi((std.hz*)a);
     }
-    internal static unsafe void cyn(std.gq* a)
+    internal static unsafe void Destroy(std.gq* a)
     {
         Module1.dbs((std.ia*)a);
     }
-    internal static unsafe void cyo(std.gu* a)
+    internal static unsafe void Destroy(std.gu* a)
     {
         Module1.dca((std.ib*)a);
     }
-    internal static unsafe void cyp(std.gy* a)
+    internal static unsafe void Destroy(std.gy* a)
     {
         Module1.dcm((std.ie*)a);
     }
-    internal static unsafe void cyq(std.hc* a)
+    internal static unsafe void Destroy(std.hc* a)
     {
         Module1.dct((std.ig*)a);
     }
-    internal static unsafe void cyr(std.hg* a)
+    internal static unsafe void Destroy(std.hg* a)
     {
         Module1.dda((std.ih*)a);
     }
-    internal static unsafe void cys(std.hk* a)
+    internal static unsafe void Destroy(std.hk* a)
     {
         Module1.ddh((std.ii*)a);
     }
-    internal static unsafe void cyt(std.ho* a)
+    internal static unsafe void Destroy(std.ho* a)
     {
         Module1.ddo((std.ij*)a);
     }
-    internal static unsafe std.fk* czb(std.fk* a)
+    internal static unsafe std.fk* Construct(std.fk* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fk* czb(std.fk* a, std.fk* b)
+    internal static unsafe std.fk* Construct(std.fk* a, std.fk* b)
     {
         return a;
     }
-    internal static unsafe std.fp* czo(std.fp* a)
+    internal static unsafe std.fp* Construct(std.fp* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fp* czo(std.fp* a, std.fp* b)
+    internal static unsafe std.fp* Construct(std.fp* a, std.fp* b)
     {
         return a;
     }
-    internal static unsafe void czp(std.fp* a, double* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.fp* a, double* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.ft* czz(std.ft* a)
+    internal static unsafe std.ft* Construct(std.ft* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ft* czz(std.ft* a, std.ft* b)
+    internal static unsafe std.ft* Construct(std.ft* a, std.ft* b)
     {
         return a;
     }
-    internal static unsafe std.fx* dak(std.fx* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fx* dak(std.fx* a, std.fx* b)
-    {
-        return a;
-    }
-    internal static unsafe std.gb* dar(std.gb* a)
+    internal static unsafe std.fx* Construct(std.fx* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gb* dar(std.gb* a, std.gb* b)
+    internal static unsafe std.fx* Construct(std.fx* a, std.fx* b)
     {
         return a;
     }
-    internal static unsafe std.gf* dbc(std.gf* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gf* dbc(std.gf* a, std.gf* b)
-    {
-        return a;
-    }
-    internal static unsafe std.gj* dbj(std.gj* a)
+    internal static unsafe std.gb* Construct(std.gb* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gj* dbj(std.gj* a, std.gj* b)
+    internal static unsafe std.gb* Construct(std.gb* a, std.gb* b)
     {
         return a;
     }
-    internal static unsafe std.gn* dbt(std.gn* a)
+    internal static unsafe std.gf* Construct(std.gf* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gn* dbt(std.gn* a, std.gn* b)
+    internal static unsafe std.gf* Construct(std.gf* a, std.gf* b)
     {
         return a;
     }
-    internal static unsafe void dbu(std.gn* a, std.du* _Ptr, ulong __unnamed001)
+    internal static unsafe std.gj* Construct(std.gj* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gj* Construct(std.gj* a, std.gj* b)
+    {
+        return a;
+    }
+    internal static unsafe std.gn* Construct(std.gn* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.gn* Construct(std.gn* a, std.gn* b)
+    {
+        return a;
+    }
+    internal static unsafe void deallocate(std.gn* a, std.du* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.gr* dcb(std.gr* a)
+    internal static unsafe std.gr* Construct(std.gr* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gr* dcb(std.gr* a, std.gr* b)
+    internal static unsafe std.gr* Construct(std.gr* a, std.gr* b)
     {
         return a;
     }
-    internal static unsafe std.gv* dcn(std.gv* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gv* dcn(std.gv* a, std.gv* b)
-    {
-        return a;
-    }
-    internal static unsafe std.gz* dcu(std.gz* a)
+    internal static unsafe std.gv* Construct(std.gv* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gz* dcu(std.gz* a, std.gz* b)
+    internal static unsafe std.gv* Construct(std.gv* a, std.gv* b)
     {
         return a;
     }
-    internal static unsafe std.hd* ddb(std.hd* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.hd* ddb(std.hd* a, std.hd* b)
-    {
-        return a;
-    }
-    internal static unsafe std.hh* ddi(std.hh* a)
+    internal static unsafe std.gz* Construct(std.gz* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.hh* ddi(std.hh* a, std.hh* b)
+    internal static unsafe std.gz* Construct(std.gz* a, std.gz* b)
     {
         return a;
     }
-    internal static unsafe std.hl* ddp(std.hl* a)
+    internal static unsafe std.hd* Construct(std.hd* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.hl* ddp(std.hl* a, std.hl* b)
+    internal static unsafe std.hd* Construct(std.hd* a, std.hd* b)
     {
         return a;
     }
-    internal static unsafe void ddv(std.iv* a)
+    internal static unsafe std.hh* Construct(std.hh* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.hh* Construct(std.hh* a, std.hh* b)
+    {
+        return a;
+    }
+    internal static unsafe std.hl* Construct(std.hl* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.hl* Construct(std.hl* a, std.hl* b)
+    {
+        return a;
+    }
+    internal static unsafe void Destroy(std.iv* a)
     {
         Module1.dgw((std.je*)a);
     }
-    internal static unsafe void ded(std.fk* a, CompX* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.fk* a, CompX* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe CompX* dee(std.fk* a, ulong _Count)
+    internal static unsafe CompX* allocate(std.fk* a, ulong _Count)
     {
         CompX* result = Module1.dth(_Count, 0L);
         return result;
     }
-    internal static unsafe void def(std.iy* a, std._Aux_cont* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.iy* a, std._Aux_cont* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe double* del(std.fp* a, ulong _Count)
+    internal static unsafe double* allocate(std.fp* a, ulong _Count)
     {
         double* result = Module1.dtm(_Count, 0L);
         return result;
     }
-    internal static unsafe void det(std.ft* a, int* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.ft* a, int* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe int* deu(std.ft* a, ulong _Count)
+    internal static unsafe int* allocate(std.ft* a, ulong _Count)
     {
         int* result = Module1.dtt(_Count, 0L);
         return result;
     }
-    internal static unsafe void dfb(std.fx* a, byte* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.fx* a, byte* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe byte* dfc(std.fx* a, ulong _Count)
+    internal static unsafe byte* allocate(std.fx* a, ulong _Count)
     {
         byte* result = Module1.dua(_Count, 0L);
         return result;
     }
-    internal static unsafe void dfj(std.gb* a, std.dr* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gb* a, std.dr* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dr* dfk(std.gb* a, ulong _Count)
+    internal static unsafe std.dr* allocate(std.gb* a, ulong _Count)
     {
         std.dr* result = Module1.duh(_Count, 0L);
         return result;
     }
-    internal static unsafe void dfr(std.gf* a, std.ds* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gf* a, std.ds* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.ds* dfs(std.gf* a, ulong _Count)
+    internal static unsafe std.ds* allocate(std.gf* a, ulong _Count)
     {
         std.ds* result = Module1.dun(_Count, 0L);
         return result;
     }
-    internal static unsafe void dfz(std.gj* a, std.dt* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gj* a, std.dt* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dt* dga(std.gj* a, ulong _Count)
+    internal static unsafe std.dt* allocate(std.gj* a, ulong _Count)
     {
         std.dt* result = Module1.duu(_Count, 0L);
         return result;
     }
-    internal static unsafe std.du* dgg(std.gn* a, ulong _Count)
+    internal static unsafe std.du* allocate(std.gn* a, ulong _Count)
     {
         std.du* result = Module1.duz(_Count, 0L);
         return result;
     }
-    internal static unsafe void dgn(std.gr* a, std.ex* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gr* a, std.ex* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.ex* dgo(std.gr* a, ulong _Count)
+    internal static unsafe std.ex* allocate(std.gr* a, ulong _Count)
     {
         std.ex* result = Module1.dvg(_Count, 0L);
         return result;
     }
-    internal static unsafe std.ir* dgx(std.ir* a)
+    internal static unsafe std.ir* Construct(std.ir* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ir* dgx(std.ir* a, std.ir* b)
+    internal static unsafe std.ir* Construct(std.ir* a, std.ir* b)
     {
         return a;
     }
-    internal static unsafe void dhe(std.gv* a, std.dy* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gv* a, std.dy* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dy* dhf(std.gv* a, ulong _Count)
+    internal static unsafe std.dy* allocate(std.gv* a, ulong _Count)
     {
         std.dy* result = Module1.dvr(_Count, 0L);
         return result;
     }
-    internal static unsafe void dhm(std.gz* a, std.dx* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.gz* a, std.dx* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dx* dhn(std.gz* a, ulong _Count)
+    internal static unsafe std.dx* allocate(std.gz* a, ulong _Count)
     {
         std.dx* result = Module1.dvy(_Count, 0L);
         return result;
     }
-    internal static unsafe void dhu(std.hd* a, std.dz* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hd* a, std.dz* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dz* dhv(std.hd* a, ulong _Count)
+    internal static unsafe std.dz* allocate(std.hd* a, ulong _Count)
     {
         std.dz* result = Module1.dwf(_Count, 0L);
         return result;
     }
-    internal static unsafe void dic(std.hh* a, std.dw* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hh* a, std.dw* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dw* did(std.hh* a, ulong _Count)
+    internal static unsafe std.dw* allocate(std.hh* a, ulong _Count)
     {
         std.dw* result = Module1.dwm(_Count, 0L);
         return result;
     }
-    internal static unsafe void dik(std.hl* a, std.dv* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.hl* a, std.dv* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe std.dv* dil(std.hl* a, ulong _Count)
+    internal static unsafe std.dv* allocate(std.hl* a, ulong _Count)
     {
         std.dv* result = Module1.dwt(_Count, 0L);
         return result;
     }
-    internal static unsafe std.hq* dir(std.hq* a, double* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.hq* Construct(std.hq* a, double* _Ptr, std._Container_base_aux* _Pvector)
     {
         Module1.dip((std.cv*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.hs* dit(std.hs* a, int* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.hs* Construct(std.hs* a, int* _Ptr, std._Container_base_aux* _Pvector)
     {
         Module1.dno((std.cw*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.hu* diy(std.hu* a, byte* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.hu* Construct(std.hu* a, byte* _Ptr, std._Container_base_aux* _Pvector)
     {
         Module1.diw((std.cx*)a, _Ptr, _Pvector);
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djd(std.cz* a, std.cz* _Right)
+    internal static unsafe bool NotEqual(std.cz* a, std.cz* _Right)
     {
         bool result = (!Module1.dnt(a, _Right)) ? true : false;
         return result;
     }
-    internal static unsafe std.hx* dje(std.hx* a, std.ds* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.hx* Construct(std.hx* a, std.ds* _Ptr, std._Container_base_aux* _Pvector)
     {
         Module1.djb((std.cz*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.ic* djl(std.ic* a, std.dy* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.ic* Construct(std.ic* a, std.dy* _Ptr, std._Container_base_aux* _Pvector)
     {
         Module1.djj((std.dd*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.ik* djr(std.ik* a, sbyte** _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.ik* Construct(std.ik* a, sbyte** _Ptr, std._Container_base_aux* _Pvector)
     {
         Module1.dog((std.di*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.jj* dke(std.jj* a)
+    internal static unsafe std.jj* Construct(std.jj* a)
     {
-        Module1.dkr((std.jw*)a);
+        Module1.Construct((std.jw*)a);
         return a;
     }
-    internal static unsafe std.jk* dkf(std.jk* a)
+    internal static unsafe std.jk* Construct(std.jk* a)
     {
-        Module1.dks((std.jx*)a);
+        Module1.Construct((std.jx*)a);
         return a;
     }
-    internal static unsafe std.jl* dkg(std.jl* a)
+    internal static unsafe std.jl* Construct(std.jl* a)
     {
-        Module1.dkt((std.jy*)a);
+        Module1.Construct((std.jy*)a);
         return a;
     }
-    internal static unsafe std.jm* dkh(std.jm* a)
+    internal static unsafe std.jm* Construct(std.jm* a)
     {
-        Module1.dku((std.jz*)a);
+        Module1.Construct((std.jz*)a);
         return a;
     }
-    internal static unsafe std.jn* dki(std.jn* a)
+    internal static unsafe std.jn* Construct(std.jn* a)
     {
-        Module1.dkv((std.ka*)a);
+        Module1.Construct((std.ka*)a);
         return a;
     }
-    internal static unsafe std.jo* dkj(std.jo* a)
+    internal static unsafe std.jo* Construct(std.jo* a)
     {
-        Module1.dkw((std.kb*)a);
+        Module1.Construct((std.kb*)a);
         return a;
     }
-    internal static unsafe std.jp* dkk(std.jp* a)
+    internal static unsafe std.jp* Construct(std.jp* a)
     {
-        Module1.dkx((std.kc*)a);
+        Module1.Construct((std.kc*)a);
         return a;
     }
-    internal static unsafe std.jq* dkl(std.jq* a)
+    internal static unsafe std.jq* Construct(std.jq* a)
     {
-        Module1.dky((std.kd*)a);
+        Module1.Construct((std.kd*)a);
         return a;
     }
-    internal static unsafe std.jr* dkm(std.jr* a)
+    internal static unsafe std.jr* Construct(std.jr* a)
     {
-        Module1.dkz((std.ke*)a);
+        Module1.Construct((std.ke*)a);
         return a;
     }
-    internal static unsafe std.js* dkn(std.js* a)
+    internal static unsafe std.js* Construct(std.js* a)
     {
-        Module1.dla((std.kf*)a);
+        Module1.Construct((std.kf*)a);
         return a;
     }
-    internal static unsafe std.jt* dko(std.jt* a)
+    internal static unsafe std.jt* Construct(std.jt* a)
     {
-        Module1.dlb((std.kg*)a);
+        Module1.Construct((std.kg*)a);
         return a;
     }
-    internal static unsafe std.ju* dkp(std.ju* a)
+    internal static unsafe std.ju* Construct(std.ju* a)
     {
-        Module1.dlc((std.kh*)a);
+        Module1.Construct((std.kh*)a);
         return a;
     }
-    internal static unsafe std.jv* dkq(std.jv* a)
+    internal static unsafe std.jv* Construct(std.jv* a)
     {
-        Module1.dld((std.ki*)a);
+        Module1.Construct((std.ki*)a);
         return a;
     }
-    internal static unsafe std.jw* dkr(std.jw* a)
-    {
-        Module1.cse((std._Iterator_base_aux*)a);
-        return a;
-    }
-    internal static unsafe std.jx* dks(std.jx* a)
+    internal static unsafe std.jw* Construct(std.jw* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.jy* dkt(std.jy* a)
+    internal static unsafe std.jx* Construct(std.jx* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.jz* dku(std.jz* a)
+    internal static unsafe std.jy* Construct(std.jy* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.ka* dkv(std.ka* a)
+    internal static unsafe std.jz* Construct(std.jz* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kb* dkw(std.kb* a)
+    internal static unsafe std.ka* Construct(std.ka* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kc* dkx(std.kc* a)
+    internal static unsafe std.kb* Construct(std.kb* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kd* dky(std.kd* a)
+    internal static unsafe std.kc* Construct(std.kc* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.ke* dkz(std.ke* a)
+    internal static unsafe std.kd* Construct(std.kd* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kf* dla(std.kf* a)
+    internal static unsafe std.ke* Construct(std.ke* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kg* dlb(std.kg* a)
+    internal static unsafe std.kf* Construct(std.kf* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kh* dlc(std.kh* a)
+    internal static unsafe std.kg* Construct(std.kg* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.ki* dld(std.ki* a)
+    internal static unsafe std.kh* Construct(std.kh* a)
     {
         Module1.cse((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe ulong dlg(std.fk* a)
+    internal static unsafe std.ki* Construct(std.ki* a)
+    {
+        Module1.cse((std._Iterator_base_aux*)a);
+        return a;
+    }
+    internal static unsafe ulong max_size(std.fk* a)
     {
         ulong num = 1152921504606846975uL;
         ulong result;
@@ -760,12 +760,12 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe std._Aux_cont* dlh(std.iy* a, ulong _Count)
+    internal static unsafe std._Aux_cont* allocate(std.iy* a, ulong _Count)
     {
         std._Aux_cont* result = Module1.dwx(_Count, 0L);
         return result;
     }
-    internal static unsafe ulong dlj(std.fp* a)
+    internal static unsafe ulong max_size(std.fp* a)
     {
         ulong num = 2305843009213693951uL;
         ulong result;
@@ -779,7 +779,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dll(std.ft* a)
+    internal static unsafe ulong max_size(std.ft* a)
     {
         ulong num = 4611686018427387903uL;
         ulong result;
@@ -793,7 +793,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dln(std.fx* a)
+    internal static unsafe ulong max_size(std.fx* a)
     {
         ulong num = 18446744073709551615uL;
         ulong result;
@@ -807,7 +807,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dlr(std.gb* a)
+    internal static unsafe ulong max_size(std.gb* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -821,7 +821,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dls(std.gf* a)
+    internal static unsafe ulong max_size(std.gf* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -835,7 +835,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dlw(std.gj* a)
+    internal static unsafe ulong max_size(std.gj* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -849,7 +849,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dlz(std.gn* a)
+    internal static unsafe ulong max_size(std.gn* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -863,7 +863,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dmd(std.gr* a)
+    internal static unsafe ulong max_size(std.gr* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -877,16 +877,16 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void dml(std.ir* a, uint* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.ir* a, uint* _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe uint* dmm(std.ir* a, ulong _Count)
+    internal static unsafe uint* allocate(std.ir* a, ulong _Count)
     {
         uint* result = Module1.dxf(_Count, 0L);
         return result;
     }
-    internal static unsafe ulong dmo(std.gv* a)
+    internal static unsafe ulong max_size(std.gv* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -900,7 +900,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dms(std.gz* a)
+    internal static unsafe ulong max_size(std.gz* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -914,7 +914,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dmw(std.hd* a)
+    internal static unsafe ulong max_size(std.hd* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -928,7 +928,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dna(std.hh* a)
+    internal static unsafe ulong max_size(std.hh* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -942,7 +942,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong dne(std.hl* a)
+    internal static unsafe ulong max_size(std.hl* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -956,119 +956,119 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void dni(std.kj* a, sbyte** _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.kj* a, sbyte** _Ptr, ulong __unnamed001)
     {
         Module1.delete((void*)_Ptr);
     }
-    internal static unsafe sbyte** dnj(std.kj* a, ulong _Count)
+    internal static unsafe sbyte** allocate(std.kj* a, ulong _Count)
     {
         sbyte** result = Module1.dxl(_Count, 0L);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnk(std.cu* a, std.cu* _Right)
+    internal static unsafe bool NotEqual(std.cu* a, std.cu* _Right)
     {
         bool result = ((!Module1.dpm(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnl(std.cv* a, std.cv* _Right)
+    internal static unsafe bool NotEqual(std.cv* a, std.cv* _Right)
     {
         bool result = ((!Module1.dpo(a, _Right)) ? true : false);
         return result;
     }
-    internal static unsafe std.hq* dnm(std.hq* a, long _Off)
+    internal static unsafe std.hq* Advance(std.hq* a, long _Off)
     {
         Module1.dpn((std.cv*)a, _Off);
         std.hq* result = a;
         return result;
     }
-    internal static unsafe std.hs* dnn(std.hs* a, long _Off)
+    internal static unsafe std.hs* Advance(std.hs* a, long _Off)
     {
         Module1.dpp((std.cw*)a, _Off);
         std.hs* result = a;
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnp(std.cw* a, std.cw* _Right)
+    internal static unsafe bool NotEqual(std.cw* a, std.cw* _Right)
     {
         bool result = ((!Module1.dpq(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnq(std.cx* a, std.cx* _Right)
+    internal static unsafe bool NotEqual(std.cx* a, std.cx* _Right)
     {
         bool result = ((!Module1.dps(a, _Right)) ? true : false);
         return result;
     }
-    internal static unsafe std.hu* dnr(std.hu* a, long _Off)
+    internal static unsafe std.hu* Advance(std.hu* a, long _Off)
     {
         Module1.dpr((std.cx*)a, _Off);
         std.hu* result = a;
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dns(std.cy* a, std.cy* _Right)
+    internal static unsafe bool NotEqual(std.cy* a, std.cy* _Right)
     {
         bool result = ((!Module1.dpu(a, _Right)) ? true : false);
         return result;
     }
-    internal static unsafe std.hx* dnu(std.hx* a, long _Off)
+    internal static unsafe std.hx* Advance(std.hx* a, long _Off)
     {
         Module1.dpv((std.cz*)a, _Off);
         std.hx* result = a;
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnv(std.da* a, std.da* _Right)
+    internal static unsafe bool NotEqual(std.da* a, std.da* _Right)
     {
         bool result = ((!Module1.dpx(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnw(std.db* a, std.db* _Right)
+    internal static unsafe bool NotEqual(std.db* a, std.db* _Right)
     {
         bool result = ((!Module1.dpz(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dnx(std.dc* a, std.dc* _Right)
+    internal static unsafe bool NotEqual(std.dc* a, std.dc* _Right)
     {
         bool result = ((!Module1.dqb(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dny(std.dd* a, std.dd* _Right)
+    internal static unsafe bool NotEqual(std.dd* a, std.dd* _Right)
     {
         bool result = ((!Module1.dqd(a, _Right)) ? true : false);
         return result;
     }
-    internal static unsafe std.ic* dnz(std.ic* a, long _Off)
+    internal static unsafe std.ic* Advance(std.ic* a, long _Off)
     {
         Module1.dqc((std.dd*)a, _Off);
         std.ic* result = a;
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool doa(std.de* a, std.de* _Right)
+    internal static unsafe bool NotEqual(std.de* a, std.de* _Right)
     {
         bool result = ((!Module1.dqf(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dob(std.df* a, std.df* _Right)
+    internal static unsafe bool NotEqual(std.df* a, std.df* _Right)
     {
         bool result = ((!Module1.dqh(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dod(std.dg* a, std.dg* _Right)
+    internal static unsafe bool NotEqual(std.dg* a, std.dg* _Right)
     {
         bool result = ((!Module1.dqj(a, _Right)) ? true : false);
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool doe(std.dh* a, std.dh* _Right)
+    internal static unsafe bool NotEqual(std.dh* a, std.dh* _Right)
     {
         bool result = ((!Module1.dql(a, _Right)) ? true : false);
         return result;
