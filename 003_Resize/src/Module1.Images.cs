@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    // Image buffers: operator new, zeroed; freed by eoy.
+    // Image buffers: operator new, zeroed; freed by DeleteBuffer.
     internal static unsafe void* NewZeroed(long n)
     {
         byte* p = (byte*)@new((ulong)n);
@@ -16,7 +16,7 @@ internal partial class Module1
         return p;
     }
 
-    internal static unsafe void eoy(void* p)
+    internal static unsafe void DeleteBuffer(void* p)
     {
         if (p != null)
         {
@@ -27,7 +27,7 @@ internal partial class Module1
     // Frees the old buffer of an image (pointer at offset 0, then W, H, Z), allocates W*H*Z elements, sets the sizes.
     private static unsafe void ResizeImage(void* T, int size, int dims, int W, int H, int Z)
     {
-        eoy(*(void**)T);
+        DeleteBuffer(*(void**)T);
         *(void**)T = NewZeroed((long)W * H * Z * size);
         int* s = (int*)((byte*)T + 8);
         s[0] = W;
@@ -227,8 +227,8 @@ internal partial class Module1
             {
                 O->Data[y * W + x] = *Cell(Row(P, (ulong)y), (ulong)x);
             }
-            eoy(Row(P, (ulong)y)->_Myfirst);
+            DeleteBuffer(Row(P, (ulong)y)->_Myfirst);
         }
-        eoy(P->_Myfirst);
+        DeleteBuffer(P->_Myfirst);
     }
 }

@@ -7,7 +7,7 @@ internal partial class Module1
     // Planes are vectors of H rows of W, volumes vectors of Z planes.
     internal static unsafe void Resize<T>(vector<vector<T>>* P, int W, int H) where T : unmanaged
     {
-        for (ulong i = (ulong)H; i < P->size(); i++) eoy(P->at(i)->_Myfirst);
+        for (ulong i = (ulong)H; i < P->size(); i++) DeleteBuffer(P->at(i)->_Myfirst);
         P->resize((ulong)H);
         for (int i = 0; i < H; i++)
         {
@@ -146,7 +146,7 @@ internal partial class Module1
         return s / fact;
     }
 
-    // One int per pixel, row after row: its packed ARGB (Color.ToArgb); freed by eoy.
+    // One int per pixel, row after row: its packed ARGB (Color.ToArgb); freed by DeleteBuffer.
     internal static unsafe int* BmpToI(Bitmap bmp, int* W, int* H)
     {
         *W = bmp.Width;

@@ -35,7 +35,7 @@ namespace std
             T* p = (T*)Module1.NewZeroed((long)n * sizeof(T));
             ulong kept = Math.Min(n, size());
             Buffer.MemoryCopy(_Myfirst, p, (long)n * sizeof(T), (long)kept * sizeof(T));
-            Module1.eoy(_Myfirst);
+            Module1.DeleteBuffer(_Myfirst);
             _Myfirst = p;
             _Mylast = p + n;
             _Myend = p + n;

@@ -143,7 +143,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe byte* At(F1UC* a, int index)
@@ -155,7 +155,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe double* At(F1D* a, int index)
@@ -167,7 +167,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe byte* At(F2UC* a, int index)
@@ -179,7 +179,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe int* At(F2I* a, int index)
@@ -191,7 +191,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe float* At(F2F* a, int index)
@@ -203,7 +203,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe double* At(F2D* a, int index)
@@ -225,7 +225,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe int* At(F3I* a, int index)
@@ -242,7 +242,7 @@ internal partial class Module1
     {
         if (*(long*)a != 0L)
         {
-            Module1.eoy((void*)*(long*)a);
+            Module1.DeleteBuffer((void*)*(long*)a);
         }
     }
     internal static unsafe double* At(F3D* a, int index)
