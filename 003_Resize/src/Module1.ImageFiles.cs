@@ -102,7 +102,7 @@ internal partial class Module1
                         *At(IB, j) = I_UC[i]; i++;
                         *At(IG, j) = I_UC[i]; i++;
                         *At(IR, j) = I_UC[i];
-                        int iv = (int)((*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3);
+                        int iv = (*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3;
                         *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
@@ -127,7 +127,7 @@ internal partial class Module1
                         *At(IR, j) = I_UCt[i]; i++;
                         *At(IG, j) = I_UCt[i]; i++;
                         *At(IB, j) = I_UCt[i];
-                        int iv = (int)((*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3);
+                        int iv = (*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3;
                         *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
@@ -152,7 +152,7 @@ internal partial class Module1
                         *At(IB, j) = I_UCs[i]; i++;
                         *At(IG, j) = I_UCs[i]; i++;
                         *At(IR, j) = I_UCs[i]; i++;
-                        int iv = (int)((*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3);
+                        int iv = (*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3;
                         *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
@@ -270,7 +270,7 @@ internal partial class Module1
                         *At(VUCB, BanNUMz) = I_UC[i]; i++;
                         *At(VUCG, BanNUMz) = I_UC[i]; i++;
                         *At(VUCR, BanNUMz) = I_UC[i];
-                        int iv = (int)((*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3);
+                        int iv = (*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3;
                         *(sbyte*)At(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
                     }
@@ -303,7 +303,7 @@ internal partial class Module1
                         *At(VUCR, qar) = I_UCn[i]; i++;
                         *At(VUCG, qar) = I_UCn[i]; i++;
                         *At(VUCB, qar) = I_UCn[i];
-                        int iv = (int)((*At(VUCR, qar) + *At(VUCG, qar) + *At(VUCB, qar)) / 3);
+                        int iv = (*At(VUCR, qar) + *At(VUCG, qar) + *At(VUCB, qar)) / 3;
                         *(sbyte*)At(VUC, qar) = (sbyte)(iv);
                         qar++;
                     }
@@ -336,7 +336,7 @@ internal partial class Module1
                         *At(VUCB, BanNUMz) = I_UCp[i]; i++;
                         *At(VUCG, BanNUMz) = I_UCp[i]; i++;
                         *At(VUCR, BanNUMz) = I_UCp[i]; i++;
-                        int iv = (int)((*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3);
+                        int iv = (*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3;
                         *(sbyte*)At(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
                     }
@@ -749,7 +749,7 @@ internal partial class Module1
 
         bmd = bd.LockBits(bt, ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
-        IntPtr Iptr = (IntPtr)bmd.Scan0;
+        IntPtr Iptr = bmd.Scan0;
 
         tbv = new Byte[bmd.Stride * bmd.Height];
 

@@ -35,8 +35,8 @@ internal partial class Module1
         fs = File.Open(fn, FileMode.Open, FileAccess.Read);
         decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
 
-        *W = (int)decoder.Frames[0].PixelWidth;
-        *H = (int)decoder.Frames[0].PixelHeight;
+        *W = decoder.Frames[0].PixelWidth;
+        *H = decoder.Frames[0].PixelHeight;
         *Z = decoder.Frames.Count;
         fs.Close();
 

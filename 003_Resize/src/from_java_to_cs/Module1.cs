@@ -28,7 +28,7 @@ unsafe internal partial class Module1
 
 		if (methode == Methode.ppv)
 		{
-			iv = (uint)*Cell(Row(Plane(IM, (ulong)(int)(k + 0.5)), (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
+			iv = *Cell(Row(Plane(IM, (ulong)(int)(k + 0.5)), (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
 		}
 		else if (methode == Methode.bilineaire)
 		{
@@ -40,54 +40,54 @@ unsafe internal partial class Module1
 			uk = k - ii;
 			if (plan.CompareTo("YZ") == 0)
 			{
-				v011 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
+				v011 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
 				if (uj != 0)
 				{
-					v010 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
+					v010 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
 				}
 				if (uk != 0)
 				{
-					v111 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
+					v111 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
 				}
 				if (uj != 0 && uk != 0)
 				{
-					v110 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)(jj + 1)), (ulong)kk);
+					v110 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)(jj + 1)), (ulong)kk);
 				}
 				i = uj;
 				j = uk;
 			}
 			else if (plan.CompareTo("XZ") == 0)
 			{
-				v011 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
+				v011 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
 				if (ui != 0)
 				{
-					v010 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
+					v010 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
 				}
 				if (uk != 0)
 				{
-					v111 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
+					v111 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
 				}
 				if (ui != 0 && uk != 0)
 				{
-					v110 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)(kk + 1));
+					v110 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)(kk + 1));
 				}
 				i = ui;
 				j = uk;
 			}
 			else if (plan.CompareTo("XY") == 0)
 			{
-				v011 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
+				v011 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
 				if (ui != 0)
 				{
-					v010 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
+					v010 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
 				}
 				if (uj != 0)
 				{
-					v111 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
+					v111 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
 				}
 				if (ui != 0 && uj != 0)
 				{
-					v110 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)(kk + 1));
+					v110 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)(kk + 1));
 				}
 				i = ui;
 				j = uj;
@@ -264,7 +264,7 @@ unsafe internal partial class Module1
 
 		if (methode == Methode.ppv)
 		{
-			Value = (uint)*Cell(Row(IM, (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
+			Value = *Cell(Row(IM, (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
 		}
 		else if (methode == Methode.bilineaire)
 		{
@@ -272,18 +272,18 @@ unsafe internal partial class Module1
 			jj = (int)j;
 			ui = i - ii;
 			uj = j - jj;
-			v01 = (uint)*Cell(Row(IM, (ulong)jj), (ulong)ii);
+			v01 = *Cell(Row(IM, (ulong)jj), (ulong)ii);
 			if (ui != 0)
 			{
-				v00 = (uint)*Cell(Row(IM, (ulong)jj), (ulong)(ii + 1));
+				v00 = *Cell(Row(IM, (ulong)jj), (ulong)(ii + 1));
 			}
 			if (uj != 0)
 			{
-				v11 = (uint)*Cell(Row(IM, (ulong)(jj + 1)), (ulong)ii);
+				v11 = *Cell(Row(IM, (ulong)(jj + 1)), (ulong)ii);
 			}
 			if (ui != 0 && uj != 0)
 			{
-				v10 = (uint)*Cell(Row(IM, (ulong)(jj + 1)), (ulong)(ii + 1));
+				v10 = *Cell(Row(IM, (ulong)(jj + 1)), (ulong)(ii + 1));
 			}
 			Value = (uint)((1 - ui) * (1 - uj) * v01 + ui * (1 - uj) * v00 + (1 - ui) * uj * v11 + ui * uj * v10);
 		}
@@ -770,10 +770,10 @@ unsafe internal partial class Module1
 		int vf;
 		bool ok;
 
-		vi = (int)Module1.GetH(In);
-		hi = (int)Module1.GetW(In);
-		vf = (int)Module1.GetH(Out);
-		hf = (int)Module1.GetW(Out);
+		vi = Module1.GetH(In);
+		hi = Module1.GetW(In);
+		vf = Module1.GetH(Out);
+		hf = Module1.GetW(Out);
 		for (v = 0; v < vf; v++)
 		{
 			hy = ((double)v / vf);

@@ -46,11 +46,11 @@ internal partial class Module1
                             int num4 = i * bitmapData.Stride;
                             for (int j = 0; j < num; j++)
                             {
-                                int num5 = ((int)compose * *Module1.At(TB, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
+                                int num5 = (compose * *Module1.At(TB, num3) + (byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
                                 array[num4 + j * 3] = (byte)num5;
-                                int num6 = ((int)compose * *Module1.At(TG, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
+                                int num6 = (compose * *Module1.At(TG, num3) + (byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
                                 array[num4 + j * 3 + 1] = (byte)num6;
-                                int num7 = ((int)compose * *Module1.At(TR, num3) + (int)(byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
+                                int num7 = (compose * *Module1.At(TR, num3) + (byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
                                 array[num4 + j * 3 + 2] = (byte)num7;
                                 num3++;
                             }
@@ -133,7 +133,7 @@ internal partial class Module1
     }
     internal static unsafe void resize(std.du* a, ulong _Newsize)
     {
-        Module1.resize(a, _Newsize, (byte)0);
+        Module1.resize(a, _Newsize, 0);
     }
     internal static unsafe void resize(std.ex* a, ulong _Newsize)
     {
@@ -331,7 +331,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.fp* a, double* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.ft* Construct(std.ft* a)
     {
@@ -389,7 +389,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gn* a, std.du* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.gr* Construct(std.gr* a)
     {
@@ -451,7 +451,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.fk* a, CompX* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe CompX* allocate(std.fk* a, ulong _Count)
     {
@@ -460,7 +460,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.iy* a, std._Aux_cont* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe double* allocate(std.fp* a, ulong _Count)
     {
@@ -469,7 +469,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.ft* a, int* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe int* allocate(std.ft* a, ulong _Count)
     {
@@ -478,7 +478,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.fx* a, byte* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe byte* allocate(std.fx* a, ulong _Count)
     {
@@ -487,7 +487,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gb* a, std.dr* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dr* allocate(std.gb* a, ulong _Count)
     {
@@ -496,7 +496,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gf* a, std.ds* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.ds* allocate(std.gf* a, ulong _Count)
     {
@@ -505,7 +505,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gj* a, std.dt* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dt* allocate(std.gj* a, ulong _Count)
     {
@@ -519,7 +519,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gr* a, std.ex* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.ex* allocate(std.gr* a, ulong _Count)
     {
@@ -537,7 +537,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gv* a, std.dy* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dy* allocate(std.gv* a, ulong _Count)
     {
@@ -546,7 +546,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.gz* a, std.dx* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dx* allocate(std.gz* a, ulong _Count)
     {
@@ -555,7 +555,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.hd* a, std.dz* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dz* allocate(std.hd* a, ulong _Count)
     {
@@ -564,7 +564,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.hh* a, std.dw* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dw* allocate(std.hh* a, ulong _Count)
     {
@@ -573,7 +573,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.hl* a, std.dv* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe std.dv* allocate(std.hl* a, ulong _Count)
     {
@@ -879,7 +879,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.ir* a, uint* _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe uint* allocate(std.ir* a, ulong _Count)
     {
@@ -958,7 +958,7 @@ internal partial class Module1
     }
     internal static unsafe void deallocate(std.kj* a, sbyte** _Ptr, ulong __unnamed001)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
     internal static unsafe sbyte** allocate(std.kj* a, ulong _Count)
     {

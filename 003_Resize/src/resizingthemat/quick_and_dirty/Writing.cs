@@ -477,8 +477,8 @@ unsafe partial class Module1
     {
         double mean = 0;
         int x, y, X, Y;
-        X = (int)GetW(I);
-        Y = (int)GetH(I);
+        X = GetW(I);
+        Y = GetH(I);
 
         for (y = 0; y < Y; y++)
             for (x = 0; x < X; x++)
@@ -491,12 +491,12 @@ unsafe partial class Module1
     {
         double mean = 0;
         int x, y, X, Y;
-        X = (int)GetW(I);
-        Y = (int)GetH(I);
+        X = GetW(I);
+        Y = GetH(I);
 
         for (y = 0; y < Y; y++)
             for (x = 0; x < X; x++)
-                mean += (uint)*UIntAt(UIntRowAt(I, (ulong)y), (ulong)x);
+                mean += *UIntAt(UIntRowAt(I, (ulong)y), (ulong)x);
 
         mean /= (X * Y);
         return mean;
@@ -505,8 +505,8 @@ unsafe partial class Module1
     {
         double mean = 0;
         int x, y, X, Y;
-        X = (int)GetW(I);
-        Y = (int)GetH(I);
+        X = GetW(I);
+        Y = GetH(I);
 
         for (y = 0; y < Y; y++)
             for (x = 0; x < X; x++)
@@ -563,7 +563,7 @@ unsafe partial class Module1
         {
             for (z = 0; z < X; z++)
                 for (y = 0; y < Y; y++)
-                    mean += (uint)*UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)y), (ulong)indice);
+                    mean += *UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)y), (ulong)indice);
 
             mean /= (Y * X);
         }
@@ -571,7 +571,7 @@ unsafe partial class Module1
         {
             for (z = 0; z < X; z++)
                 for (x = 0; x < Z; x++)
-                    mean += (uint)*UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)indice), (ulong)x);
+                    mean += *UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)indice), (ulong)x);
 
             mean /= (Z * X);
         }
@@ -579,7 +579,7 @@ unsafe partial class Module1
         {
             for (y = 0; y < Y; y++)
                 for (x = 0; x < Z; x++)
-                    mean += (uint)*UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)indice), (ulong)y), (ulong)x);
+                    mean += *UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)indice), (ulong)y), (ulong)x);
 
             mean /= (Z * Y);
         }
