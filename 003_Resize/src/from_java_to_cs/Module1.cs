@@ -96,7 +96,7 @@ unsafe internal partial class Module1
 		}
 		else
 		{
-			iv = 4294967295;
+			iv = uint.MaxValue;
 		}
 		return iv;
 	}
@@ -289,7 +289,7 @@ unsafe internal partial class Module1
 		}
 		else
 		{
-			Value = 4294967295;
+			Value = uint.MaxValue;
 		}
 		return Value;
 	}
@@ -330,7 +330,7 @@ unsafe internal partial class Module1
 		}
 		else
 		{
-			Value = 4294967295;
+			Value = uint.MaxValue;
 		}
 		return Value;
 	}
