@@ -19,9 +19,9 @@ internal partial class Module1
             }
             else
             {
-                int num = Module1.GetW(TR);
-                int num2 = Module1.GetH(TR);
-                if (num != bmp.Width || num2 != bmp.Height)
+                int w = Module1.GetW(TR);
+                int h = Module1.GetH(TR);
+                if (w != bmp.Width || h != bmp.Height)
                 {
                     result = new Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
                 }
@@ -34,32 +34,24 @@ internal partial class Module1
                     else
                     {
                         Rectangle rectangle = new Rectangle(0, 0, bmp.Width, bmp.Height);
-                        System.Drawing.Imaging.BitmapData bitmapData = null;
-                        bitmapData = bmp.LockBits(rectangle, System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                        IntPtr scan = bitmapData.Scan0;
-                        byte[] array = null;
-                        array = new byte[bitmapData.Stride * bitmapData.Height];
-                        System.Runtime.InteropServices.Marshal.Copy(scan, array, 0, bitmapData.Stride * bitmapData.Height);
-                        int num3 = 0;
-                        for (int i = 0; i < num2; i++)
+                        System.Drawing.Imaging.BitmapData bitmapData = bmp.LockBits(rectangle, System.Drawing.Imaging.ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+                        byte[] pixels = new byte[bitmapData.Stride * bitmapData.Height];
+                        System.Runtime.InteropServices.Marshal.Copy(bitmapData.Scan0, pixels, 0, bitmapData.Stride * bitmapData.Height);
+                        int k = 0;
+                        for (int i = 0; i < h; i++)
                         {
-                            int num4 = i * bitmapData.Stride;
-                            for (int j = 0; j < num; j++)
+                            int row = i * bitmapData.Stride;
+                            for (int j = 0; j < w; j++)
                             {
-                                int num5 = (compose * *Module1.At(TB, num3) + (byte.MaxValue - compose) * array[num4 + j * 3]) / 255;
-                                array[num4 + j * 3] = (byte)num5;
-                                int num6 = (compose * *Module1.At(TG, num3) + (byte.MaxValue - compose) * array[num4 + j * 3 + 1]) / 255;
-                                array[num4 + j * 3 + 1] = (byte)num6;
-                                int num7 = (compose * *Module1.At(TR, num3) + (byte.MaxValue - compose) * array[num4 + j * 3 + 2]) / 255;
-                                array[num4 + j * 3 + 2] = (byte)num7;
-                                num3++;
+                                pixels[row + j * 3] = (byte)((compose * *Module1.At(TB, k) + (byte.MaxValue - compose) * pixels[row + j * 3]) / 255);
+                                pixels[row + j * 3 + 1] = (byte)((compose * *Module1.At(TG, k) + (byte.MaxValue - compose) * pixels[row + j * 3 + 1]) / 255);
+                                pixels[row + j * 3 + 2] = (byte)((compose * *Module1.At(TR, k) + (byte.MaxValue - compose) * pixels[row + j * 3 + 2]) / 255);
+                                k++;
                             }
                         }
-                        IntPtr scan2 = bitmapData.Scan0;
-                        System.Runtime.InteropServices.Marshal.Copy(array, 0, scan2, bitmapData.Stride * bitmapData.Height);
+                        System.Runtime.InteropServices.Marshal.Copy(pixels, 0, bitmapData.Scan0, bitmapData.Stride * bitmapData.Height);
                         bmp.UnlockBits(bitmapData);
-                        Bitmap bitmap = bmp.Clone(rectangle, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
-                        result = bitmap;
+                        result = bmp.Clone(rectangle, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
                     }
                 }
             }
@@ -89,27 +81,22 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool F2UCPourAffichage(F2UC* IM, F2UC* IMR, F2UC* IMG, F2UC* IMB, int WB, int HB, cLUT* CLUT, int decalX, int decalY, double s, int fact)
     {
-        bool result = Module1.F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact);
-        return result;
+        return Module1.F2UCPourAffichage(IM, IM, IM, IMR, IMG, IMB, WB, HB, CLUT, decalX, decalY, s, fact);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool SendToClipboard(F2UC* I)
     {
-        int num = Module1.GetW(I);
-        int num2 = Module1.GetH(I);
-        int num3 = num * num2;
-        byte[] array = null;
-        array = new byte[num3];
-        int i = 0;
-        for (i = 0; i < num3; i++)
+        int w = Module1.GetW(I);
+        int h = Module1.GetH(I);
+        int n = w * h;
+        byte[] pixels = new byte[n];
+        for (int i = 0; i < n; i++)
         {
-            array[i] = *Module1.At(I, i);
+            pixels[i] = *Module1.At(I, i);
         }
-        System.Windows.Media.Imaging.BitmapSource bitmapSource = null;
         double dpiX = 96.0;
         double dpiY = 96.0;
-        bitmapSource = System.Windows.Media.Imaging.BitmapSource.Create(num, num2, dpiX, dpiY, System.Windows.Media.PixelFormats.Gray8, System.Windows.Media.Imaging.BitmapPalettes.Gray256, array, num);
-        bool result;
+        System.Windows.Media.Imaging.BitmapSource bitmapSource = System.Windows.Media.Imaging.BitmapSource.Create(w, h, dpiX, dpiY, System.Windows.Media.PixelFormats.Gray8, System.Windows.Media.Imaging.BitmapPalettes.Gray256, pixels, w);
         try
         {
             System.Windows.Clipboard.SetImage(bitmapSource);
@@ -117,11 +104,9 @@ internal partial class Module1
         }
         catch (Exception)
         {
-            result = false;
-            return result;
+            return false;
         }
-        result = true;
-        return result;
+        return true;
     }
     internal static unsafe void resize(std.ds* a, ulong _Newsize)
     {
