@@ -133,8 +133,7 @@ internal partial class Module1
     }
     internal static unsafe byte* At(F1UC* a, int index)
     {
-        byte* result = (byte*)(*(long*)a + index);
-        return result;
+        return (byte*)(*(long*)a + index);
     }
     internal static unsafe void Destroy(F1D* a)
     {
@@ -145,8 +144,7 @@ internal partial class Module1
     }
     internal static unsafe double* At(F1D* a, int index)
     {
-        double* result = (double*)(*(long*)a + index * 8L);
-        return result;
+        return (double*)(*(long*)a + index * 8L);
     }
     internal static unsafe void Destroy(F2UC* a)
     {
@@ -157,8 +155,7 @@ internal partial class Module1
     }
     internal static unsafe byte* At(F2UC* a, int index)
     {
-        byte* result = (byte*)(*(long*)a + index);
-        return result;
+        return (byte*)(*(long*)a + index);
     }
     internal static unsafe void Destroy(F2I* a)
     {
@@ -169,8 +166,7 @@ internal partial class Module1
     }
     internal static unsafe int* At(F2I* a, int index)
     {
-        int* result = (int*)(*(long*)a + index * 4L);
-        return result;
+        return (int*)(*(long*)a + index * 4L);
     }
     internal static unsafe void Destroy(F2F* a)
     {
@@ -181,8 +177,7 @@ internal partial class Module1
     }
     internal static unsafe float* At(F2F* a, int index)
     {
-        float* result = (float*)(*(long*)a + index * 4L);
-        return result;
+        return (float*)(*(long*)a + index * 4L);
     }
     internal static unsafe void Destroy(F2D* a)
     {
@@ -193,18 +188,15 @@ internal partial class Module1
     }
     internal static unsafe double* At(F2D* a, int index)
     {
-        double* result = (double*)(*(long*)a + index * 8L);
-        return result;
+        return (double*)(*(long*)a + index * 8L);
     }
     internal static unsafe CompX* At(F2CX* a, int index)
     {
-        CompX* result = (CompX*)(*(long*)a + index * 16L);
-        return result;
+        return (CompX*)(*(long*)a + index * 16L);
     }
     internal static unsafe byte* At(F3UC* a, int index)
     {
-        byte* result = (byte*)(*(long*)a + index);
-        return result;
+        return (byte*)(*(long*)a + index);
     }
     internal static unsafe void Destroy(F3I* a)
     {
@@ -215,13 +207,11 @@ internal partial class Module1
     }
     internal static unsafe int* At(F3I* a, int index)
     {
-        int* result = (int*)(*(long*)a + index * 4L);
-        return result;
+        return (int*)(*(long*)a + index * 4L);
     }
     internal static unsafe float* At(F3F* a, int index)
     {
-        float* result = (float*)(*(long*)a + index * 4L);
-        return result;
+        return (float*)(*(long*)a + index * 4L);
     }
     internal static unsafe void Destroy(F3D* a)
     {
@@ -232,13 +222,11 @@ internal partial class Module1
     }
     internal static unsafe double* At(F3D* a, int index)
     {
-        double* result = (double*)(*(long*)a + index * 8L);
-        return result;
+        return (double*)(*(long*)a + index * 8L);
     }
     internal static unsafe CompX* At(F3CX* a, int index)
     {
-        CompX* result = (CompX*)(*(long*)a + index * 16L);
-        return result;
+        return (CompX*)(*(long*)a + index * 16L);
     }
     internal static unsafe void Destroy(std.fo* a)
     {
@@ -440,8 +428,7 @@ internal partial class Module1
     }
     internal static unsafe CompX* allocate(std.fk* a, ulong _Count)
     {
-        CompX* result = Module1.dth(_Count, 0L);
-        return result;
+        return Module1.dth(_Count, 0L);
     }
     internal static unsafe void deallocate(std.iy* a, std._Aux_cont* _Ptr, ulong __unnamed001)
     {
@@ -449,8 +436,7 @@ internal partial class Module1
     }
     internal static unsafe double* allocate(std.fp* a, ulong _Count)
     {
-        double* result = Module1.dtm(_Count, 0L);
-        return result;
+        return Module1.dtm(_Count, 0L);
     }
     internal static unsafe void deallocate(std.ft* a, int* _Ptr, ulong __unnamed001)
     {
@@ -458,8 +444,7 @@ internal partial class Module1
     }
     internal static unsafe int* allocate(std.ft* a, ulong _Count)
     {
-        int* result = Module1.dtt(_Count, 0L);
-        return result;
+        return Module1.dtt(_Count, 0L);
     }
     internal static unsafe void deallocate(std.fx* a, byte* _Ptr, ulong __unnamed001)
     {
@@ -467,8 +452,7 @@ internal partial class Module1
     }
     internal static unsafe byte* allocate(std.fx* a, ulong _Count)
     {
-        byte* result = Module1.dua(_Count, 0L);
-        return result;
+        return Module1.dua(_Count, 0L);
     }
     internal static unsafe void deallocate(std.gb* a, std.dr* _Ptr, ulong __unnamed001)
     {
@@ -476,8 +460,7 @@ internal partial class Module1
     }
     internal static unsafe std.dr* allocate(std.gb* a, ulong _Count)
     {
-        std.dr* result = Module1.duh(_Count, 0L);
-        return result;
+        return Module1.duh(_Count, 0L);
     }
     internal static unsafe void deallocate(std.gf* a, std.ds* _Ptr, ulong __unnamed001)
     {
@@ -485,8 +468,7 @@ internal partial class Module1
     }
     internal static unsafe std.ds* allocate(std.gf* a, ulong _Count)
     {
-        std.ds* result = Module1.dun(_Count, 0L);
-        return result;
+        return Module1.dun(_Count, 0L);
     }
     internal static unsafe void deallocate(std.gj* a, std.dt* _Ptr, ulong __unnamed001)
     {
@@ -494,13 +476,11 @@ internal partial class Module1
     }
     internal static unsafe std.dt* allocate(std.gj* a, ulong _Count)
     {
-        std.dt* result = Module1.duu(_Count, 0L);
-        return result;
+        return Module1.duu(_Count, 0L);
     }
     internal static unsafe std.du* allocate(std.gn* a, ulong _Count)
     {
-        std.du* result = Module1.duz(_Count, 0L);
-        return result;
+        return Module1.duz(_Count, 0L);
     }
     internal static unsafe void deallocate(std.gr* a, std.ex* _Ptr, ulong __unnamed001)
     {
@@ -508,8 +488,7 @@ internal partial class Module1
     }
     internal static unsafe std.ex* allocate(std.gr* a, ulong _Count)
     {
-        std.ex* result = Module1.dvg(_Count, 0L);
-        return result;
+        return Module1.dvg(_Count, 0L);
     }
     internal static unsafe std.ir* Construct(std.ir* a)
     {
@@ -526,8 +505,7 @@ internal partial class Module1
     }
     internal static unsafe std.dy* allocate(std.gv* a, ulong _Count)
     {
-        std.dy* result = Module1.dvr(_Count, 0L);
-        return result;
+        return Module1.dvr(_Count, 0L);
     }
     internal static unsafe void deallocate(std.gz* a, std.dx* _Ptr, ulong __unnamed001)
     {
@@ -535,8 +513,7 @@ internal partial class Module1
     }
     internal static unsafe std.dx* allocate(std.gz* a, ulong _Count)
     {
-        std.dx* result = Module1.dvy(_Count, 0L);
-        return result;
+        return Module1.dvy(_Count, 0L);
     }
     internal static unsafe void deallocate(std.hd* a, std.dz* _Ptr, ulong __unnamed001)
     {
@@ -544,8 +521,7 @@ internal partial class Module1
     }
     internal static unsafe std.dz* allocate(std.hd* a, ulong _Count)
     {
-        std.dz* result = Module1.dwf(_Count, 0L);
-        return result;
+        return Module1.dwf(_Count, 0L);
     }
     internal static unsafe void deallocate(std.hh* a, std.dw* _Ptr, ulong __unnamed001)
     {
@@ -553,8 +529,7 @@ internal partial class Module1
     }
     internal static unsafe std.dw* allocate(std.hh* a, ulong _Count)
     {
-        std.dw* result = Module1.dwm(_Count, 0L);
-        return result;
+        return Module1.dwm(_Count, 0L);
     }
     internal static unsafe void deallocate(std.hl* a, std.dv* _Ptr, ulong __unnamed001)
     {
@@ -562,8 +537,7 @@ internal partial class Module1
     }
     internal static unsafe std.dv* allocate(std.hl* a, ulong _Count)
     {
-        std.dv* result = Module1.dwt(_Count, 0L);
-        return result;
+        return Module1.dwt(_Count, 0L);
     }
     internal static unsafe std.hq* Construct(std.hq* a, double* _Ptr, std._Container_base_aux* _Pvector)
     {
@@ -583,8 +557,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.cz* a, std.cz* _Right)
     {
-        bool result = (!Module1.dnt(a, _Right)) ? true : false;
-        return result;
+        return !Module1.dnt(a, _Right);
     }
     internal static unsafe std.hx* Construct(std.hx* a, std.ds* _Ptr, std._Container_base_aux* _Pvector)
     {
@@ -747,8 +720,7 @@ internal partial class Module1
     }
     internal static unsafe std._Aux_cont* allocate(std.iy* a, ulong _Count)
     {
-        std._Aux_cont* result = Module1.dwx(_Count, 0L);
-        return result;
+        return Module1.dwx(_Count, 0L);
     }
     internal static unsafe ulong max_size(std.fp* a)
     {
@@ -868,8 +840,7 @@ internal partial class Module1
     }
     internal static unsafe uint* allocate(std.ir* a, ulong _Count)
     {
-        uint* result = Module1.dxf(_Count, 0L);
-        return result;
+        return Module1.dxf(_Count, 0L);
     }
     internal static unsafe ulong max_size(std.gv* a)
     {
@@ -947,115 +918,96 @@ internal partial class Module1
     }
     internal static unsafe sbyte** allocate(std.kj* a, ulong _Count)
     {
-        sbyte** result = Module1.dxl(_Count, 0L);
-        return result;
+        return Module1.dxl(_Count, 0L);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.cu* a, std.cu* _Right)
     {
-        bool result = ((!Module1.dpm(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dpm(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.cv* a, std.cv* _Right)
     {
-        bool result = ((!Module1.dpo(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dpo(a, _Right);
     }
     internal static unsafe std.hq* Advance(std.hq* a, long _Off)
     {
         Module1.dpn((std.cv*)a, _Off);
-        std.hq* result = a;
-        return result;
+        return a;
     }
     internal static unsafe std.hs* Advance(std.hs* a, long _Off)
     {
         Module1.dpp((std.cw*)a, _Off);
-        std.hs* result = a;
-        return result;
+        return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.cw* a, std.cw* _Right)
     {
-        bool result = ((!Module1.dpq(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dpq(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.cx* a, std.cx* _Right)
     {
-        bool result = ((!Module1.dps(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dps(a, _Right);
     }
     internal static unsafe std.hu* Advance(std.hu* a, long _Off)
     {
         Module1.dpr((std.cx*)a, _Off);
-        std.hu* result = a;
-        return result;
+        return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.cy* a, std.cy* _Right)
     {
-        bool result = ((!Module1.dpu(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dpu(a, _Right);
     }
     internal static unsafe std.hx* Advance(std.hx* a, long _Off)
     {
         Module1.dpv((std.cz*)a, _Off);
-        std.hx* result = a;
-        return result;
+        return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.da* a, std.da* _Right)
     {
-        bool result = ((!Module1.dpx(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dpx(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.db* a, std.db* _Right)
     {
-        bool result = ((!Module1.dpz(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dpz(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.dc* a, std.dc* _Right)
     {
-        bool result = ((!Module1.dqb(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dqb(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.dd* a, std.dd* _Right)
     {
-        bool result = ((!Module1.dqd(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dqd(a, _Right);
     }
     internal static unsafe std.ic* Advance(std.ic* a, long _Off)
     {
         Module1.dqc((std.dd*)a, _Off);
-        std.ic* result = a;
-        return result;
+        return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.de* a, std.de* _Right)
     {
-        bool result = ((!Module1.dqf(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dqf(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.df* a, std.df* _Right)
     {
-        bool result = ((!Module1.dqh(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dqh(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.dg* a, std.dg* _Right)
     {
-        bool result = ((!Module1.dqj(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dqj(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool NotEqual(std.dh* a, std.dh* _Right)
     {
-        bool result = ((!Module1.dql(a, _Right)) ? true : false);
-        return result;
+        return !Module1.dql(a, _Right);
     }
 }
