@@ -494,26 +494,22 @@ unsafe internal partial class Module1
 
 	internal static int GetFormat(F1UC* A)
 	{
-		int i = 100;
-		return i;
+		return 100;
 	}
 
 	internal static int GetFormat(F1I* A)
 	{
-		int i = 101;
-		return i;
+		return 101;
 	}
 
 	internal static int GetFormat(F1F* A)
 	{
-		int i = 102;
-		return i;
+		return 102;
 	}
 
 	internal static int GetFormat(F1D* A)
 	{
-		int i = 103;
-		return i;
+		return 103;
 	}
 
 	internal static float DoubletoFloat(double dValue)
@@ -537,32 +533,27 @@ unsafe internal partial class Module1
 
 	internal static int GetFormat(F2UC* A)
 	{
-		int i = 200;
-		return i;
+		return 200;
 	}
 
 	internal static int GetFormat(F2I* A)
 	{
-		int i = 201;
-		return i;
+		return 201;
 	}
 
 	internal static int GetFormat(F2F* A)
 	{
-		int i = 202;
-		return i;
+		return 202;
 	}
 
 	internal static int GetFormat(F2D* A)
 	{
-		int i = 203;
-		return i;
+		return 203;
 	}
 
 	internal static int GetFormat(F2CX* A)
 	{
-		int i = 204;
-		return i;
+		return 204;
 	}
 
 	internal static bool CorrMoy(F2D* I)
@@ -598,32 +589,27 @@ unsafe internal partial class Module1
 
 	internal static int GetFormat(F3UC* A)
 	{
-		int i = 300;
-		return i;
+		return 300;
 	}
 
 	internal static int GetFormat(F3I* A)
 	{
-		int i = 301;
-		return i;
+		return 301;
 	}
 
 	internal static int GetFormat(F3F* A)
 	{
-		int i = 302;
-		return i;
+		return 302;
 	}
 
 	internal static int GetFormat(F3D* A)
 	{
-		int i = 303;
-		return i;
+		return 303;
 	}
 
 	internal static int GetFormat(F3CX* A)
 	{
-		int i = 304;
-		return i;
+		return 304;
 	}
 
 	internal static bool MiseAEchelle(F3UC* In, F3UC* Out)
