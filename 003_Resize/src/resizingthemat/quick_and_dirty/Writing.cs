@@ -169,7 +169,6 @@ unsafe partial class Module1
     {
         int tt = 0;
         StreamWriter sw = null;
-        int b = 0, g = 0, r = 0, a = 0;
         sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine("NEW");
@@ -181,16 +180,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + dd;
        double minC5 = Minute, intC5 = Intensity - dd;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString()+" "+intC1.ToString());
        sw.WriteLine(minC2.ToString() +" "+ intC2.ToString());
        sw.WriteLine(minC3.ToString()+" "+ intC3.ToString());
@@ -204,7 +198,6 @@ unsafe partial class Module1
     {
         int tt = 0;
         StreamWriter sw = null;
-        int b = 0, g = 0, r = 0, a = 0;
         sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine("NEW");
@@ -217,16 +210,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + ddy;
        double minC5 = Minute, intC5 = Intensity - ddy;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString()+" "+ intC1.ToString());
        sw.WriteLine(minC2.ToString()+" "+ intC2.ToString());
        sw.WriteLine(minC3.ToString()+" "+ intC3.ToString());
@@ -248,17 +236,11 @@ unsafe partial class Module1
         double minC3 = Minute, intC3 = Intensity;
         double minC4 = Minute, intC4 = Intensity + ddy;
         double minC5 = Minute, intC5 = Intensity - ddy;
-        int ttiiii = tt;
-        sw.WriteLine(ttiiii.ToString());
-        int r = 0, g = 0, a = 0, b = 0;
-        r = tR;
-        sw.WriteLine(r.ToString());
-        g = tG;
-        sw.WriteLine(g.ToString());
-        b = tB;
-        sw.WriteLine(b.ToString());
-        a = tA;
-        sw.WriteLine(a.ToString());
+        sw.WriteLine(tt.ToString());
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
         sw.WriteLine(minC1.ToString() +" "+ intC1.ToString());
         sw.WriteLine(minC2.ToString()+" "+ intC2.ToString());
         sw.WriteLine(minC3.ToString()+" "+ intC3.ToString());
@@ -285,17 +267,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + dd;
        double minC5 = Minute, intC5 = Intensity - dd;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       int r = 0, g = 0, b = 0, a = 0;
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString(cultureInfo)+ " "+ intC1.ToString(cultureInfo));
        sw.WriteLine(minC2.ToString(cultureInfo)+ " "+ intC2.ToString(cultureInfo));
        sw.WriteLine(minC3.ToString(cultureInfo)+ " "+ intC3.ToString(cultureInfo));
@@ -319,17 +295,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + ddy;
        double minC5 = Minute, intC5 = Intensity - ddy;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       int r = 0, g = 0, b = 0, a = 0;
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString(cultureInfo)+ " "+ intC1.ToString(cultureInfo));
        sw.WriteLine(minC2.ToString(cultureInfo)+ " "+ intC2.ToString(cultureInfo));
        sw.WriteLine(minC3.ToString(cultureInfo)+ " "+ intC3.ToString(cultureInfo));
@@ -352,17 +322,11 @@ unsafe partial class Module1
         double minC3 = Minute, intC3 = Intensity;
         double minC4 = Minute, intC4 = Intensity + ddy;
         double minC5 = Minute, intC5 = Intensity - ddy;
-        int ttiiii = tt;
-        sw.WriteLine(ttiiii.ToString());
-        int r = 0, g = 0, b = 0, a = 0;
-        r = tR;
-        sw.WriteLine(r.ToString());
-        g = tG;
-        sw.WriteLine(g.ToString());
-        b = tB;
-        sw.WriteLine(b.ToString());
-        a = tA;
-        sw.WriteLine(a.ToString());
+        sw.WriteLine(tt.ToString());
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
         sw.WriteLine(minC1.ToString(cultureInfo)+" "+ intC1.ToString(cultureInfo));
         sw.WriteLine(minC2.ToString(cultureInfo)+ " "+ intC2.ToString(cultureInfo));
         sw.WriteLine(minC3.ToString(cultureInfo)+ " "+ intC3.ToString(cultureInfo));
@@ -400,16 +364,14 @@ unsafe partial class Module1
         StreamWriter sw = null;
         sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
-        double v = val;
-        sw.WriteLine(v.ToString());
+        sw.WriteLine(val.ToString());
         sw.Close();
     }
     //--**--//
     internal static void SauvegardeCUR(StreamWriter sw, double val)
     {
         
-        double v = val;
-        sw.WriteLine(v.ToString());
+        sw.WriteLine(val.ToString());
     }
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double val,[MarshalAs(UnmanagedType.U1)] bool notnew)
@@ -417,8 +379,7 @@ unsafe partial class Module1
         StreamWriter sw = null;
         sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
-        double v = val;
-        sw.WriteLine(v.ToString(cultureInfo));
+        sw.WriteLine(val.ToString(cultureInfo));
         sw.Close();
     }
     //--**--//
@@ -426,8 +387,7 @@ unsafe partial class Module1
     {
         
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
-        double v = val;
-        sw.WriteLine(v.ToString(cultureInfo));
+        sw.WriteLine(val.ToString(cultureInfo));
     }
     //--**--//   CALCUL NIVEAU DE GRIS
 
