@@ -711,8 +711,7 @@ internal partial class Module1
         System.Runtime.InteropServices.Marshal.Copy(tbv, 0, Iptr, bmd.Stride * bmd.Height);
         bd.UnlockBits(bmd);
 
-        System.Drawing.Bitmap bmi = null;
-        bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+        System.Drawing.Bitmap bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
 
         return bmi;
     }
@@ -771,8 +770,7 @@ internal partial class Module1
         System.Runtime.InteropServices.Marshal.Copy(tbv, 0, Ip, bmd.Stride * bmd.Height);
         bd.UnlockBits(bmd);
         bd.Palette = GetBmpGrayScalePalette(bd.Palette);
-        System.Drawing.Bitmap bmi = null;
-        bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+        System.Drawing.Bitmap bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
         return bmi;
     }

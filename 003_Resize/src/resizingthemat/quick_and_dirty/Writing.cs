@@ -72,8 +72,7 @@ unsafe partial class Module1
     }
     internal static unsafe void SauvegardeCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         // _tt est du double
         //type est un entier 
@@ -122,8 +121,7 @@ unsafe partial class Module1
         //type est un entier 
         // posX en double
         // et posy en double aussi;
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
 
         String texte = null;
@@ -168,8 +166,7 @@ unsafe partial class Module1
     internal static void SauvegardeCUR(string fn, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         int tt = 0;
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine("NEW");
         tt = _tt;
@@ -197,8 +194,7 @@ unsafe partial class Module1
     internal static void SauvegardeCUR(string fn, double crosssizeX, double crosssizeY, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         int tt = 0;
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine("NEW");
         tt = _tt;
@@ -255,8 +251,7 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
         sw.WriteLine("NEW");
         int tt = _tt;
@@ -282,8 +277,7 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double crosssizeX, double crosssizeY, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
         sw.WriteLine("NEW");
         int tt = _tt;
@@ -361,8 +355,7 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeCUR(string fn, double val,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine(val.ToString());
         sw.Close();
@@ -376,8 +369,7 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double val,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
         sw.WriteLine(val.ToString(cultureInfo));
         sw.Close();
