@@ -7,24 +7,20 @@ unsafe partial class Module1
 {
 	internal static unsafe void SauvegardeCUR(StreamWriter sw, sbyte* titre)
 	{
-		String tit = null;
 		sw.WriteLine("NEWTITRE");
-		tit = new string(titre);
-		sw.WriteLine(tit);
+		sw.WriteLine(new string(titre));
 	}
     //--**--//
     internal static unsafe void SauvegardeCURXLegend(string fn, sbyte* legendx, [MarshalAs(UnmanagedType.U1)] bool notnew,[MarshalAs(UnmanagedType.U1)] bool center)
     {
 
         StreamWriter sw = null;
-        String legX = null;
         sw = new StreamWriter(fn, notnew);
         if(center)
             sw.WriteLine("NEWLEGENDXCENTER");
         else
             sw.WriteLine("NEWLEGENDX");
-        legX = new string(legendx);
-        sw.WriteLine(legX);
+        sw.WriteLine(new string(legendx));
         sw.Close();
     }
     //--**--//
@@ -32,27 +28,23 @@ unsafe partial class Module1
     {
 
         
-        String legX = null;
           if(center)
             sw.WriteLine("NEWLEGENDXCENTER");
         else
             sw.WriteLine("NEWLEGENDX");
-        legX = new string(legendx);
-        sw.WriteLine(legX);
+        sw.WriteLine(new string(legendx));
     }
     //--**--//
     internal static unsafe void SauvegardeCURYLegend(string fn, sbyte* legendy, [MarshalAs(UnmanagedType.U1)] bool notnew, [MarshalAs(UnmanagedType.U1)] bool center)
     {
 
         StreamWriter sw = null;
-        String legY = null;
         sw = new StreamWriter(fn, notnew);
         if (center)
             sw.WriteLine("NEWLEGENDYCENTER");
         else
             sw.WriteLine("NEWLEGENDY");
-        legY = new string(legendy);
-        sw.WriteLine(legY);
+        sw.WriteLine(new string(legendy));
         sw.Close();
 
 
@@ -62,13 +54,11 @@ unsafe partial class Module1
     {
 
         
-        String legY = null;
         if (center)
             sw.WriteLine("NEWLEGENDYCENTER");
         else
             sw.WriteLine("NEWLEGENDY");
-        legY = new string(legendy);
-        sw.WriteLine(legY);
+        sw.WriteLine(new string(legendy));
     }
     internal static unsafe void SauvegardeCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
@@ -78,7 +68,6 @@ unsafe partial class Module1
         //type est un entier 
         // posX en double
         // et posy en double aussi;
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
         if (tt <= 6) tt = 6;
@@ -90,8 +79,7 @@ unsafe partial class Module1
         sw.WriteLine(tA.ToString());
         sw.WriteLine(type.ToString());
         sw.WriteLine(posX.ToString()+" "+posY);
-        texte = new string(TX);
-        sw.WriteLine(texte);
+        sw.WriteLine(new string(TX));
         sw.Close();
     }
     internal static unsafe void SauvegardeCUR(StreamWriter sw, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY)
@@ -100,7 +88,6 @@ unsafe partial class Module1
         //type est un entier 
         // posX en double
         // et posy en double aussi;
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
        if (tt <= 6) tt = 6;
@@ -112,8 +99,7 @@ unsafe partial class Module1
         sw.WriteLine(tA.ToString());
         sw.WriteLine(type.ToString());
         sw.WriteLine(posX.ToString()+" "+posY);
-        texte = new string(TX);
-        sw.WriteLine(texte);
+        sw.WriteLine(new string(TX));
     }
     internal static unsafe void SauvegardeForceDotCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
@@ -124,7 +110,6 @@ unsafe partial class Module1
         StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
 
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
         if (tt <= 6) tt = 6;
@@ -135,8 +120,7 @@ unsafe partial class Module1
         sw.WriteLine(tA.ToString());
         sw.WriteLine(type.ToString());
         sw.WriteLine(posX.ToString(cultureInfo)+ " "+ posY.ToString(cultureInfo));
-        texte = new string(TX);
-        sw.WriteLine(texte);
+        sw.WriteLine(new string(TX));
         sw.Close();
     }
     internal static unsafe void SauvegardeForceDotCUR(StreamWriter sw, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY)
@@ -147,7 +131,6 @@ unsafe partial class Module1
         // et posy en double aussi;
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
 
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
        
@@ -159,8 +142,7 @@ unsafe partial class Module1
        sw.WriteLine(tA.ToString());
        sw.WriteLine(type.ToString());
        sw.WriteLine(posX.ToString(cultureInfo)+ " "+ posY.ToString(cultureInfo));
-       texte = new string(TX);
-       sw.WriteLine(texte);
+       sw.WriteLine(new string(TX));
     }
     //--**--//
     internal static void SauvegardeCUR(string fn, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
