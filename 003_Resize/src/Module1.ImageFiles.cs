@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 internal partial class Module1
 {
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean TiffToFDA(string fn, en* IM, en* IR, en* IG, en* IB, eo* II, ep* IF, es* VUC, et* VI, eu* VF, es* VUCR, es* VUCG, es* VUCB, int* Type)
+    internal static unsafe Boolean TiffToFDA(string fn, F2UC* IM, F2UC* IR, F2UC* IG, F2UC* IB, F2I* II, F2F* IF, F3UC* VUC, F3I* VI, F3F* VF, F3UC* VUCR, F3UC* VUCG, F3UC* VUCB, int* Type)
     {
         int iw, ih, tn, i, j;
         BitmapSource bms = null;
@@ -76,10 +76,10 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cww(IM, i) = BVal1[i];
-                        *cww(IR, i) = BVal1[i];
-                        *cww(IG, i) = BVal1[i];
-                        *cww(IB, i) = BVal1[i];
+                        *At(IM, i) = BVal1[i];
+                        *At(IR, i) = BVal1[i];
+                        *At(IG, i) = BVal1[i];
+                        *At(IB, i) = BVal1[i];
                     }
 
                     *Type = 200;
@@ -99,11 +99,11 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cww(IB, j) = I_UC[i]; i++;
-                        *cww(IG, j) = I_UC[i]; i++;
-                        *cww(IR, j) = I_UC[i];
-                        int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
-                        *(sbyte*)cww(IM, j) = (sbyte)(iv);
+                        *At(IB, j) = I_UC[i]; i++;
+                        *At(IG, j) = I_UC[i]; i++;
+                        *At(IR, j) = I_UC[i];
+                        int iv = (*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3;
+                        *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
 
@@ -124,11 +124,11 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cww(IR, j) = I_UCt[i]; i++;
-                        *cww(IG, j) = I_UCt[i]; i++;
-                        *cww(IB, j) = I_UCt[i];
-                        int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
-                        *(sbyte*)cww(IM, j) = (sbyte)(iv);
+                        *At(IR, j) = I_UCt[i]; i++;
+                        *At(IG, j) = I_UCt[i]; i++;
+                        *At(IB, j) = I_UCt[i];
+                        int iv = (*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3;
+                        *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
 
@@ -149,11 +149,11 @@ internal partial class Module1
                     j = 0;
                     for (i = 0; i < tn * 4; i++)
                     {
-                        *cww(IB, j) = I_UCs[i]; i++;
-                        *cww(IG, j) = I_UCs[i]; i++;
-                        *cww(IR, j) = I_UCs[i]; i++;
-                        int iv = (int)((*cww(IB, j) + *cww(IG, j) + *cww(IR, j)) / 3);
-                        *(sbyte*)cww(IM, j) = (sbyte)(iv);
+                        *At(IB, j) = I_UCs[i]; i++;
+                        *At(IG, j) = I_UCs[i]; i++;
+                        *At(IR, j) = I_UCs[i]; i++;
+                        int iv = (*At(IB, j) + *At(IG, j) + *At(IR, j)) / 3;
+                        *(sbyte*)At(IM, j) = (sbyte)(iv);
                         j++;
                     }
 
@@ -173,14 +173,14 @@ internal partial class Module1
                     Resize(IB, iw, ih);
 
                     for (i = 0; i < tn; i++)
-                        *cxd(II, i) = I_UI[i];
+                        *At(II, i) = I_UI[i];
                     F2ItoF2UC(II, IR);
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cww(IG, i) = *cww(IR, i);
-                        *cww(IB, i) = *cww(IR, i);
-                        *cww(IM, i) = *cww(IR, i);
+                        *At(IG, i) = *At(IR, i);
+                        *At(IB, i) = *At(IR, i);
+                        *At(IM, i) = *At(IR, i);
                     }
                     *Type = 201;
                     return true;
@@ -198,14 +198,14 @@ internal partial class Module1
                     Resize(IB, iw, ih);
 
                     for (i = 0; i < tn; i++)
-                        *cxh(IF, i) = I_F[i];
+                        *At(IF, i) = I_F[i];
                     F2FtoF2UC(IF, IR);
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cww(IG, i) = *cww(IR, i);
-                        *cww(IB, i) = *cww(IR, i);
-                        *cww(IM, i) = *cww(IR, i);
+                        *At(IG, i) = *At(IR, i);
+                        *At(IB, i) = *At(IR, i);
+                        *At(IM, i) = *At(IR, i);
                     }
                     *Type = 202;
                     return true;
@@ -238,7 +238,7 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cxp(VUC, j) = BVal1[i];
+                        *At(VUC, j) = BVal1[i];
                         j++;
                     }
                 }
@@ -267,11 +267,11 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cxp(VUCB, BanNUMz) = I_UC[i]; i++;
-                        *cxp(VUCG, BanNUMz) = I_UC[i]; i++;
-                        *cxp(VUCR, BanNUMz) = I_UC[i];
-                        int iv = (int)((*cxp(VUCR, BanNUMz) + *cxp(VUCG, BanNUMz) + *cxp(VUCB, BanNUMz)) / 3);
-                        *(sbyte*)cxp(VUC, BanNUMz) = (sbyte)(iv);
+                        *At(VUCB, BanNUMz) = I_UC[i]; i++;
+                        *At(VUCG, BanNUMz) = I_UC[i]; i++;
+                        *At(VUCR, BanNUMz) = I_UC[i];
+                        int iv = (*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3;
+                        *(sbyte*)At(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
                     }
                 }
@@ -300,11 +300,11 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 3; i++)
                     {
-                        *cxp(VUCR, qar) = I_UCn[i]; i++;
-                        *cxp(VUCG, qar) = I_UCn[i]; i++;
-                        *cxp(VUCB, qar) = I_UCn[i];
-                        int iv = (int)((*cxp(VUCR, qar) + *cxp(VUCG, qar) + *cxp(VUCB, qar)) / 3);
-                        *(sbyte*)cxp(VUC, qar) = (sbyte)(iv);
+                        *At(VUCR, qar) = I_UCn[i]; i++;
+                        *At(VUCG, qar) = I_UCn[i]; i++;
+                        *At(VUCB, qar) = I_UCn[i];
+                        int iv = (*At(VUCR, qar) + *At(VUCG, qar) + *At(VUCB, qar)) / 3;
+                        *(sbyte*)At(VUC, qar) = (sbyte)(iv);
                         qar++;
                     }
                 }
@@ -333,11 +333,11 @@ internal partial class Module1
 
                     for (i = 0; i < tn * 4; i++)
                     {
-                        *cxp(VUCB, BanNUMz) = I_UCp[i]; i++;
-                        *cxp(VUCG, BanNUMz) = I_UCp[i]; i++;
-                        *cxp(VUCR, BanNUMz) = I_UCp[i]; i++;
-                        int iv = (int)((*cxp(VUCR, BanNUMz) + *cxp(VUCG, BanNUMz) + *cxp(VUCB, BanNUMz)) / 3);
-                        *(sbyte*)cxp(VUC, BanNUMz) = (sbyte)(iv);
+                        *At(VUCB, BanNUMz) = I_UCp[i]; i++;
+                        *At(VUCG, BanNUMz) = I_UCp[i]; i++;
+                        *At(VUCR, BanNUMz) = I_UCp[i]; i++;
+                        int iv = (*At(VUCR, BanNUMz) + *At(VUCG, BanNUMz) + *At(VUCB, BanNUMz)) / 3;
+                        *(sbyte*)At(VUC, BanNUMz) = (sbyte)(iv);
                         BanNUMz++;
                     }
                 }
@@ -362,7 +362,7 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cxw(VI, qar) = I_UI[i];
+                        *At(VI, qar) = I_UI[i];
                         qar++;
                     }
                 }
@@ -388,7 +388,7 @@ internal partial class Module1
 
                     for (i = 0; i < tn; i++)
                     {
-                        *cxy(VF, j) = I_F[i];
+                        *At(VF, j) = I_F[i];
                         j++;
                     }
                 }
@@ -410,7 +410,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean TiffMPToF3F(string fn, eu* I)
+    internal static unsafe Boolean TiffMPToF3F(string fn, F3F* I)
     {
         int i, j;
         System.IO.FileStream fs = null;
@@ -456,7 +456,7 @@ internal partial class Module1
         j = 0;
         for (i = 0; i < iw * ih; i++)
         {
-            *cxy(I, j) = I_F[i];
+            *At(I, j) = I_F[i];
             j++;
         }
 
@@ -468,7 +468,7 @@ internal partial class Module1
 
             for (i = 0; i < iw * ih; i++)
             {
-                *cxy(I, j) = I_F[i];
+                *At(I, j) = I_F[i];
                 j++;
             }
         }
@@ -482,7 +482,7 @@ internal partial class Module1
     //*************************************************************************
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToTif(en* I, string fn)
+    internal static unsafe Boolean F2UCToTif(F2UC* I, string fn)
     {
         int i, tn;
         Byte[] I_UC = null;
@@ -493,13 +493,13 @@ internal partial class Module1
 
         try
         {
-            iw = drj(I);
-            ih = drk(I);
+            iw = GetW(I);
+            ih = GetH(I);
             tn = iw * ih;
             I_UC = new Byte[iw * ih];
 
             for (i = 0; i < tn; i++)
-                I_UC[i] = *cww(I, i);
+                I_UC[i] = *At(I, i);
 
             signToDisplay = new TiffBitmapEncoder();
             System.Windows.Media.PixelFormat pf = PixelFormats.Gray8;
@@ -522,7 +522,7 @@ internal partial class Module1
     //*************************************************************************
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2IToTif(eo* I, string fn)
+    internal static unsafe Boolean F2IToTif(F2I* I, string fn)
     {
         int i, tn;
         Int16[] I_UC = null;
@@ -533,13 +533,13 @@ internal partial class Module1
 
         try
         {
-            iw = drl(I);
-            ih = drm(I);
+            iw = GetW(I);
+            ih = GetH(I);
             tn = iw * ih;
             I_UC = new Int16[iw * ih];
 
             for (i = 0; i < tn; i++)
-                I_UC[i] = (Int16)(*cxd(I, i));
+                I_UC[i] = (Int16)(*At(I, i));
 
             signToDisplay = new TiffBitmapEncoder();
             System.Windows.Media.PixelFormat pf = PixelFormats.Gray16;
@@ -562,7 +562,7 @@ internal partial class Module1
     //*************************************************************************
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F3UCToTif(es* I, string fn)
+    internal static unsafe Boolean F3UCToTif(F3UC* I, string fn)
     {
         int i, j, tn;
         int iw, ih, ifn;
@@ -574,10 +574,10 @@ internal partial class Module1
         stm = null;
         try
         {
-            iw = drj(I);
-            ih = drk(I);
+            iw = GetW(I);
+            ih = GetH(I);
 
-            ifn = drn(I);
+            ifn = GetZ(I);
             tn = iw * ih;
             int NumBan = iw * ih * ifn;
 
@@ -589,7 +589,7 @@ internal partial class Module1
             {
                 for (i = 0; i < tn; i++)
                 {
-                    I_UC[i] = *cxp(I, j);
+                    I_UC[i] = *At(I, j);
                     j++;
                 }
 
@@ -614,7 +614,7 @@ internal partial class Module1
     //    SAVE a FDA that has short int values (0-2^16-1) as a Multi-Page TIF file
     //*************************************************************************
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F3IToTif(et* I, string fn)
+    internal static unsafe Boolean F3IToTif(F3I* I, string fn)
     {
         int i, j, tn;
         int iw, ih, ifn;
@@ -626,10 +626,10 @@ internal partial class Module1
         stm = null;
         try
         {
-            iw = drl(I);
-            ih = drm(I);
+            iw = GetW(I);
+            ih = GetH(I);
 
-            ifn = dro(I);
+            ifn = GetZ(I);
             tn = iw * ih;
             int NumBan = iw * ih * ifn;
 
@@ -640,7 +640,7 @@ internal partial class Module1
             {
                 for (i = 0; i < tn; i++)
                 {
-                    I_UC[i] = (Int16)(*cxw(I, j));
+                    I_UC[i] = (Int16)(*At(I, j));
                     j++;
                 }
 
@@ -663,24 +663,24 @@ internal partial class Module1
     }
     //******************              Build RGB bitmap for display               **********************************
     //*****************************************************************************************************************
-    internal static unsafe System.Drawing.Bitmap F2UCToBmp(en* TR, en* TG, en* TB)
+    internal static unsafe System.Drawing.Bitmap F2UCToBmp(F2UC* TR, F2UC* TG, F2UC* TB)
     {
         int i, iw, ih, locs, j;
         BitmapData bmd = null;
         System.Drawing.Bitmap bd = null;
         byte[] tbv = null;
 
-        if (drj(TR) != drj(TG) || drj(TG) != drj(TB))
+        if (GetW(TR) != GetW(TG) || GetW(TG) != GetW(TB))
         {
             return new System.Drawing.Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
-        if (drk(TR) != drk(TG) || drk(TG) != drk(TB))
+        if (GetH(TR) != GetH(TG) || GetH(TG) != GetH(TB))
         {
             return new System.Drawing.Bitmap(1, 1, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
 
-        iw = drj(TR);
-        ih = drk(TR);
+        iw = GetW(TR);
+        ih = GetH(TR);
 
         if (iw <= 0 || ih <= 0)
         {
@@ -702,17 +702,16 @@ internal partial class Module1
         for (i = 0; i < ih * bmd.Stride; i += (bmd.Stride))
             for (locs = i; locs < (i + (iw * 3)); locs++)
             {
-                tbv[locs] = *cww(TB, j); locs++;
-                tbv[locs] = *cww(TG, j); locs++;
-                tbv[locs] = *cww(TR, j++);
+                tbv[locs] = *At(TB, j); locs++;
+                tbv[locs] = *At(TG, j); locs++;
+                tbv[locs] = *At(TR, j++);
             }
 
         Iptr = bmd.Scan0;
         System.Runtime.InteropServices.Marshal.Copy(tbv, 0, Iptr, bmd.Stride * bmd.Height);
         bd.UnlockBits(bmd);
 
-        System.Drawing.Bitmap bmi = null;
-        bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+        System.Drawing.Bitmap bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
 
         return bmi;
     }
@@ -726,15 +725,15 @@ internal partial class Module1
         return pal;
     }
 
-    internal static unsafe System.Drawing.Bitmap F2UCToBmp(en* TR)
+    internal static unsafe System.Drawing.Bitmap F2UCToBmp(F2UC* TR)
     {
         int i, iw, ih, locs, j, lt;
         BitmapData bmd = null;
         System.Drawing.Bitmap bd = null;
         byte[] tbv = null;
 
-        iw = drj(TR);
-        ih = drk(TR);
+        iw = GetW(TR);
+        ih = GetH(TR);
 
         if (iw <= 0 || ih <= 0)
         {
@@ -749,7 +748,7 @@ internal partial class Module1
 
         bmd = bd.LockBits(bt, ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
-        IntPtr Iptr = (IntPtr)bmd.Scan0;
+        IntPtr Iptr = bmd.Scan0;
 
         tbv = new Byte[bmd.Stride * bmd.Height];
 
@@ -758,7 +757,7 @@ internal partial class Module1
             lt = i * bmd.Stride;
             for (int k = 0; k < iw; k++)
             {
-            byte bt1=*cww(TR, j);
+            byte bt1=*At(TR, j);
             UInt32 kl = (UInt32)(lt + k);
               
             tbv[(int)kl] = bt1;
@@ -771,8 +770,7 @@ internal partial class Module1
         System.Runtime.InteropServices.Marshal.Copy(tbv, 0, Ip, bmd.Stride * bmd.Height);
         bd.UnlockBits(bmd);
         bd.Palette = GetBmpGrayScalePalette(bd.Palette);
-        System.Drawing.Bitmap bmi = null;
-        bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+        System.Drawing.Bitmap bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
 
         return bmi;
     }
@@ -780,7 +778,7 @@ internal partial class Module1
     //  Save TR, TG, TB as Windows Bitmap file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToBmp(en* TR, en* TG, en* TB, string fn)
+    internal static unsafe Boolean F2UCToBmp(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;
@@ -805,7 +803,7 @@ internal partial class Module1
     //    Save TR, TG, TB as PNG file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToPng(en* TR, en* TG, en* TB, string fn)
+    internal static unsafe Boolean F2UCToPng(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;
@@ -829,7 +827,7 @@ internal partial class Module1
     //    Save TR, TG, TB as TIF file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToTif(en* TR, en* TG, en* TB, string fn)
+    internal static unsafe Boolean F2UCToTif(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;
@@ -853,7 +851,7 @@ internal partial class Module1
     //    Save TR as Windows Bitmap file
 
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe Boolean F2UCToBmp(en* TR, string fn)
+    internal static unsafe Boolean F2UCToBmp(F2UC* TR, string fn)
     {
         System.Drawing.Bitmap bd = null;
         System.IO.FileStream imSt = null;

@@ -28,7 +28,7 @@ unsafe internal partial class Module1
 
 		if (methode == Methode.ppv)
 		{
-			iv = (uint)*Cell(Row(Plane(IM, (ulong)(int)(k + 0.5)), (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
+			iv = *Cell(Row(Plane(IM, (ulong)(int)(k + 0.5)), (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
 		}
 		else if (methode == Methode.bilineaire)
 		{
@@ -40,54 +40,54 @@ unsafe internal partial class Module1
 			uk = k - ii;
 			if (plan.CompareTo("YZ") == 0)
 			{
-				v011 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
+				v011 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
 				if (uj != 0)
 				{
-					v010 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
+					v010 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
 				}
 				if (uk != 0)
 				{
-					v111 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
+					v111 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
 				}
 				if (uj != 0 && uk != 0)
 				{
-					v110 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)(jj + 1)), (ulong)kk);
+					v110 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)(jj + 1)), (ulong)kk);
 				}
 				i = uj;
 				j = uk;
 			}
 			else if (plan.CompareTo("XZ") == 0)
 			{
-				v011 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
+				v011 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
 				if (ui != 0)
 				{
-					v010 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
+					v010 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
 				}
 				if (uk != 0)
 				{
-					v111 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
+					v111 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)kk);
 				}
 				if (ui != 0 && uk != 0)
 				{
-					v110 = (uint)*Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)(kk + 1));
+					v110 = *Cell(Row(Plane(IM, (ulong)(ii + 1)), (ulong)jj), (ulong)(kk + 1));
 				}
 				i = ui;
 				j = uk;
 			}
 			else if (plan.CompareTo("XY") == 0)
 			{
-				v011 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
+				v011 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)kk);
 				if (ui != 0)
 				{
-					v010 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
+					v010 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)jj), (ulong)(kk + 1));
 				}
 				if (uj != 0)
 				{
-					v111 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
+					v111 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)kk);
 				}
 				if (ui != 0 && uj != 0)
 				{
-					v110 = (uint)*Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)(kk + 1));
+					v110 = *Cell(Row(Plane(IM, (ulong)ii), (ulong)(jj + 1)), (ulong)(kk + 1));
 				}
 				i = ui;
 				j = uj;
@@ -96,7 +96,7 @@ unsafe internal partial class Module1
 		}
 		else
 		{
-			iv = 4294967295;
+			iv = uint.MaxValue;
 		}
 		return iv;
 	}
@@ -264,7 +264,7 @@ unsafe internal partial class Module1
 
 		if (methode == Methode.ppv)
 		{
-			Value = (uint)*Cell(Row(IM, (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
+			Value = *Cell(Row(IM, (ulong)(int)(j + 0.5)), (ulong)(int)(i + 0.5));
 		}
 		else if (methode == Methode.bilineaire)
 		{
@@ -272,24 +272,24 @@ unsafe internal partial class Module1
 			jj = (int)j;
 			ui = i - ii;
 			uj = j - jj;
-			v01 = (uint)*Cell(Row(IM, (ulong)jj), (ulong)ii);
+			v01 = *Cell(Row(IM, (ulong)jj), (ulong)ii);
 			if (ui != 0)
 			{
-				v00 = (uint)*Cell(Row(IM, (ulong)jj), (ulong)(ii + 1));
+				v00 = *Cell(Row(IM, (ulong)jj), (ulong)(ii + 1));
 			}
 			if (uj != 0)
 			{
-				v11 = (uint)*Cell(Row(IM, (ulong)(jj + 1)), (ulong)ii);
+				v11 = *Cell(Row(IM, (ulong)(jj + 1)), (ulong)ii);
 			}
 			if (ui != 0 && uj != 0)
 			{
-				v10 = (uint)*Cell(Row(IM, (ulong)(jj + 1)), (ulong)(ii + 1));
+				v10 = *Cell(Row(IM, (ulong)(jj + 1)), (ulong)(ii + 1));
 			}
 			Value = (uint)((1 - ui) * (1 - uj) * v01 + ui * (1 - uj) * v00 + (1 - ui) * uj * v11 + ui * uj * v10);
 		}
 		else
 		{
-			Value = 4294967295;
+			Value = uint.MaxValue;
 		}
 		return Value;
 	}
@@ -330,7 +330,7 @@ unsafe internal partial class Module1
 		}
 		else
 		{
-			Value = 4294967295;
+			Value = uint.MaxValue;
 		}
 		return Value;
 	}
@@ -494,26 +494,22 @@ unsafe internal partial class Module1
 
 	internal static int GetFormat(F1UC* A)
 	{
-		int i = 100;
-		return i;
+		return 100;
 	}
 
 	internal static int GetFormat(F1I* A)
 	{
-		int i = 101;
-		return i;
+		return 101;
 	}
 
 	internal static int GetFormat(F1F* A)
 	{
-		int i = 102;
-		return i;
+		return 102;
 	}
 
 	internal static int GetFormat(F1D* A)
 	{
-		int i = 103;
-		return i;
+		return 103;
 	}
 
 	internal static float DoubletoFloat(double dValue)
@@ -537,32 +533,27 @@ unsafe internal partial class Module1
 
 	internal static int GetFormat(F2UC* A)
 	{
-		int i = 200;
-		return i;
+		return 200;
 	}
 
 	internal static int GetFormat(F2I* A)
 	{
-		int i = 201;
-		return i;
+		return 201;
 	}
 
 	internal static int GetFormat(F2F* A)
 	{
-		int i = 202;
-		return i;
+		return 202;
 	}
 
 	internal static int GetFormat(F2D* A)
 	{
-		int i = 203;
-		return i;
+		return 203;
 	}
 
 	internal static int GetFormat(F2CX* A)
 	{
-		int i = 204;
-		return i;
+		return 204;
 	}
 
 	internal static bool CorrMoy(F2D* I)
@@ -598,32 +589,27 @@ unsafe internal partial class Module1
 
 	internal static int GetFormat(F3UC* A)
 	{
-		int i = 300;
-		return i;
+		return 300;
 	}
 
 	internal static int GetFormat(F3I* A)
 	{
-		int i = 301;
-		return i;
+		return 301;
 	}
 
 	internal static int GetFormat(F3F* A)
 	{
-		int i = 302;
-		return i;
+		return 302;
 	}
 
 	internal static int GetFormat(F3D* A)
 	{
-		int i = 303;
-		return i;
+		return 303;
 	}
 
 	internal static int GetFormat(F3CX* A)
 	{
-		int i = 304;
-		return i;
+		return 304;
 	}
 
 	internal static bool MiseAEchelle(F3UC* In, F3UC* Out)
@@ -770,10 +756,10 @@ unsafe internal partial class Module1
 		int vf;
 		bool ok;
 
-		vi = (int)Module1.GetH(In);
-		hi = (int)Module1.GetW(In);
-		vf = (int)Module1.GetH(Out);
-		hf = (int)Module1.GetW(Out);
+		vi = Module1.GetH(In);
+		hi = Module1.GetW(In);
+		vf = Module1.GetH(Out);
+		hf = Module1.GetW(Out);
 		for (v = 0; v < vf; v++)
 		{
 			hy = ((double)v / vf);

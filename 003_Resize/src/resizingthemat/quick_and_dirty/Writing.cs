@@ -7,24 +7,20 @@ unsafe partial class Module1
 {
 	internal static unsafe void SauvegardeCUR(StreamWriter sw, sbyte* titre)
 	{
-		String tit = null;
 		sw.WriteLine("NEWTITRE");
-		tit = new string(titre);
-		sw.WriteLine(tit);
+		sw.WriteLine(new string(titre));
 	}
     //--**--//
     internal static unsafe void SauvegardeCURXLegend(string fn, sbyte* legendx, [MarshalAs(UnmanagedType.U1)] bool notnew,[MarshalAs(UnmanagedType.U1)] bool center)
     {
 
         StreamWriter sw = null;
-        String legX = null;
         sw = new StreamWriter(fn, notnew);
         if(center)
             sw.WriteLine("NEWLEGENDXCENTER");
         else
             sw.WriteLine("NEWLEGENDX");
-        legX = new string(legendx);
-        sw.WriteLine(legX);
+        sw.WriteLine(new string(legendx));
         sw.Close();
     }
     //--**--//
@@ -32,27 +28,23 @@ unsafe partial class Module1
     {
 
         
-        String legX = null;
           if(center)
             sw.WriteLine("NEWLEGENDXCENTER");
         else
             sw.WriteLine("NEWLEGENDX");
-        legX = new string(legendx);
-        sw.WriteLine(legX);
+        sw.WriteLine(new string(legendx));
     }
     //--**--//
     internal static unsafe void SauvegardeCURYLegend(string fn, sbyte* legendy, [MarshalAs(UnmanagedType.U1)] bool notnew, [MarshalAs(UnmanagedType.U1)] bool center)
     {
 
         StreamWriter sw = null;
-        String legY = null;
         sw = new StreamWriter(fn, notnew);
         if (center)
             sw.WriteLine("NEWLEGENDYCENTER");
         else
             sw.WriteLine("NEWLEGENDY");
-        legY = new string(legendy);
-        sw.WriteLine(legY);
+        sw.WriteLine(new string(legendy));
         sw.Close();
 
 
@@ -62,44 +54,32 @@ unsafe partial class Module1
     {
 
         
-        String legY = null;
         if (center)
             sw.WriteLine("NEWLEGENDYCENTER");
         else
             sw.WriteLine("NEWLEGENDY");
-        legY = new string(legendy);
-        sw.WriteLine(legY);
+        sw.WriteLine(new string(legendy));
     }
     internal static unsafe void SauvegardeCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         // _tt est du double
         //type est un entier 
         // posX en double
         // et posy en double aussi;
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
         if (tt <= 6) tt = 6;
 
-        double PX = posX;
-        double PY = posY;
-        int ty = type;
-        byte ta = tA;
-        byte tb = tB;
-        byte tg = tG;
-        byte tr = tR;
         sw.WriteLine(tt.ToString());
-        sw.WriteLine(tr.ToString());
-        sw.WriteLine(tg.ToString());
-        sw.WriteLine(tb.ToString());
-        sw.WriteLine(ta.ToString());
-        sw.WriteLine(ty.ToString());
-        sw.WriteLine(PX.ToString()+" "+PY);
-        texte = new string(TX);
-        sw.WriteLine(texte);
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
+        sw.WriteLine(type.ToString());
+        sw.WriteLine(posX.ToString()+" "+posY);
+        sw.WriteLine(new string(TX));
         sw.Close();
     }
     internal static unsafe void SauvegardeCUR(StreamWriter sw, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY)
@@ -108,27 +88,18 @@ unsafe partial class Module1
         //type est un entier 
         // posX en double
         // et posy en double aussi;
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
        if (tt <= 6) tt = 6;
 
-        double PX = posX;
-        double PY = posY;
-        int ty = type;
-        byte ta = tA;
-        byte tb = tB;
-        byte tg = tG;
-        byte tr = tR;
         sw.WriteLine(tt.ToString());
-        sw.WriteLine(tr.ToString());
-        sw.WriteLine(tg.ToString());
-        sw.WriteLine(tb.ToString());
-        sw.WriteLine(ta.ToString());
-        sw.WriteLine(ty.ToString());
-        sw.WriteLine(PX.ToString()+" "+PY);
-        texte = new string(TX);
-        sw.WriteLine(texte);
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
+        sw.WriteLine(type.ToString());
+        sw.WriteLine(posX.ToString()+" "+posY);
+        sw.WriteLine(new string(TX));
     }
     internal static unsafe void SauvegardeForceDotCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
@@ -136,30 +107,20 @@ unsafe partial class Module1
         //type est un entier 
         // posX en double
         // et posy en double aussi;
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
 
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
         if (tt <= 6) tt = 6;
-        double PX = posX;
-        double PY = posY;
-        int ty = type;
-        byte ta = tA;
-        byte tb = tB;
-        byte tg = tG;
-        byte tr = tR;
         sw.WriteLine(tt.ToString(cultureInfo));
-        sw.WriteLine(tr.ToString());
-        sw.WriteLine(tg.ToString());
-        sw.WriteLine(tb.ToString());
-        sw.WriteLine(ta.ToString());
-        sw.WriteLine(ty.ToString());
-        sw.WriteLine(PX.ToString(cultureInfo)+ " "+ PY.ToString(cultureInfo));
-        texte = new string(TX);
-        sw.WriteLine(texte);
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
+        sw.WriteLine(type.ToString());
+        sw.WriteLine(posX.ToString(cultureInfo)+ " "+ posY.ToString(cultureInfo));
+        sw.WriteLine(new string(TX));
         sw.Close();
     }
     internal static unsafe void SauvegardeForceDotCUR(StreamWriter sw, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY)
@@ -170,35 +131,24 @@ unsafe partial class Module1
         // et posy en double aussi;
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
 
-        String texte = null;
         sw.WriteLine("NEWTEXT");
         double tt = _tt;
        
        if (tt <= 6) tt = 6;
-       double PX = posX;
-       double PY = posY;
-       int ty = type;
-       byte ta = tA;
-       byte tb = tB;
-       byte tg = tG;
-       byte tr = tR;
        sw.WriteLine(tt.ToString(cultureInfo));
-       sw.WriteLine(tr.ToString());
-       sw.WriteLine(tg.ToString());
-       sw.WriteLine(tb.ToString());
-       sw.WriteLine(ta.ToString());
-       sw.WriteLine(ty.ToString());
-       sw.WriteLine(PX.ToString(cultureInfo)+ " "+ PY.ToString(cultureInfo));
-       texte = new string(TX);
-       sw.WriteLine(texte);
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
+       sw.WriteLine(type.ToString());
+       sw.WriteLine(posX.ToString(cultureInfo)+ " "+ posY.ToString(cultureInfo));
+       sw.WriteLine(new string(TX));
     }
     //--**--//
     internal static void SauvegardeCUR(string fn, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         int tt = 0;
-        StreamWriter sw = null;
-        int b = 0, g = 0, r = 0, a = 0;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine("NEW");
         tt = _tt;
@@ -209,16 +159,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + dd;
        double minC5 = Minute, intC5 = Intensity - dd;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString()+" "+intC1.ToString());
        sw.WriteLine(minC2.ToString() +" "+ intC2.ToString());
        sw.WriteLine(minC3.ToString()+" "+ intC3.ToString());
@@ -231,9 +176,7 @@ unsafe partial class Module1
     internal static void SauvegardeCUR(string fn, double crosssizeX, double crosssizeY, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         int tt = 0;
-        StreamWriter sw = null;
-        int b = 0, g = 0, r = 0, a = 0;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
         sw.WriteLine("NEW");
         tt = _tt;
@@ -245,16 +188,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + ddy;
        double minC5 = Minute, intC5 = Intensity - ddy;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString()+" "+ intC1.ToString());
        sw.WriteLine(minC2.ToString()+" "+ intC2.ToString());
        sw.WriteLine(minC3.ToString()+" "+ intC3.ToString());
@@ -276,17 +214,11 @@ unsafe partial class Module1
         double minC3 = Minute, intC3 = Intensity;
         double minC4 = Minute, intC4 = Intensity + ddy;
         double minC5 = Minute, intC5 = Intensity - ddy;
-        int ttiiii = tt;
-        sw.WriteLine(ttiiii.ToString());
-        int r = 0, g = 0, a = 0, b = 0;
-        r = tR;
-        sw.WriteLine(r.ToString());
-        g = tG;
-        sw.WriteLine(g.ToString());
-        b = tB;
-        sw.WriteLine(b.ToString());
-        a = tA;
-        sw.WriteLine(a.ToString());
+        sw.WriteLine(tt.ToString());
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
         sw.WriteLine(minC1.ToString() +" "+ intC1.ToString());
         sw.WriteLine(minC2.ToString()+" "+ intC2.ToString());
         sw.WriteLine(minC3.ToString()+" "+ intC3.ToString());
@@ -301,8 +233,7 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double crosssize, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
         sw.WriteLine("NEW");
         int tt = _tt;
@@ -313,17 +244,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + dd;
        double minC5 = Minute, intC5 = Intensity - dd;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       int r = 0, g = 0, b = 0, a = 0;
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString(cultureInfo)+ " "+ intC1.ToString(cultureInfo));
        sw.WriteLine(minC2.ToString(cultureInfo)+ " "+ intC2.ToString(cultureInfo));
        sw.WriteLine(minC3.ToString(cultureInfo)+ " "+ intC3.ToString(cultureInfo));
@@ -334,8 +259,7 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double crosssizeX, double crosssizeY, double Minute, double Intensity, int _tt, byte tR, byte tG, byte tB, byte tA,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
         sw.WriteLine("NEW");
         int tt = _tt;
@@ -347,17 +271,11 @@ unsafe partial class Module1
        double minC3 = Minute, intC3 = Intensity;
        double minC4 = Minute, intC4 = Intensity + ddy;
        double minC5 = Minute, intC5 = Intensity - ddy;
-       int ttiiii = tt;
-       sw.WriteLine(ttiiii.ToString());
-       int r = 0, g = 0, b = 0, a = 0;
-       r = tR;
-       sw.WriteLine(r.ToString());
-       g = tG;
-       sw.WriteLine(g.ToString());
-       b = tB;
-       sw.WriteLine(b.ToString());
-       a = tA;
-       sw.WriteLine(a.ToString());
+       sw.WriteLine(tt.ToString());
+       sw.WriteLine(tR.ToString());
+       sw.WriteLine(tG.ToString());
+       sw.WriteLine(tB.ToString());
+       sw.WriteLine(tA.ToString());
        sw.WriteLine(minC1.ToString(cultureInfo)+ " "+ intC1.ToString(cultureInfo));
        sw.WriteLine(minC2.ToString(cultureInfo)+ " "+ intC2.ToString(cultureInfo));
        sw.WriteLine(minC3.ToString(cultureInfo)+ " "+ intC3.ToString(cultureInfo));
@@ -380,17 +298,11 @@ unsafe partial class Module1
         double minC3 = Minute, intC3 = Intensity;
         double minC4 = Minute, intC4 = Intensity + ddy;
         double minC5 = Minute, intC5 = Intensity - ddy;
-        int ttiiii = tt;
-        sw.WriteLine(ttiiii.ToString());
-        int r = 0, g = 0, b = 0, a = 0;
-        r = tR;
-        sw.WriteLine(r.ToString());
-        g = tG;
-        sw.WriteLine(g.ToString());
-        b = tB;
-        sw.WriteLine(b.ToString());
-        a = tA;
-        sw.WriteLine(a.ToString());
+        sw.WriteLine(tt.ToString());
+        sw.WriteLine(tR.ToString());
+        sw.WriteLine(tG.ToString());
+        sw.WriteLine(tB.ToString());
+        sw.WriteLine(tA.ToString());
         sw.WriteLine(minC1.ToString(cultureInfo)+" "+ intC1.ToString(cultureInfo));
         sw.WriteLine(minC2.ToString(cultureInfo)+ " "+ intC2.ToString(cultureInfo));
         sw.WriteLine(minC3.ToString(cultureInfo)+ " "+ intC3.ToString(cultureInfo));
@@ -425,28 +337,23 @@ unsafe partial class Module1
     //--**--//
     internal static void SauvegardeCUR(string fn, double val,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
-        double v = val;
-        sw.WriteLine(v.ToString());
+        sw.WriteLine(val.ToString());
         sw.Close();
     }
     //--**--//
     internal static void SauvegardeCUR(StreamWriter sw, double val)
     {
         
-        double v = val;
-        sw.WriteLine(v.ToString());
+        sw.WriteLine(val.ToString());
     }
     //--**--//
     internal static void SauvegardeForceDotCUR(string fn, double val,[MarshalAs(UnmanagedType.U1)] bool notnew)
     {
-        StreamWriter sw = null;
-        sw = new StreamWriter(fn, notnew);
+        StreamWriter sw = new StreamWriter(fn, notnew);
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
-        double v = val;
-        sw.WriteLine(v.ToString(cultureInfo));
+        sw.WriteLine(val.ToString(cultureInfo));
         sw.Close();
     }
     //--**--//
@@ -454,8 +361,7 @@ unsafe partial class Module1
     {
         
         CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("en-EN");
-        double v = val;
-        sw.WriteLine(v.ToString(cultureInfo));
+        sw.WriteLine(val.ToString(cultureInfo));
     }
     //--**--//   CALCUL NIVEAU DE GRIS
 
@@ -477,8 +383,8 @@ unsafe partial class Module1
     {
         double mean = 0;
         int x, y, X, Y;
-        X = (int)GetW(I);
-        Y = (int)GetH(I);
+        X = GetW(I);
+        Y = GetH(I);
 
         for (y = 0; y < Y; y++)
             for (x = 0; x < X; x++)
@@ -491,12 +397,12 @@ unsafe partial class Module1
     {
         double mean = 0;
         int x, y, X, Y;
-        X = (int)GetW(I);
-        Y = (int)GetH(I);
+        X = GetW(I);
+        Y = GetH(I);
 
         for (y = 0; y < Y; y++)
             for (x = 0; x < X; x++)
-                mean += (uint)*UIntAt(UIntRowAt(I, (ulong)y), (ulong)x);
+                mean += *UIntAt(UIntRowAt(I, (ulong)y), (ulong)x);
 
         mean /= (X * Y);
         return mean;
@@ -505,8 +411,8 @@ unsafe partial class Module1
     {
         double mean = 0;
         int x, y, X, Y;
-        X = (int)GetW(I);
-        Y = (int)GetH(I);
+        X = GetW(I);
+        Y = GetH(I);
 
         for (y = 0; y < Y; y++)
             for (x = 0; x < X; x++)
@@ -563,7 +469,7 @@ unsafe partial class Module1
         {
             for (z = 0; z < X; z++)
                 for (y = 0; y < Y; y++)
-                    mean += (uint)*UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)y), (ulong)indice);
+                    mean += *UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)y), (ulong)indice);
 
             mean /= (Y * X);
         }
@@ -571,7 +477,7 @@ unsafe partial class Module1
         {
             for (z = 0; z < X; z++)
                 for (x = 0; x < Z; x++)
-                    mean += (uint)*UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)indice), (ulong)x);
+                    mean += *UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)z), (ulong)indice), (ulong)x);
 
             mean /= (Z * X);
         }
@@ -579,7 +485,7 @@ unsafe partial class Module1
         {
             for (y = 0; y < Y; y++)
                 for (x = 0; x < Z; x++)
-                    mean += (uint)*UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)indice), (ulong)y), (ulong)x);
+                    mean += *UIntAt(UIntRowAt(UIntSliceAt(I, (ulong)indice), (ulong)y), (ulong)x);
 
             mean /= (Z * Y);
         }
