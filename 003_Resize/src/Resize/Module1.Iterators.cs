@@ -9,80 +9,80 @@ using std;
 
 internal partial class Module1
 {
-	internal static unsafe ik* dof(ik* self, long _Off)
+	internal static unsafe VectorCharPtrIterator* dof(VectorCharPtrIterator* self, long _Off)
 	{
-		dqm((di*)self, _Off);
-		ik* result = self;
+		dqm((VectorCharPtrConstIterator*)self, _Off);
+		VectorCharPtrIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe ix* doh(ix* self, CompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCompXIterator* doh(VectorCompXIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dio((cu*)self, _Ptr, _Pvector);
+		dio((VectorCompXConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe ix* doi(ix* self, long _Off)
+	internal static unsafe VectorCompXIterator* doi(VectorCompXIterator* self, long _Off)
 	{
-		dpl((cu*)self, _Off);
-		ix* result = self;
+		dpl((VectorCompXConstIterator*)self, _Off);
+		VectorCompXIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe iz* doj(iz* self, dr* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorCompXIterator* doj(VectorVectorCompXIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dja((cy*)self, _Ptr, _Pvector);
+		dja((VectorVectorCompXConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe iz* dok(iz* self, long _Off)
+	internal static unsafe VectorVectorCompXIterator* dok(VectorVectorCompXIterator* self, long _Off)
 	{
-		dpt((cy*)self, _Off);
-		iz* result = self;
+		dpt((VectorVectorCompXConstIterator*)self, _Off);
+		VectorVectorCompXIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe ja* dol(ja* self, dt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorIntIterator* dol(VectorVectorIntIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djg((da*)self, _Ptr, _Pvector);
+		djg((VectorVectorIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe ja* dom(ja* self, long _Off)
+	internal static unsafe VectorVectorIntIterator* dom(VectorVectorIntIterator* self, long _Off)
 	{
-		dpw((da*)self, _Off);
-		ja* result = self;
+		dpw((VectorVectorIntConstIterator*)self, _Off);
+		VectorVectorIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe jb* don(jb* self, du* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUCIterator* don(VectorVectorUCIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djh((db*)self, _Ptr, _Pvector);
+		djh((VectorVectorUCConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jb* doo(jb* self, long _Off)
+	internal static unsafe VectorVectorUCIterator* doo(VectorVectorUCIterator* self, long _Off)
 	{
-		dpy((db*)self, _Off);
-		jb* result = self;
+		dpy((VectorVectorUCConstIterator*)self, _Off);
+		VectorVectorUCIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe jc* dop(jc* self, ex* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUIntIterator* dop(VectorVectorUIntIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dji((dc*)self, _Ptr, _Pvector);
+		dji((VectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jc* doq(jc* self, long _Off)
+	internal static unsafe VectorVectorUIntIterator* doq(VectorVectorUIntIterator* self, long _Off)
 	{
-		dqa((dc*)self, _Off);
-		jc* result = self;
+		dqa((VectorVectorUIntConstIterator*)self, _Off);
+		VectorVectorUIntIterator* result = self;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dos(dl* self, dl* _Right)
+	internal static unsafe bool dos(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
 		int value;
 		if (!dqo(self, _Right))
@@ -97,108 +97,108 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe jd* dot(jd* self, uint* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUIntIterator* dot(VectorUIntIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dor((dl*)self, _Ptr, _Pvector);
+		dor((VectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jd* dou(jd* self, long _Off)
+	internal static unsafe VectorUIntIterator* dou(VectorUIntIterator* self, long _Off)
 	{
-		dqn((dl*)self, _Off);
-		jd* result = self;
+		dqn((VectorUIntConstIterator*)self, _Off);
+		VectorUIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe jf* dov(jf* self, dx* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorDoubleIterator* dov(VectorVectorVectorDoubleIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djn((de*)self, _Ptr, _Pvector);
+		djn((VectorVectorVectorDoubleConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jf* dow(jf* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleIterator* dow(VectorVectorVectorDoubleIterator* self, long _Off)
 	{
-		dqe((de*)self, _Off);
-		jf* result = self;
+		dqe((VectorVectorVectorDoubleConstIterator*)self, _Off);
+		VectorVectorVectorDoubleIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe jg* dox(jg* self, dz* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorIntIterator* dox(VectorVectorVectorIntIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djo((df*)self, _Ptr, _Pvector);
+		djo((VectorVectorVectorIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jg* doy(jg* self, long _Off)
+	internal static unsafe VectorVectorVectorIntIterator* doy(VectorVectorVectorIntIterator* self, long _Off)
 	{
-		dqg((df*)self, _Off);
-		jg* result = self;
+		dqg((VectorVectorVectorIntConstIterator*)self, _Off);
+		VectorVectorVectorIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe jh* doz(jh* self, dw* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUCIterator* doz(VectorVectorVectorUCIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djp((dg*)self, _Ptr, _Pvector);
+		djp((VectorVectorVectorUCConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jh* dpa(jh* self, long _Off)
+	internal static unsafe VectorVectorVectorUCIterator* dpa(VectorVectorVectorUCIterator* self, long _Off)
 	{
-		dqi((dg*)self, _Off);
-		jh* result = self;
+		dqi((VectorVectorVectorUCConstIterator*)self, _Off);
+		VectorVectorVectorUCIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe ji* dpb(ji* self, dv* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUIntIterator* dpb(VectorVectorVectorUIntIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djq((dh*)self, _Ptr, _Pvector);
+		djq((VectorVectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe ji* dpc(ji* self, long _Off)
+	internal static unsafe VectorVectorVectorUIntIterator* dpc(VectorVectorVectorUIntIterator* self, long _Off)
 	{
-		dqk((dh*)self, _Off);
-		ji* result = self;
+		dqk((VectorVectorVectorUIntConstIterator*)self, _Off);
+		VectorVectorVectorUIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe km* dpd(km* self)
+	internal static unsafe RanitVectorVectorUInt* dpd(RanitVectorVectorUInt* self)
 	{
-		dpg((kp*)self);
+		dpg((IteratorWithBaseVectorVectorUInt*)self);
 		return self;
 	}
 
-	internal static unsafe kn* dpe(kn* self)
+	internal static unsafe RanitCharPtr* dpe(RanitCharPtr* self)
 	{
-		dph((kq*)self);
+		dph((IteratorWithBaseCharPtr*)self);
 		return self;
 	}
 
-	internal static unsafe ko* dpf(ko* self)
+	internal static unsafe RanitUInt* dpf(RanitUInt* self)
 	{
-		dpi((kr*)self);
+		dpi((IteratorWithBaseUInt*)self);
 		return self;
 	}
 
-	internal static unsafe kp* dpg(kp* self)
+	internal static unsafe IteratorWithBaseVectorVectorUInt* dpg(IteratorWithBaseVectorVectorUInt* self)
 	{
 		cse((_Iterator_base_aux*)self);
 		return self;
 	}
 
-	internal static unsafe kq* dph(kq* self)
+	internal static unsafe IteratorWithBaseCharPtr* dph(IteratorWithBaseCharPtr* self)
 	{
 		cse((_Iterator_base_aux*)self);
 		return self;
 	}
 
-	internal static unsafe kr* dpi(kr* self)
+	internal static unsafe IteratorWithBaseUInt* dpi(IteratorWithBaseUInt* self)
 	{
 		cse((_Iterator_base_aux*)self);
 		return self;
 	}
 
-	internal static unsafe ulong dpj(ir* self)
+	internal static unsafe ulong dpj(AllocatorUInt* self)
 	{
 		ulong maxCount = 4611686018427387903uL;
 		ulong count;
@@ -214,7 +214,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ulong dpk(kj* self)
+	internal static unsafe ulong dpk(AllocatorCharPtr* self)
 	{
 		ulong maxCount = 2305843009213693951uL;
 		ulong count;
@@ -527,77 +527,77 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe iy* dtg(iy* self, fk* allocator)
+	internal static unsafe AllocatorAuxCont* dtg(AllocatorAuxCont* self, AllocatorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dtl(iy* self, fp* allocator)
+	internal static unsafe AllocatorAuxCont* dtl(AllocatorAuxCont* self, AllocatorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dts(iy* self, ft* allocator)
+	internal static unsafe AllocatorAuxCont* dts(AllocatorAuxCont* self, AllocatorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dtz(iy* self, fx* allocator)
+	internal static unsafe AllocatorAuxCont* dtz(AllocatorAuxCont* self, AllocatorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dug(iy* self, gb* allocator)
+	internal static unsafe AllocatorAuxCont* dug(AllocatorAuxCont* self, AllocatorVectorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dum(iy* self, gf* allocator)
+	internal static unsafe AllocatorAuxCont* dum(AllocatorAuxCont* self, AllocatorVectorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dut(iy* self, gj* allocator)
+	internal static unsafe AllocatorAuxCont* dut(AllocatorAuxCont* self, AllocatorVectorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* duy(iy* self, gn* allocator)
+	internal static unsafe AllocatorAuxCont* duy(AllocatorAuxCont* self, AllocatorVectorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dvf(iy* self, gr* allocator)
+	internal static unsafe AllocatorAuxCont* dvf(AllocatorAuxCont* self, AllocatorVectorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dvq(iy* self, gv* allocator)
+	internal static unsafe AllocatorAuxCont* dvq(AllocatorAuxCont* self, AllocatorVectorVectorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dvx(iy* self, gz* allocator)
+	internal static unsafe AllocatorAuxCont* dvx(AllocatorAuxCont* self, AllocatorVectorVectorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dwe(iy* self, hd* allocator)
+	internal static unsafe AllocatorAuxCont* dwe(AllocatorAuxCont* self, AllocatorVectorVectorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dwl(iy* self, hh* allocator)
+	internal static unsafe AllocatorAuxCont* dwl(AllocatorAuxCont* self, AllocatorVectorVectorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dws(iy* self, hl* allocator)
+	internal static unsafe AllocatorAuxCont* dws(AllocatorAuxCont* self, AllocatorVectorVectorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dxe(iy* self, ir* allocator)
+	internal static unsafe AllocatorAuxCont* dxe(AllocatorAuxCont* self, AllocatorUInt* allocator)
 	{
 		return self;
 	}
@@ -621,30 +621,30 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe du* dym(du** _It)
+	internal static unsafe VectorUC* dym(VectorUC** _It)
 	{
-		du* result = dym(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorUC* result = dym(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* dyn(random_access_iterator_tag* _It1, du** _It2, du** _It3)
+	internal static unsafe random_access_iterator_tag* dyn(random_access_iterator_tag* _It1, VectorUC** _It2, VectorUC** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dyo(du** first, du** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag dyo(VectorUC** first, VectorUC** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe void dsp(double* _First, double* _Last, fp* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void dsp(double* _First, double* _Last, AllocatorDouble* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void dyx(double* _First, ulong _Count, double* _Val, fp* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void dyx(double* _First, ulong _Count, double* _Val, AllocatorDouble* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
 		ehf(_First, _Count, _Val);
 	}
@@ -656,7 +656,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dza(int* _First, ulong _Count, int* _Val, ft* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void dza(int* _First, ulong _Count, int* _Val, AllocatorInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
 		ehj(_First, _Count, _Val);
 	}
@@ -668,31 +668,31 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dzc(byte* _First, ulong _Count, byte* _Val, fx* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void dzc(byte* _First, ulong _Count, byte* _Val, AllocatorUC* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
 		ehk(_First, _Count, _Val);
 	}
 
-	internal static unsafe ds* dzd(ds** _It)
+	internal static unsafe VectorDouble* dzd(VectorDouble** _It)
 	{
-		ds* result = dzd(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorDouble* result = dzd(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* dze(random_access_iterator_tag* _It1, ds** _It2, ds** _It3)
+	internal static unsafe random_access_iterator_tag* dze(random_access_iterator_tag* _It1, VectorDouble** _It2, VectorDouble** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzf(ds** first, ds** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag dzf(VectorDouble** first, VectorDouble** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzj(dy** first, dy** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag dzj(VectorVectorCompX** first, VectorVectorCompX** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
@@ -706,7 +706,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dzm(sbyte** _First, ulong _Count, sbyte** _Val, kj* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void dzm(sbyte** _First, ulong _Count, sbyte** _Val, AllocatorCharPtr* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
 		ehp(_First, _Count, _Val);
 	}
@@ -756,7 +756,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dto(int* _First, int* _Last, ft* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void dto(int* _First, int* _Last, AllocatorInt* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
@@ -779,7 +779,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dtv(byte* _First, byte* _Last, fx* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void dtv(byte* _First, byte* _Last, AllocatorUC* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
@@ -790,92 +790,92 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe dr* eao(dr** _It)
+	internal static unsafe VectorCompX* eao(VectorCompX** _It)
 	{
-		dr* result = eao(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorCompX* result = eao(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* eap(random_access_iterator_tag* _It1, dr** _It2, dr** _It3)
+	internal static unsafe random_access_iterator_tag* eap(random_access_iterator_tag* _It1, VectorCompX** _It2, VectorCompX** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag eaq(dr** first, dr** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag eaq(VectorCompX** first, VectorCompX** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag eau(dr** iterator)
+	internal static unsafe _Swap_move_tag eau(VectorCompX** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag eay(ds** iterator)
+	internal static unsafe _Swap_move_tag eay(VectorDouble** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe dt* eba(dt** _It)
+	internal static unsafe VectorInt* eba(VectorInt** _It)
 	{
-		dt* result = eba(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorInt* result = eba(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* ebb(random_access_iterator_tag* _It1, dt** _It2, dt** _It3)
+	internal static unsafe random_access_iterator_tag* ebb(random_access_iterator_tag* _It1, VectorInt** _It2, VectorInt** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ebc(dt** first, dt** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag ebc(VectorInt** first, VectorInt** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag ebg(dt** iterator)
+	internal static unsafe _Swap_move_tag ebg(VectorInt** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag ebk(du** iterator)
+	internal static unsafe _Swap_move_tag ebk(VectorUC** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe ex* ebm(ex** _It)
+	internal static unsafe VectorUInt* ebm(VectorUInt** _It)
 	{
-		ex* result = ebm(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorUInt* result = ebm(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* ebn(random_access_iterator_tag* _It1, ex** _It2, ex** _It3)
+	internal static unsafe random_access_iterator_tag* ebn(random_access_iterator_tag* _It1, VectorUInt** _It2, VectorUInt** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ebo(ex** first, ex** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag ebo(VectorUInt** first, VectorUInt** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag ebs(ex** iterator)
+	internal static unsafe _Swap_move_tag ebs(VectorUInt** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
@@ -908,123 +908,123 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe dy* ecc(dy** _It)
+	internal static unsafe VectorVectorCompX* ecc(VectorVectorCompX** _It)
 	{
-		dy* result = ecc(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorVectorCompX* result = ecc(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* ecd(random_access_iterator_tag* _It1, dy** _It2, dy** _It3)
+	internal static unsafe random_access_iterator_tag* ecd(random_access_iterator_tag* _It1, VectorVectorCompX** _It2, VectorVectorCompX** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag ech(dy** iterator)
+	internal static unsafe _Swap_move_tag ech(VectorVectorCompX** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe dx* ecj(dx** _It)
+	internal static unsafe VectorVectorDouble* ecj(VectorVectorDouble** _It)
 	{
-		dx* result = ecj(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorVectorDouble* result = ecj(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* eck(random_access_iterator_tag* _It1, dx** _It2, dx** _It3)
+	internal static unsafe random_access_iterator_tag* eck(random_access_iterator_tag* _It1, VectorVectorDouble** _It2, VectorVectorDouble** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ecl(dx** first, dx** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag ecl(VectorVectorDouble** first, VectorVectorDouble** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag ecp(dx** iterator)
+	internal static unsafe _Swap_move_tag ecp(VectorVectorDouble** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe dz* ecr(dz** _It)
+	internal static unsafe VectorVectorInt* ecr(VectorVectorInt** _It)
 	{
-		dz* result = ecr(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorVectorInt* result = ecr(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* ecs(random_access_iterator_tag* _It1, dz** _It2, dz** _It3)
+	internal static unsafe random_access_iterator_tag* ecs(random_access_iterator_tag* _It1, VectorVectorInt** _It2, VectorVectorInt** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ect(dz** first, dz** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag ect(VectorVectorInt** first, VectorVectorInt** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag ecx(dz** iterator)
+	internal static unsafe _Swap_move_tag ecx(VectorVectorInt** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe dw* ecz(dw** _It)
+	internal static unsafe VectorVectorUC* ecz(VectorVectorUC** _It)
 	{
-		dw* result = ecz(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorVectorUC* result = ecz(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* eda(random_access_iterator_tag* _It1, dw** _It2, dw** _It3)
+	internal static unsafe random_access_iterator_tag* eda(random_access_iterator_tag* _It1, VectorVectorUC** _It2, VectorVectorUC** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag edb(dw** first, dw** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag edb(VectorVectorUC** first, VectorVectorUC** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag edf(dw** iterator)
+	internal static unsafe _Swap_move_tag edf(VectorVectorUC** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe dv* edh(dv** _It)
+	internal static unsafe VectorVectorUInt* edh(VectorVectorUInt** _It)
 	{
-		dv* result = edh(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorVectorUInt* result = edh(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* edi(random_access_iterator_tag* _It1, dv** _It2, dv** _It3)
+	internal static unsafe random_access_iterator_tag* edi(random_access_iterator_tag* _It1, VectorVectorUInt** _It2, VectorVectorUInt** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag edj(dv** first, dv** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag edj(VectorVectorUInt** first, VectorVectorUInt** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag edn(dv** iterator)
+	internal static unsafe _Swap_move_tag edn(VectorVectorUInt** iterator)
 	{
 		_Swap_move_tag result;
 		result = default(_Swap_move_tag);
@@ -1050,149 +1050,149 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dxc(uint* _First, uint* _Last, ir* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void dxc(uint* _First, uint* _Last, AllocatorUInt* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void edz(uint* _First, ulong _Count, uint* _Val, ir* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void edz(uint* _First, ulong _Count, uint* _Val, AllocatorUInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
 		ejf(_First, _Count, _Val);
 	}
 
-	internal static unsafe void dxk(sbyte** _First, sbyte** _Last, kj* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void dxk(sbyte** _First, sbyte** _Last, AllocatorCharPtr* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void eef(fk* allocator, CompX* _Ptr, CompX* _Val)
+	internal static unsafe void eef(AllocatorCompX* allocator, CompX* _Ptr, CompX* _Val)
 	{
 		ejh(_Ptr, _Val);
 	}
 
-	internal static unsafe void eeg(fk* allocator, CompX* _Ptr)
+	internal static unsafe void eeg(AllocatorCompX* allocator, CompX* _Ptr)
 	{
 		eji(_Ptr);
 	}
 
-	internal static unsafe void eek(gb* allocator, dr* _Ptr, dr* _Val)
+	internal static unsafe void eek(AllocatorVectorCompX* allocator, VectorCompX* _Ptr, VectorCompX* _Val)
 	{
 		ejm(_Ptr, _Val);
 	}
 
-	internal static unsafe void eel(gb* allocator, dr* _Ptr)
+	internal static unsafe void eel(AllocatorVectorCompX* allocator, VectorCompX* _Ptr)
 	{
 		ejn(_Ptr);
 	}
 
-	internal static unsafe void een(gf* allocator, ds* _Ptr, ds* _Val)
+	internal static unsafe void een(AllocatorVectorDouble* allocator, VectorDouble* _Ptr, VectorDouble* _Val)
 	{
 		ejp(_Ptr, _Val);
 	}
 
-	internal static unsafe void eeo(gf* allocator, ds* _Ptr)
+	internal static unsafe void eeo(AllocatorVectorDouble* allocator, VectorDouble* _Ptr)
 	{
 		ejq(_Ptr);
 	}
 
-	internal static unsafe void eeq(gj* allocator, dt* _Ptr, dt* _Val)
+	internal static unsafe void eeq(AllocatorVectorInt* allocator, VectorInt* _Ptr, VectorInt* _Val)
 	{
 		ejs(_Ptr, _Val);
 	}
 
-	internal static unsafe void eer(gj* allocator, dt* _Ptr)
+	internal static unsafe void eer(AllocatorVectorInt* allocator, VectorInt* _Ptr)
 	{
 		ejt(_Ptr);
 	}
 
-	internal static unsafe void ees(gn* allocator, du* _Ptr, du* _Val)
+	internal static unsafe void ees(AllocatorVectorUC* allocator, VectorUC* _Ptr, VectorUC* _Val)
 	{
 		eju(_Ptr, _Val);
 	}
 
-	internal static unsafe void eet(gn* allocator, du* _Ptr)
+	internal static unsafe void eet(AllocatorVectorUC* allocator, VectorUC* _Ptr)
 	{
 		ejv(_Ptr);
 	}
 
-	internal static unsafe void eev(gr* allocator, ex* _Ptr, ex* _Val)
+	internal static unsafe void eev(AllocatorVectorUInt* allocator, VectorUInt* _Ptr, VectorUInt* _Val)
 	{
 		ejx(_Ptr, _Val);
 	}
 
-	internal static unsafe void eew(gr* allocator, ex* _Ptr)
+	internal static unsafe void eew(AllocatorVectorUInt* allocator, VectorUInt* _Ptr)
 	{
 		ejy(_Ptr);
 	}
 
-	internal static unsafe void eey(gv* allocator, dy* _Ptr, dy* _Val)
+	internal static unsafe void eey(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
 	{
 		eka(_Ptr, _Val);
 	}
 
-	internal static unsafe void eez(gv* allocator, dy* _Ptr)
+	internal static unsafe void eez(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr)
 	{
 		ekb(_Ptr);
 	}
 
-	internal static unsafe void efa(gz* allocator, dx* _Ptr, dx* _Val)
+	internal static unsafe void efa(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
 	{
 		ekc(_Ptr, _Val);
 	}
 
-	internal static unsafe void efb(gz* allocator, dx* _Ptr)
+	internal static unsafe void efb(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr)
 	{
 		ekd(_Ptr);
 	}
 
-	internal static unsafe void efc(hd* allocator, dz* _Ptr, dz* _Val)
+	internal static unsafe void efc(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr, VectorVectorInt* _Val)
 	{
 		eke(_Ptr, _Val);
 	}
 
-	internal static unsafe void efd(hd* allocator, dz* _Ptr)
+	internal static unsafe void efd(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr)
 	{
 		ekf(_Ptr);
 	}
 
-	internal static unsafe void efe(hh* allocator, dw* _Ptr, dw* _Val)
+	internal static unsafe void efe(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr, VectorVectorUC* _Val)
 	{
 		ekg(_Ptr, _Val);
 	}
 
-	internal static unsafe void eff(hh* allocator, dw* _Ptr)
+	internal static unsafe void eff(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr)
 	{
 		ekh(_Ptr);
 	}
 
-	internal static unsafe void efg(hl* allocator, dv* _Ptr, dv* _Val)
+	internal static unsafe void efg(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
 	{
 		eki(_Ptr, _Val);
 	}
 
-	internal static unsafe void efh(hl* allocator, dv* _Ptr)
+	internal static unsafe void efh(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr)
 	{
 		ekj(_Ptr);
 	}
 
-	internal static unsafe CompX* efp(cu* _It)
+	internal static unsafe CompX* efp(VectorCompXConstIterator* _It)
 	{
 		CompX* result = eku(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag efq(cu* iterator, CompX** pointer)
+	internal static unsafe _Nonscalar_ptr_iterator_tag efq(VectorCompXConstIterator* iterator, CompX** pointer)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe double* efs(cv* _It)
+	internal static unsafe double* efs(VectorDoubleConstIterator* _It)
 	{
 		double* result = ekv(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag eft(cv* iterator, double** pointer)
+	internal static unsafe _Scalar_ptr_iterator_tag eft(VectorDoubleConstIterator* iterator, double** pointer)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
@@ -1205,35 +1205,35 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe byte* efw(cx* _It)
+	internal static unsafe byte* efw(VectorUCConstIterator* _It)
 	{
 		byte* result = ekw(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag efx(cx* iterator, byte** pointer)
+	internal static unsafe _Scalar_ptr_iterator_tag efx(VectorUCConstIterator* iterator, byte** pointer)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe dr* efz(cy* _It)
+	internal static unsafe VectorCompX* efz(VectorVectorCompXConstIterator* _It)
 	{
-		dr* result = ekx(_It, default(_Different_checked_iterator_base_type_tag));
+		VectorCompX* result = ekx(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ega(cy* iterator, dr** pointer)
+	internal static unsafe _Nonscalar_ptr_iterator_tag ega(VectorVectorCompXConstIterator* iterator, VectorCompX** pointer)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe ds* egc(cz* _It)
+	internal static unsafe VectorDouble* egc(VectorVectorDoubleConstIterator* _It)
 	{
-		ds* result = eky(_It, default(_Different_checked_iterator_base_type_tag));
+		VectorDouble* result = eky(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 }

@@ -11,82 +11,82 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void cza(hp* self)
+	internal static unsafe void cza(ContainerBaseAuxAllocRealCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void czn(hr* self)
+	internal static unsafe void czn(ContainerBaseAuxAllocRealDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void czy(ht* self)
+	internal static unsafe void czy(ContainerBaseAuxAllocRealInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void daj(hv* self)
+	internal static unsafe void daj(ContainerBaseAuxAllocRealUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void daq(hw* self)
+	internal static unsafe void daq(ContainerBaseAuxAllocRealVectorCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbb(hy* self)
+	internal static unsafe void dbb(ContainerBaseAuxAllocRealVectorDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbi(hz* self)
+	internal static unsafe void dbi(ContainerBaseAuxAllocRealVectorInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbs(ia* self)
+	internal static unsafe void dbs(ContainerBaseAuxAllocRealVectorUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dca(ib* self)
+	internal static unsafe void dca(ContainerBaseAuxAllocRealVectorUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dcm(ie* self)
+	internal static unsafe void dcm(ContainerBaseAuxAllocRealVectorVectorCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dct(ig* self)
+	internal static unsafe void dct(ContainerBaseAuxAllocRealVectorVectorDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dda(ih* self)
+	internal static unsafe void dda(ContainerBaseAuxAllocRealVectorVectorInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void ddh(ii* self)
+	internal static unsafe void ddh(ContainerBaseAuxAllocRealVectorVectorUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void ddo(ij* self)
+	internal static unsafe void ddo(ContainerBaseAuxAllocRealVectorVectorUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dgw(je* self)
+	internal static unsafe void dgw(ContainerBaseAuxAllocRealUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe cu* dio(cu* self, CompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCompXConstIterator* dio(VectorCompXConstIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -94,18 +94,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpm(cu* self, cu* _Right)
+	internal static unsafe bool dpm(VectorCompXConstIterator* self, VectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cu* dpl(cu* self, long _Off)
+	internal static unsafe VectorCompXConstIterator* dpl(VectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cv* dip(cv* self, double* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorDoubleConstIterator* dip(VectorDoubleConstIterator* self, double* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -113,18 +113,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpo(cv* self, cv* _Right)
+	internal static unsafe bool dpo(VectorDoubleConstIterator* self, VectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cv* dpn(cv* self, long _Off)
+	internal static unsafe VectorDoubleConstIterator* dpn(VectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cw* dno(cw* self, int* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorIntConstIterator* dno(VectorIntConstIterator* self, int* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -132,18 +132,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpq(cw* self, cw* _Right)
+	internal static unsafe bool dpq(VectorIntConstIterator* self, VectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cw* dpp(cw* self, long _Off)
+	internal static unsafe VectorIntConstIterator* dpp(VectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cx* diw(cx* self, byte* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUCConstIterator* diw(VectorUCConstIterator* self, byte* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -151,18 +151,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dps(cx* self, cx* _Right)
+	internal static unsafe bool dps(VectorUCConstIterator* self, VectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cx* dpr(cx* self, long _Off)
+	internal static unsafe VectorUCConstIterator* dpr(VectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cy* dja(cy* self, dr* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorCompXConstIterator* dja(VectorVectorCompXConstIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -170,18 +170,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpu(cy* self, cy* _Right)
+	internal static unsafe bool dpu(VectorVectorCompXConstIterator* self, VectorVectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cy* dpt(cy* self, long _Off)
+	internal static unsafe VectorVectorCompXConstIterator* dpt(VectorVectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cz* djb(cz* self, ds* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorDoubleConstIterator* djb(VectorVectorDoubleConstIterator* self, VectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -189,18 +189,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dnt(cz* self, cz* _Right)
+	internal static unsafe bool dnt(VectorVectorDoubleConstIterator* self, VectorVectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cz* dpv(cz* self, long _Off)
+	internal static unsafe VectorVectorDoubleConstIterator* dpv(VectorVectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe da* djg(da* self, dt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorIntConstIterator* djg(VectorVectorIntConstIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -208,18 +208,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpx(da* self, da* _Right)
+	internal static unsafe bool dpx(VectorVectorIntConstIterator* self, VectorVectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe da* dpw(da* self, long _Off)
+	internal static unsafe VectorVectorIntConstIterator* dpw(VectorVectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe db* djh(db* self, du* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUCConstIterator* djh(VectorVectorUCConstIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -227,18 +227,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpz(db* self, db* _Right)
+	internal static unsafe bool dpz(VectorVectorUCConstIterator* self, VectorVectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe db* dpy(db* self, long _Off)
+	internal static unsafe VectorVectorUCConstIterator* dpy(VectorVectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dc* dji(dc* self, ex* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUIntConstIterator* dji(VectorVectorUIntConstIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -246,18 +246,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqb(dc* self, dc* _Right)
+	internal static unsafe bool dqb(VectorVectorUIntConstIterator* self, VectorVectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dc* dqa(dc* self, long _Off)
+	internal static unsafe VectorVectorUIntConstIterator* dqa(VectorVectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dd* djj(dd* self, dy* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorCompXConstIterator* djj(VectorVectorVectorCompXConstIterator* self, VectorVectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -265,18 +265,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqd(dd* self, dd* _Right)
+	internal static unsafe bool dqd(VectorVectorVectorCompXConstIterator* self, VectorVectorVectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dd* dqc(dd* self, long _Off)
+	internal static unsafe VectorVectorVectorCompXConstIterator* dqc(VectorVectorVectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe de* djn(de* self, dx* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorDoubleConstIterator* djn(VectorVectorVectorDoubleConstIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -284,18 +284,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqf(de* self, de* _Right)
+	internal static unsafe bool dqf(VectorVectorVectorDoubleConstIterator* self, VectorVectorVectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe de* dqe(de* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleConstIterator* dqe(VectorVectorVectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe df* djo(df* self, dz* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorIntConstIterator* djo(VectorVectorVectorIntConstIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -303,18 +303,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqh(df* self, df* _Right)
+	internal static unsafe bool dqh(VectorVectorVectorIntConstIterator* self, VectorVectorVectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe df* dqg(df* self, long _Off)
+	internal static unsafe VectorVectorVectorIntConstIterator* dqg(VectorVectorVectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dg* djp(dg* self, dw* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUCConstIterator* djp(VectorVectorVectorUCConstIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -322,18 +322,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqj(dg* self, dg* _Right)
+	internal static unsafe bool dqj(VectorVectorVectorUCConstIterator* self, VectorVectorVectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dg* dqi(dg* self, long _Off)
+	internal static unsafe VectorVectorVectorUCConstIterator* dqi(VectorVectorVectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dh* djq(dh* self, dv* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUIntConstIterator* djq(VectorVectorVectorUIntConstIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -341,31 +341,31 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dql(dh* self, dh* _Right)
+	internal static unsafe bool dql(VectorVectorVectorUIntConstIterator* self, VectorVectorVectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dh* dqk(dh* self, long _Off)
+	internal static unsafe VectorVectorVectorUIntConstIterator* dqk(VectorVectorVectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe di* dog(di* self, sbyte** _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCharPtrConstIterator* dog(VectorCharPtrConstIterator* self, sbyte** _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
-	internal static unsafe di* dqm(di* self, long _Off)
+	internal static unsafe VectorCharPtrConstIterator* dqm(VectorCharPtrConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dl* dor(dl* self, uint* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUIntConstIterator* dor(VectorUIntConstIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
 	{
 		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
@@ -373,12 +373,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqo(dl* self, dl* _Right)
+	internal static unsafe bool dqo(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dl* dqn(dl* self, long _Off)
+	internal static unsafe VectorUIntConstIterator* dqn(VectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
@@ -404,54 +404,54 @@ internal partial class Module1
 		return (byte*)@new(_Count * (ulong)sizeof(byte));
 	}
 
-	internal static unsafe dr* duh(ulong _Count, long _Hint)
+	internal static unsafe VectorCompX* duh(ulong _Count, long _Hint)
 	{
-		return (dr*)@new(_Count * (ulong)sizeof(dr));
+		return (VectorCompX*)@new(_Count * (ulong)sizeof(VectorCompX));
 	}
 
-	internal static unsafe ds* dun(ulong _Count, long _Hint)
+	internal static unsafe VectorDouble* dun(ulong _Count, long _Hint)
 	{
-		return (ds*)@new(_Count * (ulong)sizeof(ds));
+		return (VectorDouble*)@new(_Count * (ulong)sizeof(VectorDouble));
 	}
 
-	internal static unsafe dt* duu(ulong _Count, long _Hint)
+	internal static unsafe VectorInt* duu(ulong _Count, long _Hint)
 	{
-		return (dt*)@new(_Count * (ulong)sizeof(dt));
+		return (VectorInt*)@new(_Count * (ulong)sizeof(VectorInt));
 	}
 
-	internal static unsafe du* duz(ulong _Count, long _Hint)
+	internal static unsafe VectorUC* duz(ulong _Count, long _Hint)
 	{
-		return (du*)@new(_Count * (ulong)sizeof(du));
+		return (VectorUC*)@new(_Count * (ulong)sizeof(VectorUC));
 	}
 
-	internal static unsafe ex* dvg(ulong _Count, long _Hint)
+	internal static unsafe VectorUInt* dvg(ulong _Count, long _Hint)
 	{
-		return (ex*)@new(_Count * (ulong)sizeof(ex));
+		return (VectorUInt*)@new(_Count * (ulong)sizeof(VectorUInt));
 	}
 
-	internal static unsafe dy* dvr(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorCompX* dvr(ulong _Count, long _Hint)
 	{
-		return (dy*)@new(_Count * (ulong)sizeof(dy));
+		return (VectorVectorCompX*)@new(_Count * (ulong)sizeof(VectorVectorCompX));
 	}
 
-	internal static unsafe dx* dvy(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorDouble* dvy(ulong _Count, long _Hint)
 	{
-		return (dx*)@new(_Count * (ulong)sizeof(dx));
+		return (VectorVectorDouble*)@new(_Count * (ulong)sizeof(VectorVectorDouble));
 	}
 
-	internal static unsafe dz* dwf(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorInt* dwf(ulong _Count, long _Hint)
 	{
-		return (dz*)@new(_Count * (ulong)sizeof(dz));
+		return (VectorVectorInt*)@new(_Count * (ulong)sizeof(VectorVectorInt));
 	}
 
-	internal static unsafe dw* dwm(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorUC* dwm(ulong _Count, long _Hint)
 	{
-		return (dw*)@new(_Count * (ulong)sizeof(dw));
+		return (VectorVectorUC*)@new(_Count * (ulong)sizeof(VectorVectorUC));
 	}
 
-	internal static unsafe dv* dwt(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorUInt* dwt(ulong _Count, long _Hint)
 	{
-		return (dv*)@new(_Count * (ulong)sizeof(dv));
+		return (VectorVectorUInt*)@new(_Count * (ulong)sizeof(VectorVectorUInt));
 	}
 
 	internal static unsafe _Aux_cont* dwx(ulong _Count, long _Hint)
@@ -469,22 +469,22 @@ internal partial class Module1
 		return (sbyte**)@new(_Count * (ulong)sizeof(sbyte*));
 	}
 
-	internal static unsafe void ctp(ds* self, ulong _Newsize, double _Val)
+	internal static unsafe void ctp(VectorDouble* self, ulong _Newsize, double _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void ctv(dt* self, ulong _Newsize, int _Val)
+	internal static unsafe void ctv(VectorInt* self, ulong _Newsize, int _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void cub(du* self, ulong _Newsize, byte _Val)
+	internal static unsafe void cub(VectorUC* self, ulong _Newsize, byte _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void cvh(ex* self, ulong _Newsize, uint _Val)
+	internal static unsafe void cvh(VectorUInt* self, ulong _Newsize, uint _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
@@ -570,7 +570,7 @@ internal partial class Module1
 		d[0] = (byte*)@new((ulong)bytes);
 		Buffer.MemoryCopy(s[0], d[0], bytes, bytes);
 		d[1] = d[2] = d[0] + bytes;
-		for (long i = 0L; nested && i < bytes; i += sizeof(dr))
+		for (long i = 0L; nested && i < bytes; i += sizeof(VectorCompX))
 		{
 			VectorCopy(d[0] + i, s[0] + i, false);
 		}
@@ -580,148 +580,148 @@ internal partial class Module1
 	private static unsafe void VectorDestroy(void* self, bool nested)
 	{
 		byte** d = (byte**)((byte*)self + 24);
-		for (long i = 0L; nested && i < d[1] - d[0]; i += sizeof(dr))
+		for (long i = 0L; nested && i < d[1] - d[0]; i += sizeof(VectorCompX))
 		{
 			VectorDestroy(d[0] + i, false);
 		}
 		delete(d[0]);
-		cza((hp*)self);
+		cza((ContainerBaseAuxAllocRealCompX*)self);
 	}
 
-	internal static unsafe void ejm(dr* _Ptr, dr* _Val)
+	internal static unsafe void ejm(VectorCompX* _Ptr, VectorCompX* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejn(dr* _Ptr)
+	internal static unsafe void ejn(VectorCompX* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejp(ds* _Ptr, ds* _Val)
+	internal static unsafe void ejp(VectorDouble* _Ptr, VectorDouble* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejq(ds* _Ptr)
+	internal static unsafe void ejq(VectorDouble* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejs(dt* _Ptr, dt* _Val)
+	internal static unsafe void ejs(VectorInt* _Ptr, VectorInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejt(dt* _Ptr)
+	internal static unsafe void ejt(VectorInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void eju(du* _Ptr, du* _Val)
+	internal static unsafe void eju(VectorUC* _Ptr, VectorUC* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejv(du* _Ptr)
+	internal static unsafe void ejv(VectorUC* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejx(ex* _Ptr, ex* _Val)
+	internal static unsafe void ejx(VectorUInt* _Ptr, VectorUInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejy(ex* _Ptr)
+	internal static unsafe void ejy(VectorUInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void eka(dy* _Ptr, dy* _Val)
+	internal static unsafe void eka(VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekb(dy* _Ptr)
+	internal static unsafe void ekb(VectorVectorCompX* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void ekc(dx* _Ptr, dx* _Val)
+	internal static unsafe void ekc(VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekd(dx* _Ptr)
+	internal static unsafe void ekd(VectorVectorDouble* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void eke(dz* _Ptr, dz* _Val)
+	internal static unsafe void eke(VectorVectorInt* _Ptr, VectorVectorInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekf(dz* _Ptr)
+	internal static unsafe void ekf(VectorVectorInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void ekg(dw* _Ptr, dw* _Val)
+	internal static unsafe void ekg(VectorVectorUC* _Ptr, VectorVectorUC* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekh(dw* _Ptr)
+	internal static unsafe void ekh(VectorVectorUC* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void eki(dv* _Ptr, dv* _Val)
+	internal static unsafe void eki(VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekj(dv* _Ptr)
+	internal static unsafe void ekj(VectorVectorUInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe CompX* eku(cu* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe CompX* eku(VectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe double* ekv(cv* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe double* ekv(VectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe byte* ekw(cx* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe byte* ekw(VectorUCConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe dr* ekx(cy* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorCompX* ekx(VectorVectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe ds* eky(cz* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorDouble* eky(VectorVectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe du* dym(du** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorUC* dym(VectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		du* result = *_It;
+		VectorUC* result = *_It;
 		return result;
 	}
 
-	internal static unsafe ds* dzd(ds** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorDouble* dzd(VectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		ds* result = *_It;
+		VectorDouble* result = *_It;
 		return result;
 	}
 
@@ -743,21 +743,21 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe dr* eao(dr** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorCompX* eao(VectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dr* result = *_It;
+		VectorCompX* result = *_It;
 		return result;
 	}
 
-	internal static unsafe dt* eba(dt** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorInt* eba(VectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dt* result = *_It;
+		VectorInt* result = *_It;
 		return result;
 	}
 
-	internal static unsafe ex* ebm(ex** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorUInt* ebm(VectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		ex* result = *_It;
+		VectorUInt* result = *_It;
 		return result;
 	}
 
@@ -767,33 +767,33 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe dy* ecc(dy** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorCompX* ecc(VectorVectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dy* result = *_It;
+		VectorVectorCompX* result = *_It;
 		return result;
 	}
 
-	internal static unsafe dx* ecj(dx** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorDouble* ecj(VectorVectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dx* result = *_It;
+		VectorVectorDouble* result = *_It;
 		return result;
 	}
 
-	internal static unsafe dz* ecr(dz** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorInt* ecr(VectorVectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dz* result = *_It;
+		VectorVectorInt* result = *_It;
 		return result;
 	}
 
-	internal static unsafe dw* ecz(dw** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorUC* ecz(VectorVectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dw* result = *_It;
+		VectorVectorUC* result = *_It;
 		return result;
 	}
 
-	internal static unsafe dv* edh(dv** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorUInt* edh(VectorVectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dv* result = *_It;
+		VectorVectorUInt* result = *_It;
 		return result;
 	}
 

@@ -1,4 +1,5 @@
-// The MSVC 2008 STL types of this part (x64, checked iterators), under their obfuscated names.
+// The MSVC 2008 STL types of this part (x64, checked iterators), named by STL type and element
+// (UC: unsigned char, CharPtr: char*, AuxCont: _Aux_cont).
 // A container owns an aux block that points back at it; an iterator keeps that block and its element pointer.
 namespace std
 {
@@ -15,138 +16,138 @@ namespace std
     internal struct _Unchanged_checked_iterator_base_type_tag { }
     internal struct _Different_checked_iterator_base_type_tag { }
 
-    // Allocators (empty), by element: CompX, double, int, byte, dr, ds, dt, du, ex, dy, dx, dz, dw, dv, uint, sbyte*, _Aux_cont.
-    internal struct fk { }
-    internal struct fp { }
-    internal struct ft { }
-    internal struct fx { }
-    internal struct gb { }
-    internal struct gf { }
-    internal struct gj { }
-    internal struct gn { }
-    internal struct gr { }
-    internal struct gv { }
-    internal struct gz { }
-    internal struct hd { }
-    internal struct hh { }
-    internal struct hl { }
-    internal struct ir { }
-    internal struct kj { }
-    internal struct iy { }
+    // Allocators (empty).
+    internal struct AllocatorCompX { }
+    internal struct AllocatorDouble { }
+    internal struct AllocatorInt { }
+    internal struct AllocatorUC { }
+    internal struct AllocatorVectorCompX { }
+    internal struct AllocatorVectorDouble { }
+    internal struct AllocatorVectorInt { }
+    internal struct AllocatorVectorUC { }
+    internal struct AllocatorVectorUInt { }
+    internal struct AllocatorVectorVectorCompX { }
+    internal struct AllocatorVectorVectorDouble { }
+    internal struct AllocatorVectorVectorInt { }
+    internal struct AllocatorVectorVectorUC { }
+    internal struct AllocatorVectorVectorUInt { }
+    internal struct AllocatorUInt { }
+    internal struct AllocatorCharPtr { }
+    internal struct AllocatorAuxCont { }
 
-    // Container bases: the owned aux block and its allocator (16 bytes), same element order.
-    internal unsafe struct hp { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct hr { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ht { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct hv { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct hw { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct hy { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct hz { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ia { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ib { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ie { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ig { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ih { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ii { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct ij { public _Aux_cont* _Myownedaux; public iy _Alaux; }
-    internal unsafe struct je { public _Aux_cont* _Myownedaux; public iy _Alaux; }
+    // Container bases (_Container_base_aux_alloc_real): the owned aux block and its allocator (16 bytes).
+    internal unsafe struct ContainerBaseAuxAllocRealCompX { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealDouble { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealInt { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealUC { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorCompX { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorDouble { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorInt { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorUC { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorUInt { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorCompX { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorDouble { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorInt { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUC { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUInt { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
+    internal unsafe struct ContainerBaseAuxAllocRealUInt { public _Aux_cont* _Myownedaux; public AllocatorAuxCont _Alaux; }
 
-    // Vector values: base, then the element allocator (24 bytes).
-    internal struct fo { public hp _Base; public fk _Alval; }
-    internal struct fs { public hr _Base; public fp _Alval; }
-    internal struct fw { public ht _Base; public ft _Alval; }
-    internal struct ga { public hv _Base; public fx _Alval; }
-    internal struct ge { public hw _Base; public gb _Alval; }
-    internal struct gi { public hy _Base; public gf _Alval; }
-    internal struct gm { public hz _Base; public gj _Alval; }
-    internal struct gq { public ia _Base; public gn _Alval; }
-    internal struct gu { public ib _Base; public gr _Alval; }
-    internal struct gy { public ie _Base; public gv _Alval; }
-    internal struct hc { public ig _Base; public gz _Alval; }
-    internal struct hg { public ih _Base; public hd _Alval; }
-    internal struct hk { public ii _Base; public hh _Alval; }
-    internal struct ho { public ij _Base; public hl _Alval; }
-    internal struct iv { public je _Base; public ir _Alval; }
+    // Vector values (_Vector_val): base, then the element allocator (24 bytes).
+    internal struct VectorValCompX { public ContainerBaseAuxAllocRealCompX _Base; public AllocatorCompX _Alval; }
+    internal struct VectorValDouble { public ContainerBaseAuxAllocRealDouble _Base; public AllocatorDouble _Alval; }
+    internal struct VectorValInt { public ContainerBaseAuxAllocRealInt _Base; public AllocatorInt _Alval; }
+    internal struct VectorValUC { public ContainerBaseAuxAllocRealUC _Base; public AllocatorUC _Alval; }
+    internal struct VectorValVectorCompX { public ContainerBaseAuxAllocRealVectorCompX _Base; public AllocatorVectorCompX _Alval; }
+    internal struct VectorValVectorDouble { public ContainerBaseAuxAllocRealVectorDouble _Base; public AllocatorVectorDouble _Alval; }
+    internal struct VectorValVectorInt { public ContainerBaseAuxAllocRealVectorInt _Base; public AllocatorVectorInt _Alval; }
+    internal struct VectorValVectorUC { public ContainerBaseAuxAllocRealVectorUC _Base; public AllocatorVectorUC _Alval; }
+    internal struct VectorValVectorUInt { public ContainerBaseAuxAllocRealVectorUInt _Base; public AllocatorVectorUInt _Alval; }
+    internal struct VectorValVectorVectorCompX { public ContainerBaseAuxAllocRealVectorVectorCompX _Base; public AllocatorVectorVectorCompX _Alval; }
+    internal struct VectorValVectorVectorDouble { public ContainerBaseAuxAllocRealVectorVectorDouble _Base; public AllocatorVectorVectorDouble _Alval; }
+    internal struct VectorValVectorVectorInt { public ContainerBaseAuxAllocRealVectorVectorInt _Base; public AllocatorVectorVectorInt _Alval; }
+    internal struct VectorValVectorVectorUC { public ContainerBaseAuxAllocRealVectorVectorUC _Base; public AllocatorVectorVectorUC _Alval; }
+    internal struct VectorValVectorVectorUInt { public ContainerBaseAuxAllocRealVectorVectorUInt _Base; public AllocatorVectorVectorUInt _Alval; }
+    internal struct VectorValUInt { public ContainerBaseAuxAllocRealUInt _Base; public AllocatorUInt _Alval; }
 
     // Vectors (48 bytes): value, then first, last and end of the elements.
-    internal unsafe struct dr { public fo _Val; public CompX* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct ds { public fs _Val; public double* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct dt { public fw _Val; public int* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct du { public ga _Val; public byte* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct ex { public iv _Val; public uint* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct dy { public ge _Val; public dr* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct dx { public gi _Val; public ds* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct dz { public gm _Val; public dt* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct dw { public gq _Val; public du* _Myfirst, _Mylast, _Myend; }
-    internal unsafe struct dv { public gu _Val; public ex* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorCompX { public VectorValCompX _Val; public CompX* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorDouble { public VectorValDouble _Val; public double* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorInt { public VectorValInt _Val; public int* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorUC { public VectorValUC _Val; public byte* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorUInt { public VectorValUInt _Val; public uint* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorVectorCompX { public VectorValVectorCompX _Val; public VectorCompX* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorVectorDouble { public VectorValVectorDouble _Val; public VectorDouble* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorVectorInt { public VectorValVectorInt _Val; public VectorInt* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorVectorUC { public VectorValVectorUC _Val; public VectorUC* _Myfirst, _Mylast, _Myend; }
+    internal unsafe struct VectorVectorUInt { public VectorValVectorUInt _Val; public VectorUInt* _Myfirst, _Mylast, _Myend; }
 
-    // Iterator bases (the aux block of the container).
-    internal struct jw { public _Iterator_base_aux _Base; }
-    internal struct jx { public _Iterator_base_aux _Base; }
-    internal struct jy { public _Iterator_base_aux _Base; }
-    internal struct jz { public _Iterator_base_aux _Base; }
-    internal struct ka { public _Iterator_base_aux _Base; }
-    internal struct kb { public _Iterator_base_aux _Base; }
-    internal struct kc { public _Iterator_base_aux _Base; }
-    internal struct kd { public _Iterator_base_aux _Base; }
-    internal struct ke { public _Iterator_base_aux _Base; }
-    internal struct kf { public _Iterator_base_aux _Base; }
-    internal struct kg { public _Iterator_base_aux _Base; }
-    internal struct kh { public _Iterator_base_aux _Base; }
-    internal struct ki { public _Iterator_base_aux _Base; }
-    internal struct kp { public _Iterator_base_aux _Base; }
-    internal struct kq { public _Iterator_base_aux _Base; }
-    internal struct kr { public _Iterator_base_aux _Base; }
-    internal struct jj { public jw _Base; }
-    internal struct jk { public jx _Base; }
-    internal struct jl { public jy _Base; }
-    internal struct jm { public jz _Base; }
-    internal struct jn { public ka _Base; }
-    internal struct jo { public kb _Base; }
-    internal struct jp { public kc _Base; }
-    internal struct jq { public kd _Base; }
-    internal struct jr { public ke _Base; }
-    internal struct js { public kf _Base; }
-    internal struct jt { public kg _Base; }
-    internal struct ju { public kh _Base; }
-    internal struct jv { public ki _Base; }
-    internal struct km { public kp _Base; }
-    internal struct kn { public kq _Base; }
-    internal struct ko { public kr _Base; }
+    // Iterator bases (_Iterator_with_base, then _Ranit over it): the aux block of the container.
+    internal struct IteratorWithBaseCompX { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseDouble { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseInt { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseUC { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorCompX { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorDouble { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorInt { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorUC { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorUInt { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorVectorCompX { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorVectorDouble { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorVectorInt { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorVectorUC { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseVectorVectorUInt { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseCharPtr { public _Iterator_base_aux _Base; }
+    internal struct IteratorWithBaseUInt { public _Iterator_base_aux _Base; }
+    internal struct RanitCompX { public IteratorWithBaseCompX _Base; }
+    internal struct RanitDouble { public IteratorWithBaseDouble _Base; }
+    internal struct RanitInt { public IteratorWithBaseInt _Base; }
+    internal struct RanitUC { public IteratorWithBaseUC _Base; }
+    internal struct RanitVectorCompX { public IteratorWithBaseVectorCompX _Base; }
+    internal struct RanitVectorDouble { public IteratorWithBaseVectorDouble _Base; }
+    internal struct RanitVectorInt { public IteratorWithBaseVectorInt _Base; }
+    internal struct RanitVectorUC { public IteratorWithBaseVectorUC _Base; }
+    internal struct RanitVectorUInt { public IteratorWithBaseVectorUInt _Base; }
+    internal struct RanitVectorVectorCompX { public IteratorWithBaseVectorVectorCompX _Base; }
+    internal struct RanitVectorVectorDouble { public IteratorWithBaseVectorVectorDouble _Base; }
+    internal struct RanitVectorVectorInt { public IteratorWithBaseVectorVectorInt _Base; }
+    internal struct RanitVectorVectorUC { public IteratorWithBaseVectorVectorUC _Base; }
+    internal struct RanitVectorVectorUInt { public IteratorWithBaseVectorVectorUInt _Base; }
+    internal struct RanitCharPtr { public IteratorWithBaseCharPtr _Base; }
+    internal struct RanitUInt { public IteratorWithBaseUInt _Base; }
 
-    // Const iterators: base, element pointer; by element CompX, double, int, byte, dr, ds, dt, du, ex, dy, dx, dz, dw, dv, sbyte*, uint.
-    internal unsafe struct cu { public jj _Base; public CompX* _Myptr; }
-    internal unsafe struct cv { public jk _Base; public double* _Myptr; }
-    internal unsafe struct cw { public jl _Base; public int* _Myptr; }
-    internal unsafe struct cx { public jm _Base; public byte* _Myptr; }
-    internal unsafe struct cy { public jn _Base; public dr* _Myptr; }
-    internal unsafe struct cz { public jo _Base; public ds* _Myptr; }
-    internal unsafe struct da { public jp _Base; public dt* _Myptr; }
-    internal unsafe struct db { public jq _Base; public du* _Myptr; }
-    internal unsafe struct dc { public jr _Base; public ex* _Myptr; }
-    internal unsafe struct dd { public js _Base; public dy* _Myptr; }
-    internal unsafe struct de { public jt _Base; public dx* _Myptr; }
-    internal unsafe struct df { public ju _Base; public dz* _Myptr; }
-    internal unsafe struct dg { public jv _Base; public dw* _Myptr; }
-    internal unsafe struct dh { public km _Base; public dv* _Myptr; }
-    internal unsafe struct di { public kn _Base; public sbyte** _Myptr; }
-    internal unsafe struct dl { public ko _Base; public uint* _Myptr; }
+    // Const iterators: base, element pointer.
+    internal unsafe struct VectorCompXConstIterator { public RanitCompX _Base; public CompX* _Myptr; }
+    internal unsafe struct VectorDoubleConstIterator { public RanitDouble _Base; public double* _Myptr; }
+    internal unsafe struct VectorIntConstIterator { public RanitInt _Base; public int* _Myptr; }
+    internal unsafe struct VectorUCConstIterator { public RanitUC _Base; public byte* _Myptr; }
+    internal unsafe struct VectorVectorCompXConstIterator { public RanitVectorCompX _Base; public VectorCompX* _Myptr; }
+    internal unsafe struct VectorVectorDoubleConstIterator { public RanitVectorDouble _Base; public VectorDouble* _Myptr; }
+    internal unsafe struct VectorVectorIntConstIterator { public RanitVectorInt _Base; public VectorInt* _Myptr; }
+    internal unsafe struct VectorVectorUCConstIterator { public RanitVectorUC _Base; public VectorUC* _Myptr; }
+    internal unsafe struct VectorVectorUIntConstIterator { public RanitVectorUInt _Base; public VectorUInt* _Myptr; }
+    internal unsafe struct VectorVectorVectorCompXConstIterator { public RanitVectorVectorCompX _Base; public VectorVectorCompX* _Myptr; }
+    internal unsafe struct VectorVectorVectorDoubleConstIterator { public RanitVectorVectorDouble _Base; public VectorVectorDouble* _Myptr; }
+    internal unsafe struct VectorVectorVectorIntConstIterator { public RanitVectorVectorInt _Base; public VectorVectorInt* _Myptr; }
+    internal unsafe struct VectorVectorVectorUCConstIterator { public RanitVectorVectorUC _Base; public VectorVectorUC* _Myptr; }
+    internal unsafe struct VectorVectorVectorUIntConstIterator { public RanitVectorVectorUInt _Base; public VectorVectorUInt* _Myptr; }
+    internal unsafe struct VectorCharPtrConstIterator { public RanitCharPtr _Base; public sbyte** _Myptr; }
+    internal unsafe struct VectorUIntConstIterator { public RanitUInt _Base; public uint* _Myptr; }
 
-    // Iterators (checked wrappers over the const iterators, same order).
-    internal struct ix { public cu _Base; }
-    internal struct hq { public cv _Base; }
-    internal struct hs { public cw _Base; }
-    internal struct hu { public cx _Base; }
-    internal struct iz { public cy _Base; }
-    internal struct hx { public cz _Base; }
-    internal struct ja { public da _Base; }
-    internal struct jb { public db _Base; }
-    internal struct jc { public dc _Base; }
-    internal struct ic { public dd _Base; }
-    internal struct jf { public de _Base; }
-    internal struct jg { public df _Base; }
-    internal struct jh { public dg _Base; }
-    internal struct ji { public dh _Base; }
-    internal struct ik { public di _Base; }
-    internal struct jd { public dl _Base; }
+    // Iterators (checked wrappers over the const iterators).
+    internal struct VectorCompXIterator { public VectorCompXConstIterator _Base; }
+    internal struct VectorDoubleIterator { public VectorDoubleConstIterator _Base; }
+    internal struct VectorIntIterator { public VectorIntConstIterator _Base; }
+    internal struct VectorUCIterator { public VectorUCConstIterator _Base; }
+    internal struct VectorVectorCompXIterator { public VectorVectorCompXConstIterator _Base; }
+    internal struct VectorVectorDoubleIterator { public VectorVectorDoubleConstIterator _Base; }
+    internal struct VectorVectorIntIterator { public VectorVectorIntConstIterator _Base; }
+    internal struct VectorVectorUCIterator { public VectorVectorUCConstIterator _Base; }
+    internal struct VectorVectorUIntIterator { public VectorVectorUIntConstIterator _Base; }
+    internal struct VectorVectorVectorCompXIterator { public VectorVectorVectorCompXConstIterator _Base; }
+    internal struct VectorVectorVectorDoubleIterator { public VectorVectorVectorDoubleConstIterator _Base; }
+    internal struct VectorVectorVectorIntIterator { public VectorVectorVectorIntConstIterator _Base; }
+    internal struct VectorVectorVectorUCIterator { public VectorVectorVectorUCConstIterator _Base; }
+    internal struct VectorVectorVectorUIntIterator { public VectorVectorVectorUIntConstIterator _Base; }
+    internal struct VectorCharPtrIterator { public VectorCharPtrConstIterator _Base; }
+    internal struct VectorUIntIterator { public VectorUIntConstIterator _Base; }
 }
