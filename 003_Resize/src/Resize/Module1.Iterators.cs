@@ -9,83 +9,83 @@ using std;
 
 internal partial class Module1
 {
-	internal static unsafe VectorCharPtrIterator* dof(VectorCharPtrIterator* self, long _Off)
+	internal static unsafe VectorCharPtrIterator* Advance(VectorCharPtrIterator* self, long _Off)
 	{
-		dqm((VectorCharPtrConstIterator*)self, _Off);
+		Advance((VectorCharPtrConstIterator*)self, _Off);
 		VectorCharPtrIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorCompXIterator* doh(VectorCompXIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCompXIterator* Construct(VectorCompXIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dio((VectorCompXConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorCompXConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorCompXIterator* doi(VectorCompXIterator* self, long _Off)
+	internal static unsafe VectorCompXIterator* Advance(VectorCompXIterator* self, long _Off)
 	{
-		dpl((VectorCompXConstIterator*)self, _Off);
+		Advance((VectorCompXConstIterator*)self, _Off);
 		VectorCompXIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorCompXIterator* doj(VectorVectorCompXIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorCompXIterator* Construct(VectorVectorCompXIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dja((VectorVectorCompXConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorCompXConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorCompXIterator* dok(VectorVectorCompXIterator* self, long _Off)
+	internal static unsafe VectorVectorCompXIterator* Advance(VectorVectorCompXIterator* self, long _Off)
 	{
-		dpt((VectorVectorCompXConstIterator*)self, _Off);
+		Advance((VectorVectorCompXConstIterator*)self, _Off);
 		VectorVectorCompXIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorIntIterator* dol(VectorVectorIntIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorIntIterator* Construct(VectorVectorIntIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djg((VectorVectorIntConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorIntIterator* dom(VectorVectorIntIterator* self, long _Off)
+	internal static unsafe VectorVectorIntIterator* Advance(VectorVectorIntIterator* self, long _Off)
 	{
-		dpw((VectorVectorIntConstIterator*)self, _Off);
+		Advance((VectorVectorIntConstIterator*)self, _Off);
 		VectorVectorIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorUCIterator* don(VectorVectorUCIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUCIterator* Construct(VectorVectorUCIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djh((VectorVectorUCConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorUCConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorUCIterator* doo(VectorVectorUCIterator* self, long _Off)
+	internal static unsafe VectorVectorUCIterator* Advance(VectorVectorUCIterator* self, long _Off)
 	{
-		dpy((VectorVectorUCConstIterator*)self, _Off);
+		Advance((VectorVectorUCConstIterator*)self, _Off);
 		VectorVectorUCIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorUIntIterator* dop(VectorVectorUIntIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUIntIterator* Construct(VectorVectorUIntIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dji((VectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorUIntIterator* doq(VectorVectorUIntIterator* self, long _Off)
+	internal static unsafe VectorVectorUIntIterator* Advance(VectorVectorUIntIterator* self, long _Off)
 	{
-		dqa((VectorVectorUIntConstIterator*)self, _Off);
+		Advance((VectorVectorUIntConstIterator*)self, _Off);
 		VectorVectorUIntIterator* result = self;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dos(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
+	internal static unsafe bool NotEqual(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
 		int value;
-		if (!dqo(self, _Right))
+		if (!Equal(self, _Right))
 		{
 			value = 1;
 		}
@@ -97,108 +97,108 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe VectorUIntIterator* dot(VectorUIntIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUIntIterator* Construct(VectorUIntIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dor((VectorUIntConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorUIntIterator* dou(VectorUIntIterator* self, long _Off)
+	internal static unsafe VectorUIntIterator* Advance(VectorUIntIterator* self, long _Off)
 	{
-		dqn((VectorUIntConstIterator*)self, _Off);
+		Advance((VectorUIntConstIterator*)self, _Off);
 		VectorUIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorVectorDoubleIterator* dov(VectorVectorVectorDoubleIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorDoubleIterator* Construct(VectorVectorVectorDoubleIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djn((VectorVectorVectorDoubleConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorVectorDoubleConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorDoubleIterator* dow(VectorVectorVectorDoubleIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleIterator* Advance(VectorVectorVectorDoubleIterator* self, long _Off)
 	{
-		dqe((VectorVectorVectorDoubleConstIterator*)self, _Off);
+		Advance((VectorVectorVectorDoubleConstIterator*)self, _Off);
 		VectorVectorVectorDoubleIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorVectorIntIterator* dox(VectorVectorVectorIntIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorIntIterator* Construct(VectorVectorVectorIntIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djo((VectorVectorVectorIntConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorVectorIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorIntIterator* doy(VectorVectorVectorIntIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorIntIterator* Advance(VectorVectorVectorIntIterator* self, long _Off)
 	{
-		dqg((VectorVectorVectorIntConstIterator*)self, _Off);
+		Advance((VectorVectorVectorIntConstIterator*)self, _Off);
 		VectorVectorVectorIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorVectorUCIterator* doz(VectorVectorVectorUCIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUCIterator* Construct(VectorVectorVectorUCIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djp((VectorVectorVectorUCConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorVectorUCConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorUCIterator* dpa(VectorVectorVectorUCIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorUCIterator* Advance(VectorVectorVectorUCIterator* self, long _Off)
 	{
-		dqi((VectorVectorVectorUCConstIterator*)self, _Off);
+		Advance((VectorVectorVectorUCConstIterator*)self, _Off);
 		VectorVectorVectorUCIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe VectorVectorVectorUIntIterator* dpb(VectorVectorVectorUIntIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUIntIterator* Construct(VectorVectorVectorUIntIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		djq((VectorVectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
+		Construct((VectorVectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorUIntIterator* dpc(VectorVectorVectorUIntIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorUIntIterator* Advance(VectorVectorVectorUIntIterator* self, long _Off)
 	{
-		dqk((VectorVectorVectorUIntConstIterator*)self, _Off);
+		Advance((VectorVectorVectorUIntConstIterator*)self, _Off);
 		VectorVectorVectorUIntIterator* result = self;
 		return result;
 	}
 
-	internal static unsafe RanitVectorVectorUInt* dpd(RanitVectorVectorUInt* self)
+	internal static unsafe RanitVectorVectorUInt* Construct(RanitVectorVectorUInt* self)
 	{
-		dpg((IteratorWithBaseVectorVectorUInt*)self);
+		Construct((IteratorWithBaseVectorVectorUInt*)self);
 		return self;
 	}
 
-	internal static unsafe RanitCharPtr* dpe(RanitCharPtr* self)
+	internal static unsafe RanitCharPtr* Construct(RanitCharPtr* self)
 	{
-		dph((IteratorWithBaseCharPtr*)self);
+		Construct((IteratorWithBaseCharPtr*)self);
 		return self;
 	}
 
-	internal static unsafe RanitUInt* dpf(RanitUInt* self)
+	internal static unsafe RanitUInt* Construct(RanitUInt* self)
 	{
-		dpi((IteratorWithBaseUInt*)self);
+		Construct((IteratorWithBaseUInt*)self);
 		return self;
 	}
 
-	internal static unsafe IteratorWithBaseVectorVectorUInt* dpg(IteratorWithBaseVectorVectorUInt* self)
+	internal static unsafe IteratorWithBaseVectorVectorUInt* Construct(IteratorWithBaseVectorVectorUInt* self)
 	{
-		cse((_Iterator_base_aux*)self);
+		Construct((_Iterator_base_aux*)self);
 		return self;
 	}
 
-	internal static unsafe IteratorWithBaseCharPtr* dph(IteratorWithBaseCharPtr* self)
+	internal static unsafe IteratorWithBaseCharPtr* Construct(IteratorWithBaseCharPtr* self)
 	{
-		cse((_Iterator_base_aux*)self);
+		Construct((_Iterator_base_aux*)self);
 		return self;
 	}
 
-	internal static unsafe IteratorWithBaseUInt* dpi(IteratorWithBaseUInt* self)
+	internal static unsafe IteratorWithBaseUInt* Construct(IteratorWithBaseUInt* self)
 	{
-		cse((_Iterator_base_aux*)self);
+		Construct((_Iterator_base_aux*)self);
 		return self;
 	}
 
-	internal static unsafe ulong dpj(AllocatorUInt* self)
+	internal static unsafe ulong max_size(AllocatorUInt* self)
 	{
 		ulong maxCount = 4611686018427387903uL;
 		ulong count;
@@ -214,7 +214,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe ulong dpk(AllocatorCharPtr* self)
+	internal static unsafe ulong max_size(AllocatorCharPtr* self)
 	{
 		ulong maxCount = 2305843009213693951uL;
 		ulong count;
@@ -230,7 +230,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static double dqp(double _X, int _Y)
+	internal static double _Pow_int(double _X, int _Y)
 	{
 		uint exponent;
 		if (_Y >= 0)
@@ -267,7 +267,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dqq(_Aux_cont** _Left, _Aux_cont** _Right)
+	internal static unsafe void swap(_Aux_cont** _Left, _Aux_cont** _Right)
 	{
 		if (_Left != _Right)
 		{
@@ -527,32 +527,32 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe AllocatorAuxCont* dtg(AllocatorAuxCont* self, AllocatorCompX* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dtl(AllocatorAuxCont* self, AllocatorDouble* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dts(AllocatorAuxCont* self, AllocatorInt* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dtz(AllocatorAuxCont* self, AllocatorUC* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dug(AllocatorAuxCont* self, AllocatorVectorCompX* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dum(AllocatorAuxCont* self, AllocatorVectorDouble* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorDouble* allocator)
 	{
 		return self;
 	}
@@ -567,673 +567,673 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dvf(AllocatorAuxCont* self, AllocatorVectorUInt* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dvq(AllocatorAuxCont* self, AllocatorVectorVectorCompX* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dvx(AllocatorAuxCont* self, AllocatorVectorVectorDouble* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dwe(AllocatorAuxCont* self, AllocatorVectorVectorInt* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dwl(AllocatorAuxCont* self, AllocatorVectorVectorUC* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dws(AllocatorAuxCont* self, AllocatorVectorVectorUInt* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dxe(AllocatorAuxCont* self, AllocatorUInt* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe double* dyc(double** _It)
+	internal static unsafe double* _Checked_base(double** _It)
 	{
-		double* result = dyc(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		double* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* dyd(random_access_iterator_tag* _It1, double** _It2, double** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, double** _It2, double** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dye(double** first, double** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(double** first, double** last)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe VectorUC* dym(VectorUC** _It)
+	internal static unsafe VectorUC* _Checked_base(VectorUC** _It)
 	{
-		VectorUC* result = dym(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorUC* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* dyn(random_access_iterator_tag* _It1, VectorUC** _It2, VectorUC** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorUC** _It2, VectorUC** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dyo(VectorUC** first, VectorUC** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorUC** first, VectorUC** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe void dsp(double* _First, double* _Last, AllocatorDouble* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void _Destroy_range(double* _First, double* _Last, AllocatorDouble* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void dyx(double* _First, ulong _Count, double* _Val, AllocatorDouble* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(double* _First, ulong _Count, double* _Val, AllocatorDouble* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehf(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dyz(int** first, int** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(int** first, int** last)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe void dza(int* _First, ulong _Count, int* _Val, AllocatorInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(int* _First, ulong _Count, int* _Val, AllocatorInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehj(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dzb(byte** first, byte** last)
-	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe void dzc(byte* _First, ulong _Count, byte* _Val, AllocatorUC* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
-	{
-		ehk(_First, _Count, _Val);
-	}
-
-	internal static unsafe VectorDouble* dzd(VectorDouble** _It)
-	{
-		VectorDouble* result = dzd(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* dze(random_access_iterator_tag* _It1, VectorDouble** _It2, VectorDouble** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzf(VectorDouble** first, VectorDouble** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzj(VectorVectorCompX** first, VectorVectorCompX** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Scalar_ptr_iterator_tag dzl(sbyte*** first, sbyte*** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(byte** first, byte** last)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe void dzm(sbyte** _First, ulong _Count, sbyte** _Val, AllocatorCharPtr* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(byte* _First, ulong _Count, byte* _Val, AllocatorUC* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehp(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe CompX* dzn(CompX** _It)
+	internal static unsafe VectorDouble* _Checked_base(VectorDouble** _It)
 	{
-		CompX* result = dzn(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		VectorDouble* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe random_access_iterator_tag* dzo(random_access_iterator_tag* _It1, CompX** _It2, CompX** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorDouble** _It2, VectorDouble** _It3)
 	{
 		random_access_iterator_tag* result = _It1;
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzp(CompX** first, CompX** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorDouble** first, VectorDouble** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Undefined_move_tag dzt(CompX** iterator)
-	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
-	}
-
-	internal static unsafe _Undefined_move_tag dzy(double** iterator)
-	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
-	}
-
-	internal static unsafe int* eaa(int** _It)
-	{
-		int* result = eaa(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* eab(random_access_iterator_tag* _It1, int** _It2, int** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe void dto(int* _First, int* _Last, AllocatorInt* _Al, _Scalar_ptr_iterator_tag tag)
-	{
-	}
-
-	internal static unsafe _Undefined_move_tag eaf(int** iterator)
-	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
-	}
-
-	internal static unsafe byte* eah(byte** _It)
-	{
-		byte* result = eah(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* eai(random_access_iterator_tag* _It1, byte** _It2, byte** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe void dtv(byte* _First, byte* _Last, AllocatorUC* _Al, _Scalar_ptr_iterator_tag tag)
-	{
-	}
-
-	internal static unsafe _Undefined_move_tag eam(byte** iterator)
-	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorCompX* eao(VectorCompX** _It)
-	{
-		VectorCompX* result = eao(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* eap(random_access_iterator_tag* _It1, VectorCompX** _It2, VectorCompX** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag eaq(VectorCompX** first, VectorCompX** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorCompX** first, VectorVectorCompX** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Swap_move_tag eau(VectorCompX** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag eay(VectorDouble** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorInt* eba(VectorInt** _It)
-	{
-		VectorInt* result = eba(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* ebb(random_access_iterator_tag* _It1, VectorInt** _It2, VectorInt** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag ebc(VectorInt** first, VectorInt** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag ebg(VectorInt** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag ebk(VectorUC** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorUInt* ebm(VectorUInt** _It)
-	{
-		VectorUInt* result = ebm(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* ebn(random_access_iterator_tag* _It1, VectorUInt** _It2, VectorUInt** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag ebo(VectorUInt** first, VectorUInt** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag ebs(VectorUInt** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe uint* ebu(uint** _It)
-	{
-		uint* result = ebu(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* ebv(random_access_iterator_tag* _It1, uint** _It2, uint** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Scalar_ptr_iterator_tag ebw(uint** first, uint** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(sbyte*** first, sbyte*** last)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe _Undefined_move_tag eca(uint** iterator)
+	internal static unsafe void _Uninitialized_fill_n(sbyte** _First, ulong _Count, sbyte** _Val, AllocatorCharPtr* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	{
+		fill_n(_First, _Count, _Val);
+	}
+
+	internal static unsafe CompX* _Checked_base(CompX** _It)
+	{
+		CompX* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, CompX** _It2, CompX** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(CompX** first, CompX** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Undefined_move_tag _Move_cat(CompX** iterator)
 	{
 		_Undefined_move_tag result;
 		result = default(_Undefined_move_tag);
 		return result;
 	}
 
-	internal static unsafe VectorVectorCompX* ecc(VectorVectorCompX** _It)
-	{
-		VectorVectorCompX* result = ecc(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* ecd(random_access_iterator_tag* _It1, VectorVectorCompX** _It2, VectorVectorCompX** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag ech(VectorVectorCompX** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorVectorDouble* ecj(VectorVectorDouble** _It)
-	{
-		VectorVectorDouble* result = ecj(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* eck(random_access_iterator_tag* _It1, VectorVectorDouble** _It2, VectorVectorDouble** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag ecl(VectorVectorDouble** first, VectorVectorDouble** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag ecp(VectorVectorDouble** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorVectorInt* ecr(VectorVectorInt** _It)
-	{
-		VectorVectorInt* result = ecr(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* ecs(random_access_iterator_tag* _It1, VectorVectorInt** _It2, VectorVectorInt** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag ect(VectorVectorInt** first, VectorVectorInt** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag ecx(VectorVectorInt** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorVectorUC* ecz(VectorVectorUC** _It)
-	{
-		VectorVectorUC* result = ecz(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* eda(random_access_iterator_tag* _It1, VectorVectorUC** _It2, VectorVectorUC** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag edb(VectorVectorUC** first, VectorVectorUC** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag edf(VectorVectorUC** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe VectorVectorUInt* edh(VectorVectorUInt** _It)
-	{
-		VectorVectorUInt* result = edh(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* edi(random_access_iterator_tag* _It1, VectorVectorUInt** _It2, VectorVectorUInt** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Nonscalar_ptr_iterator_tag edj(VectorVectorUInt** first, VectorVectorUInt** last)
-	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal static unsafe _Swap_move_tag edn(VectorVectorUInt** iterator)
-	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
-	}
-
-	internal static unsafe sbyte** edq(sbyte*** _It)
-	{
-		sbyte** result = edq(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
-	}
-
-	internal static unsafe random_access_iterator_tag* eds(random_access_iterator_tag* _It1, sbyte*** _It2, sbyte*** _It3)
-	{
-		random_access_iterator_tag* result = _It1;
-		return result;
-	}
-
-	internal static unsafe _Undefined_move_tag edt(sbyte*** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(double** iterator)
 	{
 		_Undefined_move_tag result;
 		result = default(_Undefined_move_tag);
 		return result;
 	}
 
-	internal static unsafe void dxc(uint* _First, uint* _Last, AllocatorUInt* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe int* _Checked_base(int** _It)
 	{
-	}
-
-	internal static unsafe void edz(uint* _First, ulong _Count, uint* _Val, AllocatorUInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
-	{
-		ejf(_First, _Count, _Val);
-	}
-
-	internal static unsafe void dxk(sbyte** _First, sbyte** _Last, AllocatorCharPtr* _Al, _Scalar_ptr_iterator_tag tag)
-	{
-	}
-
-	internal static unsafe void eef(AllocatorCompX* allocator, CompX* _Ptr, CompX* _Val)
-	{
-		ejh(_Ptr, _Val);
-	}
-
-	internal static unsafe void eeg(AllocatorCompX* allocator, CompX* _Ptr)
-	{
-		eji(_Ptr);
-	}
-
-	internal static unsafe void eek(AllocatorVectorCompX* allocator, VectorCompX* _Ptr, VectorCompX* _Val)
-	{
-		ejm(_Ptr, _Val);
-	}
-
-	internal static unsafe void eel(AllocatorVectorCompX* allocator, VectorCompX* _Ptr)
-	{
-		ejn(_Ptr);
-	}
-
-	internal static unsafe void een(AllocatorVectorDouble* allocator, VectorDouble* _Ptr, VectorDouble* _Val)
-	{
-		ejp(_Ptr, _Val);
-	}
-
-	internal static unsafe void eeo(AllocatorVectorDouble* allocator, VectorDouble* _Ptr)
-	{
-		ejq(_Ptr);
-	}
-
-	internal static unsafe void eeq(AllocatorVectorInt* allocator, VectorInt* _Ptr, VectorInt* _Val)
-	{
-		ejs(_Ptr, _Val);
-	}
-
-	internal static unsafe void eer(AllocatorVectorInt* allocator, VectorInt* _Ptr)
-	{
-		ejt(_Ptr);
-	}
-
-	internal static unsafe void ees(AllocatorVectorUC* allocator, VectorUC* _Ptr, VectorUC* _Val)
-	{
-		eju(_Ptr, _Val);
-	}
-
-	internal static unsafe void eet(AllocatorVectorUC* allocator, VectorUC* _Ptr)
-	{
-		ejv(_Ptr);
-	}
-
-	internal static unsafe void eev(AllocatorVectorUInt* allocator, VectorUInt* _Ptr, VectorUInt* _Val)
-	{
-		ejx(_Ptr, _Val);
-	}
-
-	internal static unsafe void eew(AllocatorVectorUInt* allocator, VectorUInt* _Ptr)
-	{
-		ejy(_Ptr);
-	}
-
-	internal static unsafe void eey(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
-	{
-		eka(_Ptr, _Val);
-	}
-
-	internal static unsafe void eez(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr)
-	{
-		ekb(_Ptr);
-	}
-
-	internal static unsafe void efa(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
-	{
-		ekc(_Ptr, _Val);
-	}
-
-	internal static unsafe void efb(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr)
-	{
-		ekd(_Ptr);
-	}
-
-	internal static unsafe void efc(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr, VectorVectorInt* _Val)
-	{
-		eke(_Ptr, _Val);
-	}
-
-	internal static unsafe void efd(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr)
-	{
-		ekf(_Ptr);
-	}
-
-	internal static unsafe void efe(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr, VectorVectorUC* _Val)
-	{
-		ekg(_Ptr, _Val);
-	}
-
-	internal static unsafe void eff(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr)
-	{
-		ekh(_Ptr);
-	}
-
-	internal static unsafe void efg(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
-	{
-		eki(_Ptr, _Val);
-	}
-
-	internal static unsafe void efh(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr)
-	{
-		ekj(_Ptr);
-	}
-
-	internal static unsafe CompX* efp(VectorCompXConstIterator* _It)
-	{
-		CompX* result = eku(_It, default(_Different_checked_iterator_base_type_tag));
+		int* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag efq(VectorCompXConstIterator* iterator, CompX** pointer)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, int** _It2, int** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe void _Destroy_range(int* _First, int* _Last, AllocatorInt* _Al, _Scalar_ptr_iterator_tag tag)
+	{
+	}
+
+	internal static unsafe _Undefined_move_tag _Move_cat(int** iterator)
+	{
+		_Undefined_move_tag result;
+		result = default(_Undefined_move_tag);
+		return result;
+	}
+
+	internal static unsafe byte* _Checked_base(byte** _It)
+	{
+		byte* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, byte** _It2, byte** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe void _Destroy_range(byte* _First, byte* _Last, AllocatorUC* _Al, _Scalar_ptr_iterator_tag tag)
+	{
+	}
+
+	internal static unsafe _Undefined_move_tag _Move_cat(byte** iterator)
+	{
+		_Undefined_move_tag result;
+		result = default(_Undefined_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorCompX* _Checked_base(VectorCompX** _It)
+	{
+		VectorCompX* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorCompX** _It2, VectorCompX** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorCompX** first, VectorCompX** last)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe double* efs(VectorDoubleConstIterator* _It)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorCompX** iterator)
 	{
-		double* result = ekv(_It, default(_Different_checked_iterator_base_type_tag));
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
 		return result;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag eft(VectorDoubleConstIterator* iterator, double** pointer)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorDouble** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorInt* _Checked_base(VectorInt** _It)
+	{
+		VectorInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorInt** _It2, VectorInt** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorInt** first, VectorInt** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorInt** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorUC** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorUInt* _Checked_base(VectorUInt** _It)
+	{
+		VectorUInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorUInt** _It2, VectorUInt** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorUInt** first, VectorUInt** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorUInt** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe uint* _Checked_base(uint** _It)
+	{
+		uint* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, uint** _It2, uint** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(uint** first, uint** last)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe double* dyc(double** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe _Undefined_move_tag _Move_cat(uint** iterator)
+	{
+		_Undefined_move_tag result;
+		result = default(_Undefined_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorVectorCompX* _Checked_base(VectorVectorCompX** _It)
+	{
+		VectorVectorCompX* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorCompX** _It2, VectorVectorCompX** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorCompX** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorVectorDouble* _Checked_base(VectorVectorDouble** _It)
+	{
+		VectorVectorDouble* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorDouble** _It2, VectorVectorDouble** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorDouble** first, VectorVectorDouble** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorDouble** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorVectorInt* _Checked_base(VectorVectorInt** _It)
+	{
+		VectorVectorInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorInt** _It2, VectorVectorInt** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorInt** first, VectorVectorInt** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorInt** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorVectorUC* _Checked_base(VectorVectorUC** _It)
+	{
+		VectorVectorUC* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorUC** _It2, VectorVectorUC** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorUC** first, VectorVectorUC** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorUC** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe VectorVectorUInt* _Checked_base(VectorVectorUInt** _It)
+	{
+		VectorVectorUInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorUInt** _It2, VectorVectorUInt** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorUInt** first, VectorVectorUInt** last)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorUInt** iterator)
+	{
+		_Swap_move_tag result;
+		result = default(_Swap_move_tag);
+		return result;
+	}
+
+	internal static unsafe sbyte** _Checked_base(sbyte*** _It)
+	{
+		sbyte** result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, sbyte*** _It2, sbyte*** _It3)
+	{
+		random_access_iterator_tag* result = _It1;
+		return result;
+	}
+
+	internal static unsafe _Undefined_move_tag _Move_cat(sbyte*** iterator)
+	{
+		_Undefined_move_tag result;
+		result = default(_Undefined_move_tag);
+		return result;
+	}
+
+	internal static unsafe void _Destroy_range(uint* _First, uint* _Last, AllocatorUInt* _Al, _Scalar_ptr_iterator_tag tag)
+	{
+	}
+
+	internal static unsafe void _Uninitialized_fill_n(uint* _First, ulong _Count, uint* _Val, AllocatorUInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	{
+		fill_n(_First, _Count, _Val);
+	}
+
+	internal static unsafe void _Destroy_range(sbyte** _First, sbyte** _Last, AllocatorCharPtr* _Al, _Scalar_ptr_iterator_tag tag)
+	{
+	}
+
+	internal static unsafe void construct(AllocatorCompX* allocator, CompX* _Ptr, CompX* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorCompX* allocator, CompX* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorCompX* allocator, VectorCompX* _Ptr, VectorCompX* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorCompX* allocator, VectorCompX* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorDouble* allocator, VectorDouble* _Ptr, VectorDouble* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorDouble* allocator, VectorDouble* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorInt* allocator, VectorInt* _Ptr, VectorInt* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorInt* allocator, VectorInt* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorUC* allocator, VectorUC* _Ptr, VectorUC* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorUC* allocator, VectorUC* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorUInt* allocator, VectorUInt* _Ptr, VectorUInt* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorUInt* allocator, VectorUInt* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr, VectorVectorInt* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr, VectorVectorUC* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe void construct(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
+	{
+		_Construct(_Ptr, _Val);
+	}
+
+	internal static unsafe void destroy(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr)
+	{
+		_Destroy(_Ptr);
+	}
+
+	internal static unsafe CompX* _Checked_base(VectorCompXConstIterator* _It)
+	{
+		CompX* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorCompXConstIterator* iterator, CompX** pointer)
+	{
+		_Nonscalar_ptr_iterator_tag result;
+		result = default(_Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe double* _Checked_base(VectorDoubleConstIterator* _It)
+	{
+		double* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
+		return result;
+	}
+
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(VectorDoubleConstIterator* iterator, double** pointer)
+	{
+		_Scalar_ptr_iterator_tag result;
+		result = default(_Scalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal static unsafe double* _Checked_base(double** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		double* result = *_It;
 		return result;
 	}
 
-	internal static unsafe byte* efw(VectorUCConstIterator* _It)
+	internal static unsafe byte* _Checked_base(VectorUCConstIterator* _It)
 	{
-		byte* result = ekw(_It, default(_Different_checked_iterator_base_type_tag));
+		byte* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag efx(VectorUCConstIterator* iterator, byte** pointer)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(VectorUCConstIterator* iterator, byte** pointer)
 	{
 		_Scalar_ptr_iterator_tag result;
 		result = default(_Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe VectorCompX* efz(VectorVectorCompXConstIterator* _It)
+	internal static unsafe VectorCompX* _Checked_base(VectorVectorCompXConstIterator* _It)
 	{
-		VectorCompX* result = ekx(_It, default(_Different_checked_iterator_base_type_tag));
+		VectorCompX* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ega(VectorVectorCompXConstIterator* iterator, VectorCompX** pointer)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorCompXConstIterator* iterator, VectorCompX** pointer)
 	{
 		_Nonscalar_ptr_iterator_tag result;
 		result = default(_Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal static unsafe VectorDouble* egc(VectorVectorDoubleConstIterator* _It)
+	internal static unsafe VectorDouble* _Checked_base(VectorVectorDoubleConstIterator* _It)
 	{
-		VectorDouble* result = eky(_It, default(_Different_checked_iterator_base_type_tag));
+		VectorDouble* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 		return result;
 	}
 }

@@ -5,486 +5,486 @@ using std;
 // Members of the STL plumbing (MSVC 2008 vector, allocators, checked iterators) that the other files call.
 internal partial class Module1
 {
-	internal static unsafe _Iterator_base_aux* cse(_Iterator_base_aux* self)
+	internal static unsafe _Iterator_base_aux* Construct(_Iterator_base_aux* self)
 	{
 		self->_Myaux = null;
 		return self;
 	}
 
-	internal static unsafe void cza(ContainerBaseAuxAllocRealCompX* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void czn(ContainerBaseAuxAllocRealDouble* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void czy(ContainerBaseAuxAllocRealInt* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void daj(ContainerBaseAuxAllocRealUC* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void daq(ContainerBaseAuxAllocRealVectorCompX* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbb(ContainerBaseAuxAllocRealVectorDouble* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbi(ContainerBaseAuxAllocRealVectorInt* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbs(ContainerBaseAuxAllocRealVectorUC* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dca(ContainerBaseAuxAllocRealVectorUInt* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dcm(ContainerBaseAuxAllocRealVectorVectorCompX* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dct(ContainerBaseAuxAllocRealVectorVectorDouble* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dda(ContainerBaseAuxAllocRealVectorVectorInt* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void ddh(ContainerBaseAuxAllocRealVectorVectorUC* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void ddo(ContainerBaseAuxAllocRealVectorVectorUInt* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dgw(ContainerBaseAuxAllocRealUInt* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe VectorCompXConstIterator* dio(VectorCompXConstIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCompXConstIterator* Construct(VectorCompXConstIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpm(VectorCompXConstIterator* self, VectorCompXConstIterator* _Right)
+	internal static unsafe bool Equal(VectorCompXConstIterator* self, VectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorCompXConstIterator* dpl(VectorCompXConstIterator* self, long _Off)
+	internal static unsafe VectorCompXConstIterator* Advance(VectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorDoubleConstIterator* dip(VectorDoubleConstIterator* self, double* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorDoubleConstIterator* Construct(VectorDoubleConstIterator* self, double* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpo(VectorDoubleConstIterator* self, VectorDoubleConstIterator* _Right)
+	internal static unsafe bool Equal(VectorDoubleConstIterator* self, VectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorDoubleConstIterator* dpn(VectorDoubleConstIterator* self, long _Off)
+	internal static unsafe VectorDoubleConstIterator* Advance(VectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorIntConstIterator* dno(VectorIntConstIterator* self, int* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorIntConstIterator* Construct(VectorIntConstIterator* self, int* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpq(VectorIntConstIterator* self, VectorIntConstIterator* _Right)
+	internal static unsafe bool Equal(VectorIntConstIterator* self, VectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorIntConstIterator* dpp(VectorIntConstIterator* self, long _Off)
+	internal static unsafe VectorIntConstIterator* Advance(VectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorUCConstIterator* diw(VectorUCConstIterator* self, byte* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUCConstIterator* Construct(VectorUCConstIterator* self, byte* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dps(VectorUCConstIterator* self, VectorUCConstIterator* _Right)
+	internal static unsafe bool Equal(VectorUCConstIterator* self, VectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorUCConstIterator* dpr(VectorUCConstIterator* self, long _Off)
+	internal static unsafe VectorUCConstIterator* Advance(VectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorCompXConstIterator* dja(VectorVectorCompXConstIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorCompXConstIterator* Construct(VectorVectorCompXConstIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpu(VectorVectorCompXConstIterator* self, VectorVectorCompXConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorCompXConstIterator* self, VectorVectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorCompXConstIterator* dpt(VectorVectorCompXConstIterator* self, long _Off)
+	internal static unsafe VectorVectorCompXConstIterator* Advance(VectorVectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorDoubleConstIterator* djb(VectorVectorDoubleConstIterator* self, VectorDouble* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorDoubleConstIterator* Construct(VectorVectorDoubleConstIterator* self, VectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dnt(VectorVectorDoubleConstIterator* self, VectorVectorDoubleConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorDoubleConstIterator* self, VectorVectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorDoubleConstIterator* dpv(VectorVectorDoubleConstIterator* self, long _Off)
+	internal static unsafe VectorVectorDoubleConstIterator* Advance(VectorVectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorIntConstIterator* djg(VectorVectorIntConstIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorIntConstIterator* Construct(VectorVectorIntConstIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpx(VectorVectorIntConstIterator* self, VectorVectorIntConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorIntConstIterator* self, VectorVectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorIntConstIterator* dpw(VectorVectorIntConstIterator* self, long _Off)
+	internal static unsafe VectorVectorIntConstIterator* Advance(VectorVectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorUCConstIterator* djh(VectorVectorUCConstIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUCConstIterator* Construct(VectorVectorUCConstIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpz(VectorVectorUCConstIterator* self, VectorVectorUCConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorUCConstIterator* self, VectorVectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorUCConstIterator* dpy(VectorVectorUCConstIterator* self, long _Off)
+	internal static unsafe VectorVectorUCConstIterator* Advance(VectorVectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorUIntConstIterator* dji(VectorVectorUIntConstIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUIntConstIterator* Construct(VectorVectorUIntConstIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqb(VectorVectorUIntConstIterator* self, VectorVectorUIntConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorUIntConstIterator* self, VectorVectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorUIntConstIterator* dqa(VectorVectorUIntConstIterator* self, long _Off)
+	internal static unsafe VectorVectorUIntConstIterator* Advance(VectorVectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorCompXConstIterator* djj(VectorVectorVectorCompXConstIterator* self, VectorVectorCompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorCompXConstIterator* Construct(VectorVectorVectorCompXConstIterator* self, VectorVectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqd(VectorVectorVectorCompXConstIterator* self, VectorVectorVectorCompXConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorCompXConstIterator* self, VectorVectorVectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorVectorCompXConstIterator* dqc(VectorVectorVectorCompXConstIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorCompXConstIterator* Advance(VectorVectorVectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorDoubleConstIterator* djn(VectorVectorVectorDoubleConstIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorDoubleConstIterator* Construct(VectorVectorVectorDoubleConstIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqf(VectorVectorVectorDoubleConstIterator* self, VectorVectorVectorDoubleConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorDoubleConstIterator* self, VectorVectorVectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorVectorDoubleConstIterator* dqe(VectorVectorVectorDoubleConstIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleConstIterator* Advance(VectorVectorVectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorIntConstIterator* djo(VectorVectorVectorIntConstIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorIntConstIterator* Construct(VectorVectorVectorIntConstIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqh(VectorVectorVectorIntConstIterator* self, VectorVectorVectorIntConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorIntConstIterator* self, VectorVectorVectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorVectorIntConstIterator* dqg(VectorVectorVectorIntConstIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorIntConstIterator* Advance(VectorVectorVectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorUCConstIterator* djp(VectorVectorVectorUCConstIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUCConstIterator* Construct(VectorVectorVectorUCConstIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqj(VectorVectorVectorUCConstIterator* self, VectorVectorVectorUCConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorUCConstIterator* self, VectorVectorVectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorVectorUCConstIterator* dqi(VectorVectorVectorUCConstIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorUCConstIterator* Advance(VectorVectorVectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorVectorVectorUIntConstIterator* djq(VectorVectorVectorUIntConstIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUIntConstIterator* Construct(VectorVectorVectorUIntConstIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dql(VectorVectorVectorUIntConstIterator* self, VectorVectorVectorUIntConstIterator* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorUIntConstIterator* self, VectorVectorVectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorVectorVectorUIntConstIterator* dqk(VectorVectorVectorUIntConstIterator* self, long _Off)
+	internal static unsafe VectorVectorVectorUIntConstIterator* Advance(VectorVectorVectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorCharPtrConstIterator* dog(VectorCharPtrConstIterator* self, sbyte** _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCharPtrConstIterator* Construct(VectorCharPtrConstIterator* self, sbyte** _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
-	internal static unsafe VectorCharPtrConstIterator* dqm(VectorCharPtrConstIterator* self, long _Off)
+	internal static unsafe VectorCharPtrConstIterator* Advance(VectorCharPtrConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe VectorUIntConstIterator* dor(VectorUIntConstIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUIntConstIterator* Construct(VectorUIntConstIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqo(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
+	internal static unsafe bool Equal(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe VectorUIntConstIterator* dqn(VectorUIntConstIterator* self, long _Off)
+	internal static unsafe VectorUIntConstIterator* Advance(VectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe CompX* dth(ulong _Count, long _Hint)
+	internal static unsafe CompX* _AllocateCompX(ulong _Count, long _Hint)
 	{
 		return (CompX*)@new(_Count * (ulong)sizeof(CompX));
 	}
 
-	internal static unsafe double* dtm(ulong _Count, long _Hint)
+	internal static unsafe double* _AllocateDouble(ulong _Count, long _Hint)
 	{
 		return (double*)@new(_Count * (ulong)sizeof(double));
 	}
 
-	internal static unsafe int* dtt(ulong _Count, long _Hint)
+	internal static unsafe int* _AllocateInt(ulong _Count, long _Hint)
 	{
 		return (int*)@new(_Count * (ulong)sizeof(int));
 	}
 
-	internal static unsafe byte* dua(ulong _Count, long _Hint)
+	internal static unsafe byte* _AllocateUC(ulong _Count, long _Hint)
 	{
 		return (byte*)@new(_Count * (ulong)sizeof(byte));
 	}
 
-	internal static unsafe VectorCompX* duh(ulong _Count, long _Hint)
+	internal static unsafe VectorCompX* _AllocateVectorCompX(ulong _Count, long _Hint)
 	{
 		return (VectorCompX*)@new(_Count * (ulong)sizeof(VectorCompX));
 	}
 
-	internal static unsafe VectorDouble* dun(ulong _Count, long _Hint)
+	internal static unsafe VectorDouble* _AllocateVectorDouble(ulong _Count, long _Hint)
 	{
 		return (VectorDouble*)@new(_Count * (ulong)sizeof(VectorDouble));
 	}
 
-	internal static unsafe VectorInt* duu(ulong _Count, long _Hint)
+	internal static unsafe VectorInt* _AllocateVectorInt(ulong _Count, long _Hint)
 	{
 		return (VectorInt*)@new(_Count * (ulong)sizeof(VectorInt));
 	}
 
-	internal static unsafe VectorUC* duz(ulong _Count, long _Hint)
+	internal static unsafe VectorUC* _AllocateVectorUC(ulong _Count, long _Hint)
 	{
 		return (VectorUC*)@new(_Count * (ulong)sizeof(VectorUC));
 	}
 
-	internal static unsafe VectorUInt* dvg(ulong _Count, long _Hint)
+	internal static unsafe VectorUInt* _AllocateVectorUInt(ulong _Count, long _Hint)
 	{
 		return (VectorUInt*)@new(_Count * (ulong)sizeof(VectorUInt));
 	}
 
-	internal static unsafe VectorVectorCompX* dvr(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorCompX* _AllocateVectorVectorCompX(ulong _Count, long _Hint)
 	{
 		return (VectorVectorCompX*)@new(_Count * (ulong)sizeof(VectorVectorCompX));
 	}
 
-	internal static unsafe VectorVectorDouble* dvy(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorDouble* _AllocateVectorVectorDouble(ulong _Count, long _Hint)
 	{
 		return (VectorVectorDouble*)@new(_Count * (ulong)sizeof(VectorVectorDouble));
 	}
 
-	internal static unsafe VectorVectorInt* dwf(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorInt* _AllocateVectorVectorInt(ulong _Count, long _Hint)
 	{
 		return (VectorVectorInt*)@new(_Count * (ulong)sizeof(VectorVectorInt));
 	}
 
-	internal static unsafe VectorVectorUC* dwm(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorUC* _AllocateVectorVectorUC(ulong _Count, long _Hint)
 	{
 		return (VectorVectorUC*)@new(_Count * (ulong)sizeof(VectorVectorUC));
 	}
 
-	internal static unsafe VectorVectorUInt* dwt(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorUInt* _AllocateVectorVectorUInt(ulong _Count, long _Hint)
 	{
 		return (VectorVectorUInt*)@new(_Count * (ulong)sizeof(VectorVectorUInt));
 	}
 
-	internal static unsafe _Aux_cont* dwx(ulong _Count, long _Hint)
+	internal static unsafe _Aux_cont* _AllocateAuxCont(ulong _Count, long _Hint)
 	{
 		return (_Aux_cont*)@new(_Count * (ulong)sizeof(_Aux_cont));
 	}
 
-	internal static unsafe uint* dxf(ulong _Count, long _Hint)
+	internal static unsafe uint* _AllocateUInt(ulong _Count, long _Hint)
 	{
 		return (uint*)@new(_Count * (ulong)sizeof(uint));
 	}
 
-	internal static unsafe sbyte** dxl(ulong _Count, long _Hint)
+	internal static unsafe sbyte** _AllocateCharPtr(ulong _Count, long _Hint)
 	{
 		return (sbyte**)@new(_Count * (ulong)sizeof(sbyte*));
 	}
 
-	internal static unsafe void ctp(VectorDouble* self, ulong _Newsize, double _Val)
+	internal static unsafe void resize(VectorDouble* self, ulong _Newsize, double _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void ctv(VectorInt* self, ulong _Newsize, int _Val)
+	internal static unsafe void resize(VectorInt* self, ulong _Newsize, int _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void cub(VectorUC* self, ulong _Newsize, byte _Val)
+	internal static unsafe void resize(VectorUC* self, ulong _Newsize, byte _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void cvh(VectorUInt* self, ulong _Newsize, uint _Val)
+	internal static unsafe void resize(VectorUInt* self, ulong _Newsize, uint _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
@@ -508,7 +508,7 @@ internal partial class Module1
 		last = first + n;
 	}
 
-	internal static unsafe void ehf(double* _First, ulong _Count, double* _Val)
+	internal static unsafe void fill_n(double* _First, ulong _Count, double* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -516,7 +516,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ehj(int* _First, ulong _Count, int* _Val)
+	internal static unsafe void fill_n(int* _First, ulong _Count, int* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -524,7 +524,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ehk(byte* _First, ulong _Count, byte* _Val)
+	internal static unsafe void fill_n(byte* _First, ulong _Count, byte* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -532,7 +532,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ehp(sbyte** _First, ulong _Count, sbyte** _Val)
+	internal static unsafe void fill_n(sbyte** _First, ulong _Count, sbyte** _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -540,7 +540,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ejf(uint* _First, ulong _Count, uint* _Val)
+	internal static unsafe void fill_n(uint* _First, ulong _Count, uint* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -548,12 +548,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ejh(CompX* _Ptr, CompX* _Val)
+	internal static unsafe void _Construct(CompX* _Ptr, CompX* _Val)
 	{
 		*_Ptr = *_Val;
 	}
 
-	internal static unsafe void eji(CompX* _Ptr)
+	internal static unsafe void _Destroy(CompX* _Ptr)
 	{
 	}
 
@@ -561,7 +561,7 @@ internal partial class Module1
 	// Copy construction: a new aux block pointing at the copy, new storage; nested: the elements are vectors, copied the same way.
 	private static unsafe void VectorCopy(void* self, void* val, bool nested)
 	{
-		_Aux_cont* aux = dwx(1uL, 0L);
+		_Aux_cont* aux = _AllocateAuxCont(1uL, 0L);
 		aux->_Mycontainer = (_Container_base_aux*)self;
 		((_Container_base_aux*)self)->_Myownedaux = aux;
 		byte** d = (byte**)((byte*)self + 24);
@@ -585,219 +585,219 @@ internal partial class Module1
 			VectorDestroy(d[0] + i, false);
 		}
 		delete(d[0]);
-		cza((ContainerBaseAuxAllocRealCompX*)self);
+		Destroy((ContainerBaseAuxAllocRealCompX*)self);
 	}
 
-	internal static unsafe void ejm(VectorCompX* _Ptr, VectorCompX* _Val)
+	internal static unsafe void _Construct(VectorCompX* _Ptr, VectorCompX* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejn(VectorCompX* _Ptr)
+	internal static unsafe void _Destroy(VectorCompX* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejp(VectorDouble* _Ptr, VectorDouble* _Val)
+	internal static unsafe void _Construct(VectorDouble* _Ptr, VectorDouble* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejq(VectorDouble* _Ptr)
+	internal static unsafe void _Destroy(VectorDouble* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejs(VectorInt* _Ptr, VectorInt* _Val)
+	internal static unsafe void _Construct(VectorInt* _Ptr, VectorInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejt(VectorInt* _Ptr)
+	internal static unsafe void _Destroy(VectorInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void eju(VectorUC* _Ptr, VectorUC* _Val)
+	internal static unsafe void _Construct(VectorUC* _Ptr, VectorUC* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejv(VectorUC* _Ptr)
+	internal static unsafe void _Destroy(VectorUC* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejx(VectorUInt* _Ptr, VectorUInt* _Val)
+	internal static unsafe void _Construct(VectorUInt* _Ptr, VectorUInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejy(VectorUInt* _Ptr)
+	internal static unsafe void _Destroy(VectorUInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void eka(VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
+	internal static unsafe void _Construct(VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekb(VectorVectorCompX* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorCompX* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void ekc(VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
+	internal static unsafe void _Construct(VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekd(VectorVectorDouble* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorDouble* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void eke(VectorVectorInt* _Ptr, VectorVectorInt* _Val)
+	internal static unsafe void _Construct(VectorVectorInt* _Ptr, VectorVectorInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekf(VectorVectorInt* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void ekg(VectorVectorUC* _Ptr, VectorVectorUC* _Val)
+	internal static unsafe void _Construct(VectorVectorUC* _Ptr, VectorVectorUC* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekh(VectorVectorUC* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorUC* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void eki(VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
+	internal static unsafe void _Construct(VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekj(VectorVectorUInt* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorUInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe CompX* eku(VectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe CompX* _Checked_base(VectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe double* ekv(VectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe double* _Checked_base(VectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe byte* ekw(VectorUCConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe byte* _Checked_base(VectorUCConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe VectorCompX* ekx(VectorVectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorCompX* _Checked_base(VectorVectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe VectorDouble* eky(VectorVectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorDouble* _Checked_base(VectorVectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe VectorUC* dym(VectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorUC* _Checked_base(VectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorUC* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorDouble* dzd(VectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorDouble* _Checked_base(VectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorDouble* result = *_It;
 		return result;
 	}
 
-	internal static unsafe CompX* dzn(CompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe CompX* _Checked_base(CompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		CompX* result = *_It;
 		return result;
 	}
 
-	internal static unsafe int* eaa(int** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe int* _Checked_base(int** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		int* result = *_It;
 		return result;
 	}
 
-	internal static unsafe byte* eah(byte** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe byte* _Checked_base(byte** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		byte* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorCompX* eao(VectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorCompX* _Checked_base(VectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorCompX* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorInt* eba(VectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorInt* _Checked_base(VectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorInt* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorUInt* ebm(VectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorUInt* _Checked_base(VectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorUInt* result = *_It;
 		return result;
 	}
 
-	internal static unsafe uint* ebu(uint** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe uint* _Checked_base(uint** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		uint* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorVectorCompX* ecc(VectorVectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorCompX* _Checked_base(VectorVectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorVectorCompX* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorVectorDouble* ecj(VectorVectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorDouble* _Checked_base(VectorVectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorVectorDouble* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorVectorInt* ecr(VectorVectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorInt* _Checked_base(VectorVectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorVectorInt* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorVectorUC* ecz(VectorVectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorUC* _Checked_base(VectorVectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorVectorUC* result = *_It;
 		return result;
 	}
 
-	internal static unsafe VectorVectorUInt* edh(VectorVectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorUInt* _Checked_base(VectorVectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		VectorVectorUInt* result = *_It;
 		return result;
 	}
 
-	internal static unsafe sbyte** edq(sbyte*** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe sbyte** _Checked_base(sbyte*** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
 		sbyte** result = *_It;
 		return result;
