@@ -333,7 +333,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dra(string fn, en* R)
+	internal static unsafe bool LoadF2UC(string fn, en* R)
 	{
 		bool result;
 		try
@@ -348,7 +348,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drb(string fn, eo* R)
+	internal static unsafe bool LoadF2I(string fn, eo* R)
 	{
 		bool result;
 		try
@@ -363,7 +363,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drc(string fn, ep* R)
+	internal static unsafe bool LoadF2F(string fn, ep* R)
 	{
 		bool result;
 		try
@@ -378,7 +378,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drd(string fn, eq* R)
+	internal static unsafe bool LoadF2D(string fn, eq* R)
 	{
 		bool result;
 		try
@@ -393,7 +393,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dre(string fn, es* R)
+	internal static unsafe bool LoadF3UC(string fn, es* R)
 	{
 		bool result;
 		try
@@ -408,7 +408,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drf(string fn, et* R)
+	internal static unsafe bool LoadF3I(string fn, et* R)
 	{
 		bool result;
 		try
@@ -423,7 +423,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drg(string fn, eu* R)
+	internal static unsafe bool LoadF3F(string fn, eu* R)
 	{
 		bool result;
 		try
@@ -438,7 +438,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drh(string fn, ev* R)
+	internal static unsafe bool LoadF3D(string fn, ev* R)
 	{
 		bool result;
 		try
@@ -453,7 +453,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dri(string fn, ew* R)
+	internal static unsafe bool LoadF3CX(string fn, ew* R)
 	{
 		bool result;
 		try
@@ -468,7 +468,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dru(en* R, string fn)
+	internal static unsafe bool SaveF2UC(en* R, string fn)
 	{
 		bool result;
 		try
@@ -483,7 +483,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drv(eo* R, string fn)
+	internal static unsafe bool SaveF2I(eo* R, string fn)
 	{
 		bool result;
 		try
@@ -498,7 +498,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drw(eq* R, string fn)
+	internal static unsafe bool SaveF2D(eq* R, string fn)
 	{
 		bool result;
 		try
@@ -513,7 +513,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drx(ep* R, string fn)
+	internal static unsafe bool SaveF2F(ep* R, string fn)
 	{
 		bool result;
 		try
