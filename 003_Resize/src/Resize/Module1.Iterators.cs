@@ -12,8 +12,7 @@ internal partial class Module1
 	internal static unsafe VectorCharPtrIterator* Advance(VectorCharPtrIterator* self, long _Off)
 	{
 		Advance((VectorCharPtrConstIterator*)self, _Off);
-		VectorCharPtrIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorCompXIterator* Construct(VectorCompXIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
@@ -25,8 +24,7 @@ internal partial class Module1
 	internal static unsafe VectorCompXIterator* Advance(VectorCompXIterator* self, long _Off)
 	{
 		Advance((VectorCompXConstIterator*)self, _Off);
-		VectorCompXIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorCompXIterator* Construct(VectorVectorCompXIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
@@ -38,8 +36,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorCompXIterator* Advance(VectorVectorCompXIterator* self, long _Off)
 	{
 		Advance((VectorVectorCompXConstIterator*)self, _Off);
-		VectorVectorCompXIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorIntIterator* Construct(VectorVectorIntIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
@@ -51,8 +48,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorIntIterator* Advance(VectorVectorIntIterator* self, long _Off)
 	{
 		Advance((VectorVectorIntConstIterator*)self, _Off);
-		VectorVectorIntIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorUCIterator* Construct(VectorVectorUCIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
@@ -64,8 +60,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorUCIterator* Advance(VectorVectorUCIterator* self, long _Off)
 	{
 		Advance((VectorVectorUCConstIterator*)self, _Off);
-		VectorVectorUCIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorUIntIterator* Construct(VectorVectorUIntIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
@@ -77,24 +72,13 @@ internal partial class Module1
 	internal static unsafe VectorVectorUIntIterator* Advance(VectorVectorUIntIterator* self, long _Off)
 	{
 		Advance((VectorVectorUIntConstIterator*)self, _Off);
-		VectorVectorUIntIterator* result = self;
-		return result;
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool NotEqual(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
-		int value;
-		if (!Equal(self, _Right))
-		{
-			value = 1;
-		}
-		else
-		{
-			value = 0;
-		}
-		bool result = value != 0;
-		return result;
+		return !Equal(self, _Right);
 	}
 
 	internal static unsafe VectorUIntIterator* Construct(VectorUIntIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
@@ -106,8 +90,7 @@ internal partial class Module1
 	internal static unsafe VectorUIntIterator* Advance(VectorUIntIterator* self, long _Off)
 	{
 		Advance((VectorUIntConstIterator*)self, _Off);
-		VectorUIntIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorVectorDoubleIterator* Construct(VectorVectorVectorDoubleIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
@@ -119,8 +102,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorVectorDoubleIterator* Advance(VectorVectorVectorDoubleIterator* self, long _Off)
 	{
 		Advance((VectorVectorVectorDoubleConstIterator*)self, _Off);
-		VectorVectorVectorDoubleIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorVectorIntIterator* Construct(VectorVectorVectorIntIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
@@ -132,8 +114,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorVectorIntIterator* Advance(VectorVectorVectorIntIterator* self, long _Off)
 	{
 		Advance((VectorVectorVectorIntConstIterator*)self, _Off);
-		VectorVectorVectorIntIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorVectorUCIterator* Construct(VectorVectorVectorUCIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
@@ -145,8 +126,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorVectorUCIterator* Advance(VectorVectorVectorUCIterator* self, long _Off)
 	{
 		Advance((VectorVectorVectorUCConstIterator*)self, _Off);
-		VectorVectorVectorUCIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe VectorVectorVectorUIntIterator* Construct(VectorVectorVectorUIntIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
@@ -158,8 +138,7 @@ internal partial class Module1
 	internal static unsafe VectorVectorVectorUIntIterator* Advance(VectorVectorVectorUIntIterator* self, long _Off)
 	{
 		Advance((VectorVectorVectorUIntConstIterator*)self, _Off);
-		VectorVectorVectorUIntIterator* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe RanitVectorVectorUInt* Construct(RanitVectorVectorUInt* self)
@@ -210,8 +189,7 @@ internal partial class Module1
 		{
 			count = 1uL;
 		}
-		ulong result = count;
-		return result;
+		return count;
 	}
 
 	internal static unsafe ulong max_size(AllocatorCharPtr* self)
@@ -226,8 +204,7 @@ internal partial class Module1
 		{
 			count = 1uL;
 		}
-		ulong result = count;
-		return result;
+		return count;
 	}
 
 	internal static double _Pow_int(double _X, int _Y)
@@ -604,40 +581,32 @@ internal partial class Module1
 
 	internal static unsafe double* _Checked_base(double** _It)
 	{
-		double* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, double** _It2, double** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(double** first, double** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe VectorUC* _Checked_base(VectorUC** _It)
 	{
-		VectorUC* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorUC** _It2, VectorUC** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorUC** first, VectorUC** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void _Destroy_range(double* _First, double* _Last, AllocatorDouble* _Al, _Scalar_ptr_iterator_tag tag)
@@ -651,9 +620,7 @@ internal partial class Module1
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(int** first, int** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void _Uninitialized_fill_n(int* _First, ulong _Count, int* _Val, AllocatorInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
@@ -663,9 +630,7 @@ internal partial class Module1
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(byte** first, byte** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void _Uninitialized_fill_n(byte* _First, ulong _Count, byte* _Val, AllocatorUC* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
@@ -675,35 +640,27 @@ internal partial class Module1
 
 	internal static unsafe VectorDouble* _Checked_base(VectorDouble** _It)
 	{
-		VectorDouble* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorDouble** _It2, VectorDouble** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorDouble** first, VectorDouble** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorCompX** first, VectorVectorCompX** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(sbyte*** first, sbyte*** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe void _Uninitialized_fill_n(sbyte** _First, ulong _Count, sbyte** _Val, AllocatorCharPtr* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
@@ -713,47 +670,37 @@ internal partial class Module1
 
 	internal static unsafe CompX* _Checked_base(CompX** _It)
 	{
-		CompX* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, CompX** _It2, CompX** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(CompX** first, CompX** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Undefined_move_tag _Move_cat(CompX** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
 	internal static unsafe _Undefined_move_tag _Move_cat(double** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
 	internal static unsafe int* _Checked_base(int** _It)
 	{
-		int* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, int** _It2, int** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe void _Destroy_range(int* _First, int* _Last, AllocatorInt* _Al, _Scalar_ptr_iterator_tag tag)
@@ -762,21 +709,17 @@ internal partial class Module1
 
 	internal static unsafe _Undefined_move_tag _Move_cat(int** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
 	internal static unsafe byte* _Checked_base(byte** _It)
 	{
-		byte* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, byte** _It2, byte** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe void _Destroy_range(byte* _First, byte* _Last, AllocatorUC* _Al, _Scalar_ptr_iterator_tag tag)
@@ -785,269 +728,207 @@ internal partial class Module1
 
 	internal static unsafe _Undefined_move_tag _Move_cat(byte** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
 	internal static unsafe VectorCompX* _Checked_base(VectorCompX** _It)
 	{
-		VectorCompX* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorCompX** _It2, VectorCompX** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorCompX** first, VectorCompX** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorCompX** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorDouble** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe VectorInt* _Checked_base(VectorInt** _It)
 	{
-		VectorInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorInt** _It2, VectorInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorInt** first, VectorInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorUC** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe VectorUInt* _Checked_base(VectorUInt** _It)
 	{
-		VectorUInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorUInt** _It2, VectorUInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorUInt** first, VectorUInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorUInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe uint* _Checked_base(uint** _It)
 	{
-		uint* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, uint** _It2, uint** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(uint** first, uint** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Undefined_move_tag _Move_cat(uint** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
 	internal static unsafe VectorVectorCompX* _Checked_base(VectorVectorCompX** _It)
 	{
-		VectorVectorCompX* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorCompX** _It2, VectorVectorCompX** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorCompX** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe VectorVectorDouble* _Checked_base(VectorVectorDouble** _It)
 	{
-		VectorVectorDouble* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorDouble** _It2, VectorVectorDouble** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorDouble** first, VectorVectorDouble** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorDouble** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe VectorVectorInt* _Checked_base(VectorVectorInt** _It)
 	{
-		VectorVectorInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorInt** _It2, VectorVectorInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorInt** first, VectorVectorInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe VectorVectorUC* _Checked_base(VectorVectorUC** _It)
 	{
-		VectorVectorUC* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorUC** _It2, VectorVectorUC** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorUC** first, VectorVectorUC** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorUC** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe VectorVectorUInt* _Checked_base(VectorVectorUInt** _It)
 	{
-		VectorVectorUInt* result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorUInt** _It2, VectorVectorUInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorUInt** first, VectorVectorUInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorUInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
 	internal static unsafe sbyte** _Checked_base(sbyte*** _It)
 	{
-		sbyte** result = _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, sbyte*** _It2, sbyte*** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
 	internal static unsafe _Undefined_move_tag _Move_cat(sbyte*** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
 	internal static unsafe void _Destroy_range(uint* _First, uint* _Last, AllocatorUInt* _Al, _Scalar_ptr_iterator_tag tag)
@@ -1175,65 +1056,51 @@ internal partial class Module1
 
 	internal static unsafe CompX* _Checked_base(VectorCompXConstIterator* _It)
 	{
-		CompX* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorCompXConstIterator* iterator, CompX** pointer)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe double* _Checked_base(VectorDoubleConstIterator* _It)
 	{
-		double* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(VectorDoubleConstIterator* iterator, double** pointer)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe double* _Checked_base(double** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		double* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe byte* _Checked_base(VectorUCConstIterator* _It)
 	{
-		byte* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(VectorUCConstIterator* iterator, byte** pointer)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe VectorCompX* _Checked_base(VectorVectorCompXConstIterator* _It)
 	{
-		VectorCompX* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
 	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorCompXConstIterator* iterator, VectorCompX** pointer)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
 	internal static unsafe VectorDouble* _Checked_base(VectorVectorDoubleConstIterator* _It)
 	{
-		VectorDouble* result = _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 }

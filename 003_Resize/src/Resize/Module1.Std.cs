@@ -715,91 +715,76 @@ internal partial class Module1
 
 	internal static unsafe VectorUC* _Checked_base(VectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorUC* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorDouble* _Checked_base(VectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorDouble* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe CompX* _Checked_base(CompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		CompX* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe int* _Checked_base(int** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		int* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe byte* _Checked_base(byte** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		byte* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorCompX* _Checked_base(VectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorCompX* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorInt* _Checked_base(VectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorInt* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorUInt* _Checked_base(VectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorUInt* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe uint* _Checked_base(uint** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		uint* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorVectorCompX* _Checked_base(VectorVectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorVectorCompX* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorVectorDouble* _Checked_base(VectorVectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorVectorDouble* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorVectorInt* _Checked_base(VectorVectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorVectorInt* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorVectorUC* _Checked_base(VectorVectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorVectorUC* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe VectorVectorUInt* _Checked_base(VectorVectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		VectorVectorUInt* result = *_It;
-		return result;
+		return *_It;
 	}
 
 	internal static unsafe sbyte** _Checked_base(sbyte*** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		sbyte** result = *_It;
-		return result;
+		return *_It;
 	}
 }
