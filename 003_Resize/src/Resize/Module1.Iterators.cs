@@ -9,196 +9,175 @@ using std;
 
 internal partial class Module1
 {
-	internal static unsafe ik* dof(ik* self, long _Off)
+	internal static unsafe VectorCharPtrIterator* Advance(VectorCharPtrIterator* self, long _Off)
 	{
-		dqm((di*)self, _Off);
-		ik* result = self;
-		return result;
-	}
-
-	internal static unsafe ix* doh(ix* self, CompX* _Ptr, _Container_base_aux* _Pvector)
-	{
-		dio((cu*)self, _Ptr, _Pvector);
+		Advance((VectorCharPtrConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe ix* doi(ix* self, long _Off)
+	internal static unsafe VectorCompXIterator* Construct(VectorCompXIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dpl((cu*)self, _Off);
-		ix* result = self;
-		return result;
-	}
-
-	internal static unsafe iz* doj(iz* self, dr* _Ptr, _Container_base_aux* _Pvector)
-	{
-		dja((cy*)self, _Ptr, _Pvector);
+		Construct((VectorCompXConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe iz* dok(iz* self, long _Off)
+	internal static unsafe VectorCompXIterator* Advance(VectorCompXIterator* self, long _Off)
 	{
-		dpt((cy*)self, _Off);
-		iz* result = self;
-		return result;
-	}
-
-	internal static unsafe ja* dol(ja* self, dt* _Ptr, _Container_base_aux* _Pvector)
-	{
-		djg((da*)self, _Ptr, _Pvector);
+		Advance((VectorCompXConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe ja* dom(ja* self, long _Off)
+	internal static unsafe VectorVectorCompXIterator* Construct(VectorVectorCompXIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dpw((da*)self, _Off);
-		ja* result = self;
-		return result;
-	}
-
-	internal static unsafe jb* don(jb* self, du* _Ptr, _Container_base_aux* _Pvector)
-	{
-		djh((db*)self, _Ptr, _Pvector);
+		Construct((VectorVectorCompXConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jb* doo(jb* self, long _Off)
+	internal static unsafe VectorVectorCompXIterator* Advance(VectorVectorCompXIterator* self, long _Off)
 	{
-		dpy((db*)self, _Off);
-		jb* result = self;
-		return result;
-	}
-
-	internal static unsafe jc* dop(jc* self, ex* _Ptr, _Container_base_aux* _Pvector)
-	{
-		dji((dc*)self, _Ptr, _Pvector);
+		Advance((VectorVectorCompXConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe jc* doq(jc* self, long _Off)
+	internal static unsafe VectorVectorIntIterator* Construct(VectorVectorIntIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dqa((dc*)self, _Off);
-		jc* result = self;
-		return result;
+		Construct((VectorVectorIntConstIterator*)self, _Ptr, _Pvector);
+		return self;
+	}
+
+	internal static unsafe VectorVectorIntIterator* Advance(VectorVectorIntIterator* self, long _Off)
+	{
+		Advance((VectorVectorIntConstIterator*)self, _Off);
+		return self;
+	}
+
+	internal static unsafe VectorVectorUCIterator* Construct(VectorVectorUCIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
+	{
+		Construct((VectorVectorUCConstIterator*)self, _Ptr, _Pvector);
+		return self;
+	}
+
+	internal static unsafe VectorVectorUCIterator* Advance(VectorVectorUCIterator* self, long _Off)
+	{
+		Advance((VectorVectorUCConstIterator*)self, _Off);
+		return self;
+	}
+
+	internal static unsafe VectorVectorUIntIterator* Construct(VectorVectorUIntIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
+	{
+		Construct((VectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
+		return self;
+	}
+
+	internal static unsafe VectorVectorUIntIterator* Advance(VectorVectorUIntIterator* self, long _Off)
+	{
+		Advance((VectorVectorUIntConstIterator*)self, _Off);
+		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dos(dl* self, dl* _Right)
+	internal static unsafe bool NotEqual(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
-		int value;
-		if (!dqo(self, _Right))
-		{
-			value = 1;
-		}
-		else
-		{
-			value = 0;
-		}
-		bool result = value != 0;
-		return result;
+		return !Equal(self, _Right);
 	}
 
-	internal static unsafe jd* dot(jd* self, uint* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUIntIterator* Construct(VectorUIntIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dor((dl*)self, _Ptr, _Pvector);
+		Construct((VectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jd* dou(jd* self, long _Off)
+	internal static unsafe VectorUIntIterator* Advance(VectorUIntIterator* self, long _Off)
 	{
-		dqn((dl*)self, _Off);
-		jd* result = self;
-		return result;
-	}
-
-	internal static unsafe jf* dov(jf* self, dx* _Ptr, _Container_base_aux* _Pvector)
-	{
-		djn((de*)self, _Ptr, _Pvector);
+		Advance((VectorUIntConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe jf* dow(jf* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleIterator* Construct(VectorVectorVectorDoubleIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dqe((de*)self, _Off);
-		jf* result = self;
-		return result;
-	}
-
-	internal static unsafe jg* dox(jg* self, dz* _Ptr, _Container_base_aux* _Pvector)
-	{
-		djo((df*)self, _Ptr, _Pvector);
+		Construct((VectorVectorVectorDoubleConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe jg* doy(jg* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleIterator* Advance(VectorVectorVectorDoubleIterator* self, long _Off)
 	{
-		dqg((df*)self, _Off);
-		jg* result = self;
-		return result;
-	}
-
-	internal static unsafe jh* doz(jh* self, dw* _Ptr, _Container_base_aux* _Pvector)
-	{
-		djp((dg*)self, _Ptr, _Pvector);
+		Advance((VectorVectorVectorDoubleConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe jh* dpa(jh* self, long _Off)
+	internal static unsafe VectorVectorVectorIntIterator* Construct(VectorVectorVectorIntIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dqi((dg*)self, _Off);
-		jh* result = self;
-		return result;
-	}
-
-	internal static unsafe ji* dpb(ji* self, dv* _Ptr, _Container_base_aux* _Pvector)
-	{
-		djq((dh*)self, _Ptr, _Pvector);
+		Construct((VectorVectorVectorIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe ji* dpc(ji* self, long _Off)
+	internal static unsafe VectorVectorVectorIntIterator* Advance(VectorVectorVectorIntIterator* self, long _Off)
 	{
-		dqk((dh*)self, _Off);
-		ji* result = self;
-		return result;
-	}
-
-	internal static unsafe km* dpd(km* self)
-	{
-		dpg((kp*)self);
+		Advance((VectorVectorVectorIntConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe kn* dpe(kn* self)
+	internal static unsafe VectorVectorVectorUCIterator* Construct(VectorVectorVectorUCIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		dph((kq*)self);
+		Construct((VectorVectorVectorUCConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe ko* dpf(ko* self)
+	internal static unsafe VectorVectorVectorUCIterator* Advance(VectorVectorVectorUCIterator* self, long _Off)
 	{
-		dpi((kr*)self);
+		Advance((VectorVectorVectorUCConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe kp* dpg(kp* self)
+	internal static unsafe VectorVectorVectorUIntIterator* Construct(VectorVectorVectorUIntIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self);
+		Construct((VectorVectorVectorUIntConstIterator*)self, _Ptr, _Pvector);
 		return self;
 	}
 
-	internal static unsafe kq* dph(kq* self)
+	internal static unsafe VectorVectorVectorUIntIterator* Advance(VectorVectorVectorUIntIterator* self, long _Off)
 	{
-		cse((_Iterator_base_aux*)self);
+		Advance((VectorVectorVectorUIntConstIterator*)self, _Off);
 		return self;
 	}
 
-	internal static unsafe kr* dpi(kr* self)
+	internal static unsafe RanitVectorVectorUInt* Construct(RanitVectorVectorUInt* self)
 	{
-		cse((_Iterator_base_aux*)self);
+		Construct((IteratorWithBaseVectorVectorUInt*)self);
 		return self;
 	}
 
-	internal static unsafe ulong dpj(ir* self)
+	internal static unsafe RanitCharPtr* Construct(RanitCharPtr* self)
+	{
+		Construct((IteratorWithBaseCharPtr*)self);
+		return self;
+	}
+
+	internal static unsafe RanitUInt* Construct(RanitUInt* self)
+	{
+		Construct((IteratorWithBaseUInt*)self);
+		return self;
+	}
+
+	internal static unsafe IteratorWithBaseVectorVectorUInt* Construct(IteratorWithBaseVectorVectorUInt* self)
+	{
+		Construct((_Iterator_base_aux*)self);
+		return self;
+	}
+
+	internal static unsafe IteratorWithBaseCharPtr* Construct(IteratorWithBaseCharPtr* self)
+	{
+		Construct((_Iterator_base_aux*)self);
+		return self;
+	}
+
+	internal static unsafe IteratorWithBaseUInt* Construct(IteratorWithBaseUInt* self)
+	{
+		Construct((_Iterator_base_aux*)self);
+		return self;
+	}
+
+	internal static unsafe ulong max_size(AllocatorUInt* self)
 	{
 		ulong maxCount = 4611686018427387903uL;
 		ulong count;
@@ -210,11 +189,10 @@ internal partial class Module1
 		{
 			count = 1uL;
 		}
-		ulong result = count;
-		return result;
+		return count;
 	}
 
-	internal static unsafe ulong dpk(kj* self)
+	internal static unsafe ulong max_size(AllocatorCharPtr* self)
 	{
 		ulong maxCount = 2305843009213693951uL;
 		ulong count;
@@ -226,11 +204,10 @@ internal partial class Module1
 		{
 			count = 1uL;
 		}
-		ulong result = count;
-		return result;
+		return count;
 	}
 
-	internal static double dqp(double _X, int _Y)
+	internal static double _Pow_int(double _X, int _Y)
 	{
 		uint exponent;
 		if (_Y >= 0)
@@ -267,7 +244,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe void dqq(_Aux_cont** _Left, _Aux_cont** _Right)
+	internal static unsafe void swap(_Aux_cont** _Left, _Aux_cont** _Right)
 	{
 		if (_Left != _Right)
 		{
@@ -333,7 +310,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dra(string fn, en* R)
+	internal static unsafe bool LoadF2UC(string fn, en* R)
 	{
 		bool result;
 		try
@@ -348,7 +325,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drb(string fn, eo* R)
+	internal static unsafe bool LoadF2I(string fn, eo* R)
 	{
 		bool result;
 		try
@@ -363,7 +340,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drc(string fn, ep* R)
+	internal static unsafe bool LoadF2F(string fn, ep* R)
 	{
 		bool result;
 		try
@@ -378,7 +355,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drd(string fn, eq* R)
+	internal static unsafe bool LoadF2D(string fn, eq* R)
 	{
 		bool result;
 		try
@@ -393,7 +370,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dre(string fn, es* R)
+	internal static unsafe bool LoadF3UC(string fn, es* R)
 	{
 		bool result;
 		try
@@ -408,7 +385,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drf(string fn, et* R)
+	internal static unsafe bool LoadF3I(string fn, et* R)
 	{
 		bool result;
 		try
@@ -423,7 +400,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drg(string fn, eu* R)
+	internal static unsafe bool LoadF3F(string fn, eu* R)
 	{
 		bool result;
 		try
@@ -438,7 +415,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drh(string fn, ev* R)
+	internal static unsafe bool LoadF3D(string fn, ev* R)
 	{
 		bool result;
 		try
@@ -453,7 +430,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dri(string fn, ew* R)
+	internal static unsafe bool LoadF3CX(string fn, ew* R)
 	{
 		bool result;
 		try
@@ -468,7 +445,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dru(en* R, string fn)
+	internal static unsafe bool SaveF2UC(en* R, string fn)
 	{
 		bool result;
 		try
@@ -483,7 +460,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drv(eo* R, string fn)
+	internal static unsafe bool SaveF2I(eo* R, string fn)
 	{
 		bool result;
 		try
@@ -498,7 +475,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drw(eq* R, string fn)
+	internal static unsafe bool SaveF2D(eq* R, string fn)
 	{
 		bool result;
 		try
@@ -513,7 +490,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool drx(ep* R, string fn)
+	internal static unsafe bool SaveF2F(ep* R, string fn)
 	{
 		bool result;
 		try
@@ -527,713 +504,603 @@ internal partial class Module1
 		return result;
 	}
 
-	internal static unsafe iy* dtg(iy* self, fk* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dtl(iy* self, fp* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dts(iy* self, ft* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dtz(iy* self, fx* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dug(iy* self, gb* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dum(iy* self, gf* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dut(iy* self, gj* allocator)
+	internal static unsafe AllocatorAuxCont* dut(AllocatorAuxCont* self, AllocatorVectorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* duy(iy* self, gn* allocator)
+	internal static unsafe AllocatorAuxCont* duy(AllocatorAuxCont* self, AllocatorVectorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dvf(iy* self, gr* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dvq(iy* self, gv* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorCompX* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dvx(iy* self, gz* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorDouble* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dwe(iy* self, hd* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dwl(iy* self, hh* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorUC* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dws(iy* self, hl* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorVectorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe iy* dxe(iy* self, ir* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorUInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe double* dyc(double** _It)
+	internal static unsafe double* _Checked_base(double** _It)
 	{
-		double* result = dyc(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* dyd(random_access_iterator_tag* _It1, double** _It2, double** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, double** _It2, double** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dye(double** first, double** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(double** first, double** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe du* dym(du** _It)
+	internal static unsafe VectorUC* _Checked_base(VectorUC** _It)
 	{
-		du* result = dym(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* dyn(random_access_iterator_tag* _It1, du** _It2, du** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorUC** _It2, VectorUC** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dyo(du** first, du** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorUC** first, VectorUC** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void dsp(double* _First, double* _Last, fp* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void _Destroy_range(double* _First, double* _Last, AllocatorDouble* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void dyx(double* _First, ulong _Count, double* _Val, fp* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(double* _First, ulong _Count, double* _Val, AllocatorDouble* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehf(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dyz(int** first, int** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(int** first, int** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void dza(int* _First, ulong _Count, int* _Val, ft* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(int* _First, ulong _Count, int* _Val, AllocatorInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehj(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dzb(byte** first, byte** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(byte** first, byte** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void dzc(byte* _First, ulong _Count, byte* _Val, fx* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(byte* _First, ulong _Count, byte* _Val, AllocatorUC* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehk(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe ds* dzd(ds** _It)
+	internal static unsafe VectorDouble* _Checked_base(VectorDouble** _It)
 	{
-		ds* result = dzd(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* dze(random_access_iterator_tag* _It1, ds** _It2, ds** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorDouble** _It2, VectorDouble** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzf(ds** first, ds** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorDouble** first, VectorDouble** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzj(dy** first, dy** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorCompX** first, VectorVectorCompX** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag dzl(sbyte*** first, sbyte*** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(sbyte*** first, sbyte*** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe void dzm(sbyte** _First, ulong _Count, sbyte** _Val, kj* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(sbyte** _First, ulong _Count, sbyte** _Val, AllocatorCharPtr* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ehp(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe CompX* dzn(CompX** _It)
+	internal static unsafe CompX* _Checked_base(CompX** _It)
 	{
-		CompX* result = dzn(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* dzo(random_access_iterator_tag* _It1, CompX** _It2, CompX** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, CompX** _It2, CompX** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag dzp(CompX** first, CompX** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(CompX** first, CompX** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Undefined_move_tag dzt(CompX** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(CompX** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
-	internal static unsafe _Undefined_move_tag dzy(double** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(double** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
-	internal static unsafe int* eaa(int** _It)
+	internal static unsafe int* _Checked_base(int** _It)
 	{
-		int* result = eaa(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* eab(random_access_iterator_tag* _It1, int** _It2, int** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, int** _It2, int** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe void dto(int* _First, int* _Last, ft* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void _Destroy_range(int* _First, int* _Last, AllocatorInt* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe _Undefined_move_tag eaf(int** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(int** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
-	internal static unsafe byte* eah(byte** _It)
+	internal static unsafe byte* _Checked_base(byte** _It)
 	{
-		byte* result = eah(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* eai(random_access_iterator_tag* _It1, byte** _It2, byte** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, byte** _It2, byte** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe void dtv(byte* _First, byte* _Last, fx* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void _Destroy_range(byte* _First, byte* _Last, AllocatorUC* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe _Undefined_move_tag eam(byte** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(byte** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
-	internal static unsafe dr* eao(dr** _It)
+	internal static unsafe VectorCompX* _Checked_base(VectorCompX** _It)
 	{
-		dr* result = eao(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* eap(random_access_iterator_tag* _It1, dr** _It2, dr** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorCompX** _It2, VectorCompX** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag eaq(dr** first, dr** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorCompX** first, VectorCompX** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag eau(dr** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorCompX** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe _Swap_move_tag eay(ds** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorDouble** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe dt* eba(dt** _It)
+	internal static unsafe VectorInt* _Checked_base(VectorInt** _It)
 	{
-		dt* result = eba(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* ebb(random_access_iterator_tag* _It1, dt** _It2, dt** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorInt** _It2, VectorInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ebc(dt** first, dt** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorInt** first, VectorInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag ebg(dt** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe _Swap_move_tag ebk(du** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorUC** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe ex* ebm(ex** _It)
+	internal static unsafe VectorUInt* _Checked_base(VectorUInt** _It)
 	{
-		ex* result = ebm(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* ebn(random_access_iterator_tag* _It1, ex** _It2, ex** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorUInt** _It2, VectorUInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ebo(ex** first, ex** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorUInt** first, VectorUInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag ebs(ex** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorUInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe uint* ebu(uint** _It)
+	internal static unsafe uint* _Checked_base(uint** _It)
 	{
-		uint* result = ebu(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* ebv(random_access_iterator_tag* _It1, uint** _It2, uint** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, uint** _It2, uint** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag ebw(uint** first, uint** last)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(uint** first, uint** last)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Undefined_move_tag eca(uint** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(uint** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
-	internal static unsafe dy* ecc(dy** _It)
+	internal static unsafe VectorVectorCompX* _Checked_base(VectorVectorCompX** _It)
 	{
-		dy* result = ecc(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* ecd(random_access_iterator_tag* _It1, dy** _It2, dy** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorCompX** _It2, VectorVectorCompX** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Swap_move_tag ech(dy** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorCompX** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe dx* ecj(dx** _It)
+	internal static unsafe VectorVectorDouble* _Checked_base(VectorVectorDouble** _It)
 	{
-		dx* result = ecj(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* eck(random_access_iterator_tag* _It1, dx** _It2, dx** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorDouble** _It2, VectorVectorDouble** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ecl(dx** first, dx** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorDouble** first, VectorVectorDouble** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag ecp(dx** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorDouble** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe dz* ecr(dz** _It)
+	internal static unsafe VectorVectorInt* _Checked_base(VectorVectorInt** _It)
 	{
-		dz* result = ecr(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* ecs(random_access_iterator_tag* _It1, dz** _It2, dz** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorInt** _It2, VectorVectorInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ect(dz** first, dz** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorInt** first, VectorVectorInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag ecx(dz** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe dw* ecz(dw** _It)
+	internal static unsafe VectorVectorUC* _Checked_base(VectorVectorUC** _It)
 	{
-		dw* result = ecz(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* eda(random_access_iterator_tag* _It1, dw** _It2, dw** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorUC** _It2, VectorVectorUC** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag edb(dw** first, dw** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorUC** first, VectorVectorUC** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag edf(dw** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorUC** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe dv* edh(dv** _It)
+	internal static unsafe VectorVectorUInt* _Checked_base(VectorVectorUInt** _It)
 	{
-		dv* result = edh(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* edi(random_access_iterator_tag* _It1, dv** _It2, dv** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, VectorVectorUInt** _It2, VectorVectorUInt** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag edj(dv** first, dv** last)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorUInt** first, VectorVectorUInt** last)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe _Swap_move_tag edn(dv** iterator)
+	internal static unsafe _Swap_move_tag _Move_cat(VectorVectorUInt** iterator)
 	{
-		_Swap_move_tag result;
-		result = default(_Swap_move_tag);
-		return result;
+		return default(_Swap_move_tag);
 	}
 
-	internal static unsafe sbyte** edq(sbyte*** _It)
+	internal static unsafe sbyte** _Checked_base(sbyte*** _It)
 	{
-		sbyte** result = edq(_It, default(_Unchanged_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Unchanged_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe random_access_iterator_tag* eds(random_access_iterator_tag* _It1, sbyte*** _It2, sbyte*** _It3)
+	internal static unsafe random_access_iterator_tag* _Iter_random(random_access_iterator_tag* _It1, sbyte*** _It2, sbyte*** _It3)
 	{
-		random_access_iterator_tag* result = _It1;
-		return result;
+		return _It1;
 	}
 
-	internal static unsafe _Undefined_move_tag edt(sbyte*** iterator)
+	internal static unsafe _Undefined_move_tag _Move_cat(sbyte*** iterator)
 	{
-		_Undefined_move_tag result;
-		result = default(_Undefined_move_tag);
-		return result;
+		return default(_Undefined_move_tag);
 	}
 
-	internal static unsafe void dxc(uint* _First, uint* _Last, ir* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void _Destroy_range(uint* _First, uint* _Last, AllocatorUInt* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void edz(uint* _First, ulong _Count, uint* _Val, ir* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
+	internal static unsafe void _Uninitialized_fill_n(uint* _First, ulong _Count, uint* _Val, AllocatorUInt* allocator, _Scalar_ptr_iterator_tag ptrTag, _Range_checked_iterator_tag checkedTag)
 	{
-		ejf(_First, _Count, _Val);
+		fill_n(_First, _Count, _Val);
 	}
 
-	internal static unsafe void dxk(sbyte** _First, sbyte** _Last, kj* _Al, _Scalar_ptr_iterator_tag tag)
+	internal static unsafe void _Destroy_range(sbyte** _First, sbyte** _Last, AllocatorCharPtr* _Al, _Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static unsafe void eef(fk* allocator, CompX* _Ptr, CompX* _Val)
+	internal static unsafe void construct(AllocatorCompX* allocator, CompX* _Ptr, CompX* _Val)
 	{
-		ejh(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eeg(fk* allocator, CompX* _Ptr)
+	internal static unsafe void destroy(AllocatorCompX* allocator, CompX* _Ptr)
 	{
-		eji(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void eek(gb* allocator, dr* _Ptr, dr* _Val)
+	internal static unsafe void construct(AllocatorVectorCompX* allocator, VectorCompX* _Ptr, VectorCompX* _Val)
 	{
-		ejm(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eel(gb* allocator, dr* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorCompX* allocator, VectorCompX* _Ptr)
 	{
-		ejn(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void een(gf* allocator, ds* _Ptr, ds* _Val)
+	internal static unsafe void construct(AllocatorVectorDouble* allocator, VectorDouble* _Ptr, VectorDouble* _Val)
 	{
-		ejp(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eeo(gf* allocator, ds* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorDouble* allocator, VectorDouble* _Ptr)
 	{
-		ejq(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void eeq(gj* allocator, dt* _Ptr, dt* _Val)
+	internal static unsafe void construct(AllocatorVectorInt* allocator, VectorInt* _Ptr, VectorInt* _Val)
 	{
-		ejs(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eer(gj* allocator, dt* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorInt* allocator, VectorInt* _Ptr)
 	{
-		ejt(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void ees(gn* allocator, du* _Ptr, du* _Val)
+	internal static unsafe void construct(AllocatorVectorUC* allocator, VectorUC* _Ptr, VectorUC* _Val)
 	{
-		eju(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eet(gn* allocator, du* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorUC* allocator, VectorUC* _Ptr)
 	{
-		ejv(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void eev(gr* allocator, ex* _Ptr, ex* _Val)
+	internal static unsafe void construct(AllocatorVectorUInt* allocator, VectorUInt* _Ptr, VectorUInt* _Val)
 	{
-		ejx(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eew(gr* allocator, ex* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorUInt* allocator, VectorUInt* _Ptr)
 	{
-		ejy(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void eey(gv* allocator, dy* _Ptr, dy* _Val)
+	internal static unsafe void construct(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
 	{
-		eka(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eez(gv* allocator, dy* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorVectorCompX* allocator, VectorVectorCompX* _Ptr)
 	{
-		ekb(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void efa(gz* allocator, dx* _Ptr, dx* _Val)
+	internal static unsafe void construct(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
 	{
-		ekc(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void efb(gz* allocator, dx* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorVectorDouble* allocator, VectorVectorDouble* _Ptr)
 	{
-		ekd(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void efc(hd* allocator, dz* _Ptr, dz* _Val)
+	internal static unsafe void construct(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr, VectorVectorInt* _Val)
 	{
-		eke(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void efd(hd* allocator, dz* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorVectorInt* allocator, VectorVectorInt* _Ptr)
 	{
-		ekf(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void efe(hh* allocator, dw* _Ptr, dw* _Val)
+	internal static unsafe void construct(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr, VectorVectorUC* _Val)
 	{
-		ekg(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void eff(hh* allocator, dw* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorVectorUC* allocator, VectorVectorUC* _Ptr)
 	{
-		ekh(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe void efg(hl* allocator, dv* _Ptr, dv* _Val)
+	internal static unsafe void construct(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
 	{
-		eki(_Ptr, _Val);
+		_Construct(_Ptr, _Val);
 	}
 
-	internal static unsafe void efh(hl* allocator, dv* _Ptr)
+	internal static unsafe void destroy(AllocatorVectorVectorUInt* allocator, VectorVectorUInt* _Ptr)
 	{
-		ekj(_Ptr);
+		_Destroy(_Ptr);
 	}
 
-	internal static unsafe CompX* efp(cu* _It)
+	internal static unsafe CompX* _Checked_base(VectorCompXConstIterator* _It)
 	{
-		CompX* result = eku(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag efq(cu* iterator, CompX** pointer)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorCompXConstIterator* iterator, CompX** pointer)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe double* efs(cv* _It)
+	internal static unsafe double* _Checked_base(VectorDoubleConstIterator* _It)
 	{
-		double* result = ekv(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag eft(cv* iterator, double** pointer)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(VectorDoubleConstIterator* iterator, double** pointer)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe double* dyc(double** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe double* _Checked_base(double** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		double* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe byte* efw(cx* _It)
+	internal static unsafe byte* _Checked_base(VectorUCConstIterator* _It)
 	{
-		byte* result = ekw(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe _Scalar_ptr_iterator_tag efx(cx* iterator, byte** pointer)
+	internal static unsafe _Scalar_ptr_iterator_tag _Ptr_cat(VectorUCConstIterator* iterator, byte** pointer)
 	{
-		_Scalar_ptr_iterator_tag result;
-		result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe dr* efz(cy* _It)
+	internal static unsafe VectorCompX* _Checked_base(VectorVectorCompXConstIterator* _It)
 	{
-		dr* result = ekx(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 
-	internal static unsafe _Nonscalar_ptr_iterator_tag ega(cy* iterator, dr** pointer)
+	internal static unsafe _Nonscalar_ptr_iterator_tag _Ptr_cat(VectorVectorCompXConstIterator* iterator, VectorCompX** pointer)
 	{
-		_Nonscalar_ptr_iterator_tag result;
-		result = default(_Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(_Nonscalar_ptr_iterator_tag);
 	}
 
-	internal static unsafe ds* egc(cz* _It)
+	internal static unsafe VectorDouble* _Checked_base(VectorVectorDoubleConstIterator* _It)
 	{
-		ds* result = eky(_It, default(_Different_checked_iterator_base_type_tag));
-		return result;
+		return _Checked_base(_It, default(_Different_checked_iterator_base_type_tag));
 	}
 }

@@ -5,486 +5,486 @@ using std;
 // Members of the STL plumbing (MSVC 2008 vector, allocators, checked iterators) that the other files call.
 internal partial class Module1
 {
-	internal static unsafe _Iterator_base_aux* cse(_Iterator_base_aux* self)
+	internal static unsafe _Iterator_base_aux* Construct(_Iterator_base_aux* self)
 	{
 		self->_Myaux = null;
 		return self;
 	}
 
-	internal static unsafe void cza(hp* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void czn(hr* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void czy(ht* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void daj(hv* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void daq(hw* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbb(hy* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbi(hz* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dbs(ia* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dca(ib* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dcm(ie* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorCompX* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dct(ig* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorDouble* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dda(ih* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void ddh(ii* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorUC* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void ddo(ij* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe void dgw(je* self)
+	internal static unsafe void Destroy(ContainerBaseAuxAllocRealUInt* self)
 	{
 		def(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
-	internal static unsafe cu* dio(cu* self, CompX* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCompXConstIterator* Construct(VectorCompXConstIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpm(cu* self, cu* _Right)
+	internal static unsafe bool Equal(VectorCompXConstIterator* self, VectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cu* dpl(cu* self, long _Off)
+	internal static unsafe VectorCompXConstIterator* Advance(VectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cv* dip(cv* self, double* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorDoubleConstIterator* Construct(VectorDoubleConstIterator* self, double* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpo(cv* self, cv* _Right)
+	internal static unsafe bool Equal(VectorDoubleConstIterator* self, VectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cv* dpn(cv* self, long _Off)
+	internal static unsafe VectorDoubleConstIterator* Advance(VectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cw* dno(cw* self, int* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorIntConstIterator* Construct(VectorIntConstIterator* self, int* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpq(cw* self, cw* _Right)
+	internal static unsafe bool Equal(VectorIntConstIterator* self, VectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cw* dpp(cw* self, long _Off)
+	internal static unsafe VectorIntConstIterator* Advance(VectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cx* diw(cx* self, byte* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUCConstIterator* Construct(VectorUCConstIterator* self, byte* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dps(cx* self, cx* _Right)
+	internal static unsafe bool Equal(VectorUCConstIterator* self, VectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cx* dpr(cx* self, long _Off)
+	internal static unsafe VectorUCConstIterator* Advance(VectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cy* dja(cy* self, dr* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorCompXConstIterator* Construct(VectorVectorCompXConstIterator* self, VectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpu(cy* self, cy* _Right)
+	internal static unsafe bool Equal(VectorVectorCompXConstIterator* self, VectorVectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cy* dpt(cy* self, long _Off)
+	internal static unsafe VectorVectorCompXConstIterator* Advance(VectorVectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe cz* djb(cz* self, ds* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorDoubleConstIterator* Construct(VectorVectorDoubleConstIterator* self, VectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dnt(cz* self, cz* _Right)
+	internal static unsafe bool Equal(VectorVectorDoubleConstIterator* self, VectorVectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe cz* dpv(cz* self, long _Off)
+	internal static unsafe VectorVectorDoubleConstIterator* Advance(VectorVectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe da* djg(da* self, dt* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorIntConstIterator* Construct(VectorVectorIntConstIterator* self, VectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpx(da* self, da* _Right)
+	internal static unsafe bool Equal(VectorVectorIntConstIterator* self, VectorVectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe da* dpw(da* self, long _Off)
+	internal static unsafe VectorVectorIntConstIterator* Advance(VectorVectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe db* djh(db* self, du* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUCConstIterator* Construct(VectorVectorUCConstIterator* self, VectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dpz(db* self, db* _Right)
+	internal static unsafe bool Equal(VectorVectorUCConstIterator* self, VectorVectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe db* dpy(db* self, long _Off)
+	internal static unsafe VectorVectorUCConstIterator* Advance(VectorVectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dc* dji(dc* self, ex* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorUIntConstIterator* Construct(VectorVectorUIntConstIterator* self, VectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqb(dc* self, dc* _Right)
+	internal static unsafe bool Equal(VectorVectorUIntConstIterator* self, VectorVectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dc* dqa(dc* self, long _Off)
+	internal static unsafe VectorVectorUIntConstIterator* Advance(VectorVectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dd* djj(dd* self, dy* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorCompXConstIterator* Construct(VectorVectorVectorCompXConstIterator* self, VectorVectorCompX* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqd(dd* self, dd* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorCompXConstIterator* self, VectorVectorVectorCompXConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dd* dqc(dd* self, long _Off)
+	internal static unsafe VectorVectorVectorCompXConstIterator* Advance(VectorVectorVectorCompXConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe de* djn(de* self, dx* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorDoubleConstIterator* Construct(VectorVectorVectorDoubleConstIterator* self, VectorVectorDouble* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqf(de* self, de* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorDoubleConstIterator* self, VectorVectorVectorDoubleConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe de* dqe(de* self, long _Off)
+	internal static unsafe VectorVectorVectorDoubleConstIterator* Advance(VectorVectorVectorDoubleConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe df* djo(df* self, dz* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorIntConstIterator* Construct(VectorVectorVectorIntConstIterator* self, VectorVectorInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqh(df* self, df* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorIntConstIterator* self, VectorVectorVectorIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe df* dqg(df* self, long _Off)
+	internal static unsafe VectorVectorVectorIntConstIterator* Advance(VectorVectorVectorIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dg* djp(dg* self, dw* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUCConstIterator* Construct(VectorVectorVectorUCConstIterator* self, VectorVectorUC* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqj(dg* self, dg* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorUCConstIterator* self, VectorVectorVectorUCConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dg* dqi(dg* self, long _Off)
+	internal static unsafe VectorVectorVectorUCConstIterator* Advance(VectorVectorVectorUCConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dh* djq(dh* self, dv* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorVectorVectorUIntConstIterator* Construct(VectorVectorVectorUIntConstIterator* self, VectorVectorUInt* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dql(dh* self, dh* _Right)
+	internal static unsafe bool Equal(VectorVectorVectorUIntConstIterator* self, VectorVectorVectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dh* dqk(dh* self, long _Off)
+	internal static unsafe VectorVectorVectorUIntConstIterator* Advance(VectorVectorVectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe di* dog(di* self, sbyte** _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorCharPtrConstIterator* Construct(VectorCharPtrConstIterator* self, sbyte** _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
-	internal static unsafe di* dqm(di* self, long _Off)
+	internal static unsafe VectorCharPtrConstIterator* Advance(VectorCharPtrConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe dl* dor(dl* self, uint* _Ptr, _Container_base_aux* _Pvector)
+	internal static unsafe VectorUIntConstIterator* Construct(VectorUIntConstIterator* self, uint* _Ptr, _Container_base_aux* _Pvector)
 	{
-		cse((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
+		Construct((_Iterator_base_aux*)self)->_Myaux = _Pvector->_Myownedaux;
 		self->_Myptr = _Ptr;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dqo(dl* self, dl* _Right)
+	internal static unsafe bool Equal(VectorUIntConstIterator* self, VectorUIntConstIterator* _Right)
 	{
 		return self->_Myptr == _Right->_Myptr;
 	}
 
-	internal static unsafe dl* dqn(dl* self, long _Off)
+	internal static unsafe VectorUIntConstIterator* Advance(VectorUIntConstIterator* self, long _Off)
 	{
 		self->_Myptr += _Off;
 		return self;
 	}
 
-	internal static unsafe CompX* dth(ulong _Count, long _Hint)
+	internal static unsafe CompX* _AllocateCompX(ulong _Count, long _Hint)
 	{
 		return (CompX*)@new(_Count * (ulong)sizeof(CompX));
 	}
 
-	internal static unsafe double* dtm(ulong _Count, long _Hint)
+	internal static unsafe double* _AllocateDouble(ulong _Count, long _Hint)
 	{
 		return (double*)@new(_Count * (ulong)sizeof(double));
 	}
 
-	internal static unsafe int* dtt(ulong _Count, long _Hint)
+	internal static unsafe int* _AllocateInt(ulong _Count, long _Hint)
 	{
 		return (int*)@new(_Count * (ulong)sizeof(int));
 	}
 
-	internal static unsafe byte* dua(ulong _Count, long _Hint)
+	internal static unsafe byte* _AllocateUC(ulong _Count, long _Hint)
 	{
 		return (byte*)@new(_Count * (ulong)sizeof(byte));
 	}
 
-	internal static unsafe dr* duh(ulong _Count, long _Hint)
+	internal static unsafe VectorCompX* _AllocateVectorCompX(ulong _Count, long _Hint)
 	{
-		return (dr*)@new(_Count * (ulong)sizeof(dr));
+		return (VectorCompX*)@new(_Count * (ulong)sizeof(VectorCompX));
 	}
 
-	internal static unsafe ds* dun(ulong _Count, long _Hint)
+	internal static unsafe VectorDouble* _AllocateVectorDouble(ulong _Count, long _Hint)
 	{
-		return (ds*)@new(_Count * (ulong)sizeof(ds));
+		return (VectorDouble*)@new(_Count * (ulong)sizeof(VectorDouble));
 	}
 
-	internal static unsafe dt* duu(ulong _Count, long _Hint)
+	internal static unsafe VectorInt* _AllocateVectorInt(ulong _Count, long _Hint)
 	{
-		return (dt*)@new(_Count * (ulong)sizeof(dt));
+		return (VectorInt*)@new(_Count * (ulong)sizeof(VectorInt));
 	}
 
-	internal static unsafe du* duz(ulong _Count, long _Hint)
+	internal static unsafe VectorUC* _AllocateVectorUC(ulong _Count, long _Hint)
 	{
-		return (du*)@new(_Count * (ulong)sizeof(du));
+		return (VectorUC*)@new(_Count * (ulong)sizeof(VectorUC));
 	}
 
-	internal static unsafe ex* dvg(ulong _Count, long _Hint)
+	internal static unsafe VectorUInt* _AllocateVectorUInt(ulong _Count, long _Hint)
 	{
-		return (ex*)@new(_Count * (ulong)sizeof(ex));
+		return (VectorUInt*)@new(_Count * (ulong)sizeof(VectorUInt));
 	}
 
-	internal static unsafe dy* dvr(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorCompX* _AllocateVectorVectorCompX(ulong _Count, long _Hint)
 	{
-		return (dy*)@new(_Count * (ulong)sizeof(dy));
+		return (VectorVectorCompX*)@new(_Count * (ulong)sizeof(VectorVectorCompX));
 	}
 
-	internal static unsafe dx* dvy(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorDouble* _AllocateVectorVectorDouble(ulong _Count, long _Hint)
 	{
-		return (dx*)@new(_Count * (ulong)sizeof(dx));
+		return (VectorVectorDouble*)@new(_Count * (ulong)sizeof(VectorVectorDouble));
 	}
 
-	internal static unsafe dz* dwf(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorInt* _AllocateVectorVectorInt(ulong _Count, long _Hint)
 	{
-		return (dz*)@new(_Count * (ulong)sizeof(dz));
+		return (VectorVectorInt*)@new(_Count * (ulong)sizeof(VectorVectorInt));
 	}
 
-	internal static unsafe dw* dwm(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorUC* _AllocateVectorVectorUC(ulong _Count, long _Hint)
 	{
-		return (dw*)@new(_Count * (ulong)sizeof(dw));
+		return (VectorVectorUC*)@new(_Count * (ulong)sizeof(VectorVectorUC));
 	}
 
-	internal static unsafe dv* dwt(ulong _Count, long _Hint)
+	internal static unsafe VectorVectorUInt* _AllocateVectorVectorUInt(ulong _Count, long _Hint)
 	{
-		return (dv*)@new(_Count * (ulong)sizeof(dv));
+		return (VectorVectorUInt*)@new(_Count * (ulong)sizeof(VectorVectorUInt));
 	}
 
-	internal static unsafe _Aux_cont* dwx(ulong _Count, long _Hint)
+	internal static unsafe _Aux_cont* _AllocateAuxCont(ulong _Count, long _Hint)
 	{
 		return (_Aux_cont*)@new(_Count * (ulong)sizeof(_Aux_cont));
 	}
 
-	internal static unsafe uint* dxf(ulong _Count, long _Hint)
+	internal static unsafe uint* _AllocateUInt(ulong _Count, long _Hint)
 	{
 		return (uint*)@new(_Count * (ulong)sizeof(uint));
 	}
 
-	internal static unsafe sbyte** dxl(ulong _Count, long _Hint)
+	internal static unsafe sbyte** _AllocateCharPtr(ulong _Count, long _Hint)
 	{
 		return (sbyte**)@new(_Count * (ulong)sizeof(sbyte*));
 	}
 
-	internal static unsafe void ctp(ds* self, ulong _Newsize, double _Val)
+	internal static unsafe void resize(VectorDouble* self, ulong _Newsize, double _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void ctv(dt* self, ulong _Newsize, int _Val)
+	internal static unsafe void resize(VectorInt* self, ulong _Newsize, int _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void cub(du* self, ulong _Newsize, byte _Val)
+	internal static unsafe void resize(VectorUC* self, ulong _Newsize, byte _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
 
-	internal static unsafe void cvh(ex* self, ulong _Newsize, uint _Val)
+	internal static unsafe void resize(VectorUInt* self, ulong _Newsize, uint _Val)
 	{
 		VectorResize(ref self->_Myfirst, ref self->_Mylast, ref self->_Myend, _Newsize, _Val);
 	}
@@ -508,7 +508,7 @@ internal partial class Module1
 		last = first + n;
 	}
 
-	internal static unsafe void ehf(double* _First, ulong _Count, double* _Val)
+	internal static unsafe void fill_n(double* _First, ulong _Count, double* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -516,7 +516,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ehj(int* _First, ulong _Count, int* _Val)
+	internal static unsafe void fill_n(int* _First, ulong _Count, int* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -524,7 +524,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ehk(byte* _First, ulong _Count, byte* _Val)
+	internal static unsafe void fill_n(byte* _First, ulong _Count, byte* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -532,7 +532,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ehp(sbyte** _First, ulong _Count, sbyte** _Val)
+	internal static unsafe void fill_n(sbyte** _First, ulong _Count, sbyte** _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -540,7 +540,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ejf(uint* _First, ulong _Count, uint* _Val)
+	internal static unsafe void fill_n(uint* _First, ulong _Count, uint* _Val)
 	{
 		for (ulong i = 0uL; i < _Count; i++)
 		{
@@ -548,12 +548,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ejh(CompX* _Ptr, CompX* _Val)
+	internal static unsafe void _Construct(CompX* _Ptr, CompX* _Val)
 	{
 		*_Ptr = *_Val;
 	}
 
-	internal static unsafe void eji(CompX* _Ptr)
+	internal static unsafe void _Destroy(CompX* _Ptr)
 	{
 	}
 
@@ -561,7 +561,7 @@ internal partial class Module1
 	// Copy construction: a new aux block pointing at the copy, new storage; nested: the elements are vectors, copied the same way.
 	private static unsafe void VectorCopy(void* self, void* val, bool nested)
 	{
-		_Aux_cont* aux = dwx(1uL, 0L);
+		_Aux_cont* aux = _AllocateAuxCont(1uL, 0L);
 		aux->_Mycontainer = (_Container_base_aux*)self;
 		((_Container_base_aux*)self)->_Myownedaux = aux;
 		byte** d = (byte**)((byte*)self + 24);
@@ -570,7 +570,7 @@ internal partial class Module1
 		d[0] = (byte*)@new((ulong)bytes);
 		Buffer.MemoryCopy(s[0], d[0], bytes, bytes);
 		d[1] = d[2] = d[0] + bytes;
-		for (long i = 0L; nested && i < bytes; i += sizeof(dr))
+		for (long i = 0L; nested && i < bytes; i += sizeof(VectorCompX))
 		{
 			VectorCopy(d[0] + i, s[0] + i, false);
 		}
@@ -580,226 +580,211 @@ internal partial class Module1
 	private static unsafe void VectorDestroy(void* self, bool nested)
 	{
 		byte** d = (byte**)((byte*)self + 24);
-		for (long i = 0L; nested && i < d[1] - d[0]; i += sizeof(dr))
+		for (long i = 0L; nested && i < d[1] - d[0]; i += sizeof(VectorCompX))
 		{
 			VectorDestroy(d[0] + i, false);
 		}
 		delete(d[0]);
-		cza((hp*)self);
+		Destroy((ContainerBaseAuxAllocRealCompX*)self);
 	}
 
-	internal static unsafe void ejm(dr* _Ptr, dr* _Val)
+	internal static unsafe void _Construct(VectorCompX* _Ptr, VectorCompX* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejn(dr* _Ptr)
+	internal static unsafe void _Destroy(VectorCompX* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejp(ds* _Ptr, ds* _Val)
+	internal static unsafe void _Construct(VectorDouble* _Ptr, VectorDouble* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejq(ds* _Ptr)
+	internal static unsafe void _Destroy(VectorDouble* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejs(dt* _Ptr, dt* _Val)
+	internal static unsafe void _Construct(VectorInt* _Ptr, VectorInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejt(dt* _Ptr)
+	internal static unsafe void _Destroy(VectorInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void eju(du* _Ptr, du* _Val)
+	internal static unsafe void _Construct(VectorUC* _Ptr, VectorUC* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejv(du* _Ptr)
+	internal static unsafe void _Destroy(VectorUC* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void ejx(ex* _Ptr, ex* _Val)
+	internal static unsafe void _Construct(VectorUInt* _Ptr, VectorUInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, false);
 	}
 
-	internal static unsafe void ejy(ex* _Ptr)
+	internal static unsafe void _Destroy(VectorUInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, false);
 	}
 
-	internal static unsafe void eka(dy* _Ptr, dy* _Val)
+	internal static unsafe void _Construct(VectorVectorCompX* _Ptr, VectorVectorCompX* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekb(dy* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorCompX* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void ekc(dx* _Ptr, dx* _Val)
+	internal static unsafe void _Construct(VectorVectorDouble* _Ptr, VectorVectorDouble* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekd(dx* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorDouble* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void eke(dz* _Ptr, dz* _Val)
+	internal static unsafe void _Construct(VectorVectorInt* _Ptr, VectorVectorInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekf(dz* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void ekg(dw* _Ptr, dw* _Val)
+	internal static unsafe void _Construct(VectorVectorUC* _Ptr, VectorVectorUC* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekh(dw* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorUC* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe void eki(dv* _Ptr, dv* _Val)
+	internal static unsafe void _Construct(VectorVectorUInt* _Ptr, VectorVectorUInt* _Val)
 	{
 		VectorCopy(_Ptr, _Val, true);
 	}
 
-	internal static unsafe void ekj(dv* _Ptr)
+	internal static unsafe void _Destroy(VectorVectorUInt* _Ptr)
 	{
 		VectorDestroy(_Ptr, true);
 	}
 
-	internal static unsafe CompX* eku(cu* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe CompX* _Checked_base(VectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe double* ekv(cv* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe double* _Checked_base(VectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe byte* ekw(cx* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe byte* _Checked_base(VectorUCConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe dr* ekx(cy* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorCompX* _Checked_base(VectorVectorCompXConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe ds* eky(cz* _It, _Different_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorDouble* _Checked_base(VectorVectorDoubleConstIterator* _It, _Different_checked_iterator_base_type_tag tag)
 	{
 		return _It->_Myptr;
 	}
 
-	internal static unsafe du* dym(du** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorUC* _Checked_base(VectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		du* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe ds* dzd(ds** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorDouble* _Checked_base(VectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		ds* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe CompX* dzn(CompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe CompX* _Checked_base(CompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		CompX* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe int* eaa(int** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe int* _Checked_base(int** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		int* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe byte* eah(byte** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe byte* _Checked_base(byte** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		byte* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dr* eao(dr** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorCompX* _Checked_base(VectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dr* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dt* eba(dt** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorInt* _Checked_base(VectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dt* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe ex* ebm(ex** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorUInt* _Checked_base(VectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		ex* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe uint* ebu(uint** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe uint* _Checked_base(uint** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		uint* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dy* ecc(dy** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorCompX* _Checked_base(VectorVectorCompX** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dy* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dx* ecj(dx** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorDouble* _Checked_base(VectorVectorDouble** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dx* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dz* ecr(dz** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorInt* _Checked_base(VectorVectorInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dz* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dw* ecz(dw** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorUC* _Checked_base(VectorVectorUC** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dw* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe dv* edh(dv** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe VectorVectorUInt* _Checked_base(VectorVectorUInt** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		dv* result = *_It;
-		return result;
+		return *_It;
 	}
 
-	internal static unsafe sbyte** edq(sbyte*** _It, _Unchanged_checked_iterator_base_type_tag tag)
+	internal static unsafe sbyte** _Checked_base(sbyte*** _It, _Unchanged_checked_iterator_base_type_tag tag)
 	{
-		sbyte** result = *_It;
-		return result;
+		return *_It;
 	}
 }
