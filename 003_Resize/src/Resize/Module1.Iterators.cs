@@ -254,68 +254,68 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void dqs(eo* T, int W, int H)
+	internal static unsafe void dqs(F2I* T, int W, int H)
 	{
 		Resize(T, W, H);
 	}
 
-	internal static unsafe void dqt(eq* T, int W, int H)
+	internal static unsafe void dqt(F2D* T, int W, int H)
 	{
 		Resize(T, W, H);
 	}
 
-	internal static unsafe void dqu(er* T, int W, int H)
+	internal static unsafe void dqu(F2CX* T, int W, int H)
 	{
 		Resize(T, W, H);
 	}
 
-	internal static unsafe void dqv(en* T, int W, int H)
+	internal static unsafe void dqv(F2UC* T, int W, int H)
 	{
 		Resize(T, W, H);
 	}
 
-	internal static unsafe void dqw(ep* T, int W, int H)
+	internal static unsafe void dqw(F2F* T, int W, int H)
 	{
 		Resize(T, W, H);
 	}
 
-	internal static unsafe void dqs(et* T, int W, int H, int Z)
+	internal static unsafe void dqs(F3I* T, int W, int H, int Z)
 	{
 		Resize(T, W, H, Z);
 	}
 
-	internal static unsafe void dqw(eu* T, int W, int H, int Z)
+	internal static unsafe void dqw(F3F* T, int W, int H, int Z)
 	{
 		Resize(T, W, H, Z);
 	}
 
-	internal static unsafe void dqt(ev* T, int W, int H, int Z)
+	internal static unsafe void dqt(F3D* T, int W, int H, int Z)
 	{
 		Resize(T, W, H, Z);
 	}
 
-	internal static unsafe void dqu(ew* T, int W, int H, int Z)
+	internal static unsafe void dqu(F3CX* T, int W, int H, int Z)
 	{
 		Resize(T, W, H, Z);
 	}
 
-	internal static unsafe void dqv(es* T, int W, int H, int Z)
+	internal static unsafe void dqv(F3UC* T, int W, int H, int Z)
 	{
 		Resize(T, W, H, Z);
 	}
 
-	internal static unsafe void dqv(eg* T, int W)
+	internal static unsafe void dqv(F1UC* T, int W)
 	{
 		Resize(T, W);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF2UC(string fn, en* R)
+	internal static unsafe bool LoadF2UC(string fn, F2UC* R)
 	{
 		bool result;
 		try
 		{
-			result = dxn(fn, R);
+			result = RawToF2UC(fn, R);
 		}
 		catch (Exception)
 		{
@@ -325,12 +325,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF2I(string fn, eo* R)
+	internal static unsafe bool LoadF2I(string fn, F2I* R)
 	{
 		bool result;
 		try
 		{
-			result = dxo(fn, R);
+			result = RawToF2I(fn, R);
 		}
 		catch (Exception)
 		{
@@ -340,12 +340,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF2F(string fn, ep* R)
+	internal static unsafe bool LoadF2F(string fn, F2F* R)
 	{
 		bool result;
 		try
 		{
-			result = dxp(fn, R);
+			result = RawToF2F(fn, R);
 		}
 		catch (Exception)
 		{
@@ -355,12 +355,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF2D(string fn, eq* R)
+	internal static unsafe bool LoadF2D(string fn, F2D* R)
 	{
 		bool result;
 		try
 		{
-			result = dxq(fn, R);
+			result = RawToF2D(fn, R);
 		}
 		catch (Exception)
 		{
@@ -370,12 +370,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF3UC(string fn, es* R)
+	internal static unsafe bool LoadF3UC(string fn, F3UC* R)
 	{
 		bool result;
 		try
 		{
-			result = dxr(fn, R);
+			result = RawToF3UC(fn, R);
 		}
 		catch (Exception)
 		{
@@ -385,12 +385,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF3I(string fn, et* R)
+	internal static unsafe bool LoadF3I(string fn, F3I* R)
 	{
 		bool result;
 		try
 		{
-			result = dxs(fn, R);
+			result = RawToF3I(fn, R);
 		}
 		catch (Exception)
 		{
@@ -400,12 +400,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF3F(string fn, eu* R)
+	internal static unsafe bool LoadF3F(string fn, F3F* R)
 	{
 		bool result;
 		try
 		{
-			result = dxt(fn, R);
+			result = RawToF3F(fn, R);
 		}
 		catch (Exception)
 		{
@@ -415,12 +415,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF3D(string fn, ev* R)
+	internal static unsafe bool LoadF3D(string fn, F3D* R)
 	{
 		bool result;
 		try
 		{
-			result = dxu(fn, R);
+			result = RawToF3D(fn, R);
 		}
 		catch (Exception)
 		{
@@ -430,12 +430,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool LoadF3CX(string fn, ew* R)
+	internal static unsafe bool LoadF3CX(string fn, F3CX* R)
 	{
 		bool result;
 		try
 		{
-			result = dxv(fn, R);
+			result = RawToF3CX(fn, R);
 		}
 		catch (Exception)
 		{
@@ -445,12 +445,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool SaveF2UC(en* R, string fn)
+	internal static unsafe bool SaveF2UC(F2UC* R, string fn)
 	{
 		bool result;
 		try
 		{
-			result = dxw(R, fn);
+			result = F2UCToRaw(R, fn);
 		}
 		catch (Exception)
 		{
@@ -460,12 +460,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool SaveF2I(eo* R, string fn)
+	internal static unsafe bool SaveF2I(F2I* R, string fn)
 	{
 		bool result;
 		try
 		{
-			result = dxx(R, fn);
+			result = F2IToRaw(R, fn);
 		}
 		catch (Exception)
 		{
@@ -475,12 +475,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool SaveF2D(eq* R, string fn)
+	internal static unsafe bool SaveF2D(F2D* R, string fn)
 	{
 		bool result;
 		try
 		{
-			result = dxy(R, fn);
+			result = F2DToRaw(R, fn);
 		}
 		catch (Exception)
 		{
@@ -490,12 +490,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool SaveF2F(ep* R, string fn)
+	internal static unsafe bool SaveF2F(F2F* R, string fn)
 	{
 		bool result;
 		try
 		{
-			result = dxz(R, fn);
+			result = F2FToRaw(R, fn);
 		}
 		catch (Exception)
 		{

@@ -13,77 +13,77 @@ internal partial class Module1
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealCompX* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealDouble* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealInt* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealUC* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorCompX* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorDouble* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorInt* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorUC* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorUInt* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorCompX* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorDouble* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorInt* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorUC* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealVectorVectorUInt* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe void Destroy(ContainerBaseAuxAllocRealUInt* self)
 	{
-		def(&self->_Alaux, self->_Myownedaux, 1uL);
+		deallocate(&self->_Alaux, self->_Myownedaux, 1uL);
 	}
 
 	internal static unsafe VectorCompXConstIterator* Construct(VectorCompXConstIterator* self, CompX* _Ptr, _Container_base_aux* _Pvector)

@@ -108,19 +108,19 @@ internal partial class Module1
         }
         return true;
     }
-    internal static unsafe void resize(std.ds* a, ulong _Newsize)
+    internal static unsafe void resize(std.VectorDouble* a, ulong _Newsize)
     {
         Module1.resize(a, _Newsize, 0.0);
     }
-    internal static unsafe void resize(std.dt* a, ulong _Newsize)
+    internal static unsafe void resize(std.VectorInt* a, ulong _Newsize)
     {
         Module1.resize(a, _Newsize, 0);
     }
-    internal static unsafe void resize(std.du* a, ulong _Newsize)
+    internal static unsafe void resize(std.VectorUC* a, ulong _Newsize)
     {
         Module1.resize(a, _Newsize, 0);
     }
-    internal static unsafe void resize(std.ex* a, ulong _Newsize)
+    internal static unsafe void resize(std.VectorUInt* a, ulong _Newsize)
     {
         Module1.resize(a, _Newsize, 0u);
     }
@@ -228,483 +228,483 @@ internal partial class Module1
     {
         return (CompX*)(*(long*)a + index * 16L);
     }
-    internal static unsafe void Destroy(std.fo* a)
+    internal static unsafe void Destroy(std.VectorValCompX* a)
     {
-        Module1.cza((std.hp*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealCompX*)a);
     }
-    internal static unsafe void Destroy(std.fs* a)
+    internal static unsafe void Destroy(std.VectorValDouble* a)
     {
-        Module1.czn((std.hr*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealDouble*)a);
     }
-    internal static unsafe void Destroy(std.fw* a)
+    internal static unsafe void Destroy(std.VectorValInt* a)
     {
-        Module1.czy((std.ht*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealInt*)a);
     }
-    internal static unsafe void Destroy(std.ga* a)
+    internal static unsafe void Destroy(std.VectorValUC* a)
     {
-        Module1.daj((std.hv*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealUC*)a);
     }
-    internal static unsafe void Destroy(std.ge* a)
+    internal static unsafe void Destroy(std.VectorValVectorCompX* a)
     {
-        Module1.daq((std.hw*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorCompX*)a);
     }
-    internal static unsafe void Destroy(std.gi* a)
+    internal static unsafe void Destroy(std.VectorValVectorDouble* a)
     {
-        Module1.dbb((std.hy*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorDouble*)a);
     }
-    internal static unsafe void Destroy(std.gm* a)
+    internal static unsafe void Destroy(std.VectorValVectorInt* a)
     {
-        Module1.dbi((std.hz*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorInt*)a);
     }
-    internal static unsafe void Destroy(std.gq* a)
+    internal static unsafe void Destroy(std.VectorValVectorUC* a)
     {
-        Module1.dbs((std.ia*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorUC*)a);
     }
-    internal static unsafe void Destroy(std.gu* a)
+    internal static unsafe void Destroy(std.VectorValVectorUInt* a)
     {
-        Module1.dca((std.ib*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorUInt*)a);
     }
-    internal static unsafe void Destroy(std.gy* a)
+    internal static unsafe void Destroy(std.VectorValVectorVectorCompX* a)
     {
-        Module1.dcm((std.ie*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorVectorCompX*)a);
     }
-    internal static unsafe void Destroy(std.hc* a)
+    internal static unsafe void Destroy(std.VectorValVectorVectorDouble* a)
     {
-        Module1.dct((std.ig*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorVectorDouble*)a);
     }
-    internal static unsafe void Destroy(std.hg* a)
+    internal static unsafe void Destroy(std.VectorValVectorVectorInt* a)
     {
-        Module1.dda((std.ih*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorVectorInt*)a);
     }
-    internal static unsafe void Destroy(std.hk* a)
+    internal static unsafe void Destroy(std.VectorValVectorVectorUC* a)
     {
-        Module1.ddh((std.ii*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorVectorUC*)a);
     }
-    internal static unsafe void Destroy(std.ho* a)
+    internal static unsafe void Destroy(std.VectorValVectorVectorUInt* a)
     {
-        Module1.ddo((std.ij*)a);
+        Module1.Destroy((std.ContainerBaseAuxAllocRealVectorVectorUInt*)a);
     }
-    internal static unsafe std.fk* Construct(std.fk* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fk* Construct(std.fk* a, std.fk* b)
-    {
-        return a;
-    }
-    internal static unsafe std.fp* Construct(std.fp* a)
+    internal static unsafe std.AllocatorCompX* Construct(std.AllocatorCompX* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fp* Construct(std.fp* a, std.fp* b)
+    internal static unsafe std.AllocatorCompX* Construct(std.AllocatorCompX* a, std.AllocatorCompX* b)
     {
         return a;
     }
-    internal static unsafe void deallocate(std.fp* a, double* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.ft* Construct(std.ft* a)
+    internal static unsafe std.AllocatorDouble* Construct(std.AllocatorDouble* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ft* Construct(std.ft* a, std.ft* b)
+    internal static unsafe std.AllocatorDouble* Construct(std.AllocatorDouble* a, std.AllocatorDouble* b)
     {
         return a;
     }
-    internal static unsafe std.fx* Construct(std.fx* a)
+    internal static unsafe void deallocate(std.AllocatorDouble* a, double* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.AllocatorInt* Construct(std.AllocatorInt* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fx* Construct(std.fx* a, std.fx* b)
+    internal static unsafe std.AllocatorInt* Construct(std.AllocatorInt* a, std.AllocatorInt* b)
     {
         return a;
     }
-    internal static unsafe std.gb* Construct(std.gb* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gb* Construct(std.gb* a, std.gb* b)
-    {
-        return a;
-    }
-    internal static unsafe std.gf* Construct(std.gf* a)
+    internal static unsafe std.AllocatorUC* Construct(std.AllocatorUC* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gf* Construct(std.gf* a, std.gf* b)
+    internal static unsafe std.AllocatorUC* Construct(std.AllocatorUC* a, std.AllocatorUC* b)
     {
         return a;
     }
-    internal static unsafe std.gj* Construct(std.gj* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gj* Construct(std.gj* a, std.gj* b)
-    {
-        return a;
-    }
-    internal static unsafe std.gn* Construct(std.gn* a)
+    internal static unsafe std.AllocatorVectorCompX* Construct(std.AllocatorVectorCompX* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gn* Construct(std.gn* a, std.gn* b)
+    internal static unsafe std.AllocatorVectorCompX* Construct(std.AllocatorVectorCompX* a, std.AllocatorVectorCompX* b)
     {
         return a;
     }
-    internal static unsafe void deallocate(std.gn* a, std.du* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.gr* Construct(std.gr* a)
+    internal static unsafe std.AllocatorVectorDouble* Construct(std.AllocatorVectorDouble* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gr* Construct(std.gr* a, std.gr* b)
+    internal static unsafe std.AllocatorVectorDouble* Construct(std.AllocatorVectorDouble* a, std.AllocatorVectorDouble* b)
     {
         return a;
     }
-    internal static unsafe std.gv* Construct(std.gv* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gv* Construct(std.gv* a, std.gv* b)
-    {
-        return a;
-    }
-    internal static unsafe std.gz* Construct(std.gz* a)
+    internal static unsafe std.AllocatorVectorInt* Construct(std.AllocatorVectorInt* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.gz* Construct(std.gz* a, std.gz* b)
+    internal static unsafe std.AllocatorVectorInt* Construct(std.AllocatorVectorInt* a, std.AllocatorVectorInt* b)
     {
         return a;
     }
-    internal static unsafe std.hd* Construct(std.hd* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.hd* Construct(std.hd* a, std.hd* b)
-    {
-        return a;
-    }
-    internal static unsafe std.hh* Construct(std.hh* a)
+    internal static unsafe std.AllocatorVectorUC* Construct(std.AllocatorVectorUC* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.hh* Construct(std.hh* a, std.hh* b)
+    internal static unsafe std.AllocatorVectorUC* Construct(std.AllocatorVectorUC* a, std.AllocatorVectorUC* b)
     {
         return a;
     }
-    internal static unsafe std.hl* Construct(std.hl* a)
-    {
-        return a;
-    }
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.hl* Construct(std.hl* a, std.hl* b)
-    {
-        return a;
-    }
-    internal static unsafe void Destroy(std.iv* a)
-    {
-        Module1.dgw((std.je*)a);
-    }
-    internal static unsafe void deallocate(std.fk* a, CompX* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.AllocatorVectorUC* a, std.VectorUC* _Ptr, ulong __unnamed001)
     {
         Module1.delete(_Ptr);
     }
-    internal static unsafe CompX* allocate(std.fk* a, ulong _Count)
-    {
-        return Module1.dth(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.iy* a, std._Aux_cont* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe double* allocate(std.fp* a, ulong _Count)
-    {
-        return Module1.dtm(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.ft* a, int* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe int* allocate(std.ft* a, ulong _Count)
-    {
-        return Module1.dtt(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.fx* a, byte* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe byte* allocate(std.fx* a, ulong _Count)
-    {
-        return Module1.dua(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.gb* a, std.dr* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dr* allocate(std.gb* a, ulong _Count)
-    {
-        return Module1.duh(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.gf* a, std.ds* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.ds* allocate(std.gf* a, ulong _Count)
-    {
-        return Module1.dun(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.gj* a, std.dt* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dt* allocate(std.gj* a, ulong _Count)
-    {
-        return Module1.duu(_Count, 0L);
-    }
-    internal static unsafe std.du* allocate(std.gn* a, ulong _Count)
-    {
-        return Module1.duz(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.gr* a, std.ex* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.ex* allocate(std.gr* a, ulong _Count)
-    {
-        return Module1.dvg(_Count, 0L);
-    }
-    internal static unsafe std.ir* Construct(std.ir* a)
+    internal static unsafe std.AllocatorVectorUInt* Construct(std.AllocatorVectorUInt* a)
     {
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.ir* Construct(std.ir* a, std.ir* b)
+    internal static unsafe std.AllocatorVectorUInt* Construct(std.AllocatorVectorUInt* a, std.AllocatorVectorUInt* b)
     {
         return a;
     }
-    internal static unsafe void deallocate(std.gv* a, std.dy* _Ptr, ulong __unnamed001)
+    internal static unsafe std.AllocatorVectorVectorCompX* Construct(std.AllocatorVectorVectorCompX* a)
     {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dy* allocate(std.gv* a, ulong _Count)
-    {
-        return Module1.dvr(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.gz* a, std.dx* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dx* allocate(std.gz* a, ulong _Count)
-    {
-        return Module1.dvy(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.hd* a, std.dz* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dz* allocate(std.hd* a, ulong _Count)
-    {
-        return Module1.dwf(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.hh* a, std.dw* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dw* allocate(std.hh* a, ulong _Count)
-    {
-        return Module1.dwm(_Count, 0L);
-    }
-    internal static unsafe void deallocate(std.hl* a, std.dv* _Ptr, ulong __unnamed001)
-    {
-        Module1.delete(_Ptr);
-    }
-    internal static unsafe std.dv* allocate(std.hl* a, ulong _Count)
-    {
-        return Module1.dwt(_Count, 0L);
-    }
-    internal static unsafe std.hq* Construct(std.hq* a, double* _Ptr, std._Container_base_aux* _Pvector)
-    {
-        Module1.dip((std.cv*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.hs* Construct(std.hs* a, int* _Ptr, std._Container_base_aux* _Pvector)
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.AllocatorVectorVectorCompX* Construct(std.AllocatorVectorVectorCompX* a, std.AllocatorVectorVectorCompX* b)
     {
-        Module1.dno((std.cw*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.hu* Construct(std.hu* a, byte* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.AllocatorVectorVectorDouble* Construct(std.AllocatorVectorVectorDouble* a)
     {
-        Module1.diw((std.cx*)a, _Ptr, _Pvector);
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.AllocatorVectorVectorDouble* Construct(std.AllocatorVectorVectorDouble* a, std.AllocatorVectorVectorDouble* b)
+    {
+        return a;
+    }
+    internal static unsafe std.AllocatorVectorVectorInt* Construct(std.AllocatorVectorVectorInt* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.AllocatorVectorVectorInt* Construct(std.AllocatorVectorVectorInt* a, std.AllocatorVectorVectorInt* b)
+    {
+        return a;
+    }
+    internal static unsafe std.AllocatorVectorVectorUC* Construct(std.AllocatorVectorVectorUC* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.AllocatorVectorVectorUC* Construct(std.AllocatorVectorVectorUC* a, std.AllocatorVectorVectorUC* b)
+    {
+        return a;
+    }
+    internal static unsafe std.AllocatorVectorVectorUInt* Construct(std.AllocatorVectorVectorUInt* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.AllocatorVectorVectorUInt* Construct(std.AllocatorVectorVectorUInt* a, std.AllocatorVectorVectorUInt* b)
+    {
+        return a;
+    }
+    internal static unsafe void Destroy(std.VectorValUInt* a)
+    {
+        Module1.Destroy((std.ContainerBaseAuxAllocRealUInt*)a);
+    }
+    internal static unsafe void deallocate(std.AllocatorCompX* a, CompX* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe CompX* allocate(std.AllocatorCompX* a, ulong _Count)
+    {
+        return Module1._AllocateCompX(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorAuxCont* a, std._Aux_cont* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe double* allocate(std.AllocatorDouble* a, ulong _Count)
+    {
+        return Module1._AllocateDouble(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorInt* a, int* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe int* allocate(std.AllocatorInt* a, ulong _Count)
+    {
+        return Module1._AllocateInt(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorUC* a, byte* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe byte* allocate(std.AllocatorUC* a, ulong _Count)
+    {
+        return Module1._AllocateUC(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorCompX* a, std.VectorCompX* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorCompX* allocate(std.AllocatorVectorCompX* a, ulong _Count)
+    {
+        return Module1._AllocateVectorCompX(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorDouble* a, std.VectorDouble* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorDouble* allocate(std.AllocatorVectorDouble* a, ulong _Count)
+    {
+        return Module1._AllocateVectorDouble(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorInt* a, std.VectorInt* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorInt* allocate(std.AllocatorVectorInt* a, ulong _Count)
+    {
+        return Module1._AllocateVectorInt(_Count, 0L);
+    }
+    internal static unsafe std.VectorUC* allocate(std.AllocatorVectorUC* a, ulong _Count)
+    {
+        return Module1._AllocateVectorUC(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorUInt* a, std.VectorUInt* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorUInt* allocate(std.AllocatorVectorUInt* a, ulong _Count)
+    {
+        return Module1._AllocateVectorUInt(_Count, 0L);
+    }
+    internal static unsafe std.AllocatorUInt* Construct(std.AllocatorUInt* a)
+    {
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.AllocatorUInt* Construct(std.AllocatorUInt* a, std.AllocatorUInt* b)
+    {
+        return a;
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorVectorCompX* a, std.VectorVectorCompX* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorVectorCompX* allocate(std.AllocatorVectorVectorCompX* a, ulong _Count)
+    {
+        return Module1._AllocateVectorVectorCompX(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorVectorDouble* a, std.VectorVectorDouble* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorVectorDouble* allocate(std.AllocatorVectorVectorDouble* a, ulong _Count)
+    {
+        return Module1._AllocateVectorVectorDouble(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorVectorInt* a, std.VectorVectorInt* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorVectorInt* allocate(std.AllocatorVectorVectorInt* a, ulong _Count)
+    {
+        return Module1._AllocateVectorVectorInt(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorVectorUC* a, std.VectorVectorUC* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorVectorUC* allocate(std.AllocatorVectorVectorUC* a, ulong _Count)
+    {
+        return Module1._AllocateVectorVectorUC(_Count, 0L);
+    }
+    internal static unsafe void deallocate(std.AllocatorVectorVectorUInt* a, std.VectorVectorUInt* _Ptr, ulong __unnamed001)
+    {
+        Module1.delete(_Ptr);
+    }
+    internal static unsafe std.VectorVectorUInt* allocate(std.AllocatorVectorVectorUInt* a, ulong _Count)
+    {
+        return Module1._AllocateVectorVectorUInt(_Count, 0L);
+    }
+    internal static unsafe std.VectorDoubleIterator* Construct(std.VectorDoubleIterator* a, double* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.Construct((std.VectorDoubleConstIterator*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.VectorIntIterator* Construct(std.VectorIntIterator* a, int* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.Construct((std.VectorIntConstIterator*)a, _Ptr, _Pvector);
+        return a;
+    }
+    internal static unsafe std.VectorUCIterator* Construct(std.VectorUCIterator* a, byte* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        Module1.Construct((std.VectorUCConstIterator*)a, _Ptr, _Pvector);
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.cz* a, std.cz* _Right)
+    internal static unsafe bool NotEqual(std.VectorVectorDoubleConstIterator* a, std.VectorVectorDoubleConstIterator* _Right)
     {
-        return !Module1.dnt(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
-    internal static unsafe std.hx* Construct(std.hx* a, std.ds* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.VectorVectorDoubleIterator* Construct(std.VectorVectorDoubleIterator* a, std.VectorDouble* _Ptr, std._Container_base_aux* _Pvector)
     {
-        Module1.djb((std.cz*)a, _Ptr, _Pvector);
+        Module1.Construct((std.VectorVectorDoubleConstIterator*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.ic* Construct(std.ic* a, std.dy* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.VectorVectorVectorCompXIterator* Construct(std.VectorVectorVectorCompXIterator* a, std.VectorVectorCompX* _Ptr, std._Container_base_aux* _Pvector)
     {
-        Module1.djj((std.dd*)a, _Ptr, _Pvector);
+        Module1.Construct((std.VectorVectorVectorCompXConstIterator*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.ik* Construct(std.ik* a, sbyte** _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.VectorCharPtrIterator* Construct(std.VectorCharPtrIterator* a, sbyte** _Ptr, std._Container_base_aux* _Pvector)
     {
-        Module1.dog((std.di*)a, _Ptr, _Pvector);
+        Module1.Construct((std.VectorCharPtrConstIterator*)a, _Ptr, _Pvector);
         return a;
     }
-    internal static unsafe std.jj* Construct(std.jj* a)
+    internal static unsafe std.RanitCompX* Construct(std.RanitCompX* a)
     {
-        Module1.Construct((std.jw*)a);
+        Module1.Construct((std.IteratorWithBaseCompX*)a);
         return a;
     }
-    internal static unsafe std.jk* Construct(std.jk* a)
+    internal static unsafe std.RanitDouble* Construct(std.RanitDouble* a)
     {
-        Module1.Construct((std.jx*)a);
+        Module1.Construct((std.IteratorWithBaseDouble*)a);
         return a;
     }
-    internal static unsafe std.jl* Construct(std.jl* a)
+    internal static unsafe std.RanitInt* Construct(std.RanitInt* a)
     {
-        Module1.Construct((std.jy*)a);
+        Module1.Construct((std.IteratorWithBaseInt*)a);
         return a;
     }
-    internal static unsafe std.jm* Construct(std.jm* a)
+    internal static unsafe std.RanitUC* Construct(std.RanitUC* a)
     {
-        Module1.Construct((std.jz*)a);
+        Module1.Construct((std.IteratorWithBaseUC*)a);
         return a;
     }
-    internal static unsafe std.jn* Construct(std.jn* a)
+    internal static unsafe std.RanitVectorCompX* Construct(std.RanitVectorCompX* a)
     {
-        Module1.Construct((std.ka*)a);
+        Module1.Construct((std.IteratorWithBaseVectorCompX*)a);
         return a;
     }
-    internal static unsafe std.jo* Construct(std.jo* a)
+    internal static unsafe std.RanitVectorDouble* Construct(std.RanitVectorDouble* a)
     {
-        Module1.Construct((std.kb*)a);
+        Module1.Construct((std.IteratorWithBaseVectorDouble*)a);
         return a;
     }
-    internal static unsafe std.jp* Construct(std.jp* a)
+    internal static unsafe std.RanitVectorInt* Construct(std.RanitVectorInt* a)
     {
-        Module1.Construct((std.kc*)a);
+        Module1.Construct((std.IteratorWithBaseVectorInt*)a);
         return a;
     }
-    internal static unsafe std.jq* Construct(std.jq* a)
+    internal static unsafe std.RanitVectorUC* Construct(std.RanitVectorUC* a)
     {
-        Module1.Construct((std.kd*)a);
+        Module1.Construct((std.IteratorWithBaseVectorUC*)a);
         return a;
     }
-    internal static unsafe std.jr* Construct(std.jr* a)
+    internal static unsafe std.RanitVectorUInt* Construct(std.RanitVectorUInt* a)
     {
-        Module1.Construct((std.ke*)a);
+        Module1.Construct((std.IteratorWithBaseVectorUInt*)a);
         return a;
     }
-    internal static unsafe std.js* Construct(std.js* a)
+    internal static unsafe std.RanitVectorVectorCompX* Construct(std.RanitVectorVectorCompX* a)
     {
-        Module1.Construct((std.kf*)a);
+        Module1.Construct((std.IteratorWithBaseVectorVectorCompX*)a);
         return a;
     }
-    internal static unsafe std.jt* Construct(std.jt* a)
+    internal static unsafe std.RanitVectorVectorDouble* Construct(std.RanitVectorVectorDouble* a)
     {
-        Module1.Construct((std.kg*)a);
+        Module1.Construct((std.IteratorWithBaseVectorVectorDouble*)a);
         return a;
     }
-    internal static unsafe std.ju* Construct(std.ju* a)
+    internal static unsafe std.RanitVectorVectorInt* Construct(std.RanitVectorVectorInt* a)
     {
-        Module1.Construct((std.kh*)a);
+        Module1.Construct((std.IteratorWithBaseVectorVectorInt*)a);
         return a;
     }
-    internal static unsafe std.jv* Construct(std.jv* a)
+    internal static unsafe std.RanitVectorVectorUC* Construct(std.RanitVectorVectorUC* a)
     {
-        Module1.Construct((std.ki*)a);
+        Module1.Construct((std.IteratorWithBaseVectorVectorUC*)a);
         return a;
     }
-    internal static unsafe std.jw* Construct(std.jw* a)
+    internal static unsafe std.IteratorWithBaseCompX* Construct(std.IteratorWithBaseCompX* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.jx* Construct(std.jx* a)
+    internal static unsafe std.IteratorWithBaseDouble* Construct(std.IteratorWithBaseDouble* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.jy* Construct(std.jy* a)
+    internal static unsafe std.IteratorWithBaseInt* Construct(std.IteratorWithBaseInt* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.jz* Construct(std.jz* a)
+    internal static unsafe std.IteratorWithBaseUC* Construct(std.IteratorWithBaseUC* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.ka* Construct(std.ka* a)
+    internal static unsafe std.IteratorWithBaseVectorCompX* Construct(std.IteratorWithBaseVectorCompX* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kb* Construct(std.kb* a)
+    internal static unsafe std.IteratorWithBaseVectorDouble* Construct(std.IteratorWithBaseVectorDouble* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kc* Construct(std.kc* a)
+    internal static unsafe std.IteratorWithBaseVectorInt* Construct(std.IteratorWithBaseVectorInt* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kd* Construct(std.kd* a)
+    internal static unsafe std.IteratorWithBaseVectorUC* Construct(std.IteratorWithBaseVectorUC* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.ke* Construct(std.ke* a)
+    internal static unsafe std.IteratorWithBaseVectorUInt* Construct(std.IteratorWithBaseVectorUInt* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kf* Construct(std.kf* a)
+    internal static unsafe std.IteratorWithBaseVectorVectorCompX* Construct(std.IteratorWithBaseVectorVectorCompX* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kg* Construct(std.kg* a)
+    internal static unsafe std.IteratorWithBaseVectorVectorDouble* Construct(std.IteratorWithBaseVectorVectorDouble* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.kh* Construct(std.kh* a)
+    internal static unsafe std.IteratorWithBaseVectorVectorInt* Construct(std.IteratorWithBaseVectorVectorInt* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe std.ki* Construct(std.ki* a)
+    internal static unsafe std.IteratorWithBaseVectorVectorUC* Construct(std.IteratorWithBaseVectorVectorUC* a)
     {
-        Module1.cse((std._Iterator_base_aux*)a);
+        Module1.Construct((std._Iterator_base_aux*)a);
         return a;
     }
-    internal static unsafe ulong max_size(std.fk* a)
+    internal static unsafe ulong max_size(std.AllocatorCompX* a)
     {
         ulong num = 1152921504606846975uL;
         ulong result;
@@ -718,11 +718,11 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe std._Aux_cont* allocate(std.iy* a, ulong _Count)
+    internal static unsafe std._Aux_cont* allocate(std.AllocatorAuxCont* a, ulong _Count)
     {
-        return Module1.dwx(_Count, 0L);
+        return Module1._AllocateAuxCont(_Count, 0L);
     }
-    internal static unsafe ulong max_size(std.fp* a)
+    internal static unsafe ulong max_size(std.AllocatorDouble* a)
     {
         ulong num = 2305843009213693951uL;
         ulong result;
@@ -736,7 +736,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.ft* a)
+    internal static unsafe ulong max_size(std.AllocatorInt* a)
     {
         ulong num = 4611686018427387903uL;
         ulong result;
@@ -750,7 +750,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.fx* a)
+    internal static unsafe ulong max_size(std.AllocatorUC* a)
     {
         ulong num = 18446744073709551615uL;
         ulong result;
@@ -764,7 +764,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.gb* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorCompX* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -778,7 +778,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.gf* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorDouble* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -792,7 +792,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.gj* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorInt* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -806,7 +806,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.gn* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorUC* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -820,7 +820,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.gr* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorUInt* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -834,29 +834,15 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void deallocate(std.ir* a, uint* _Ptr, ulong __unnamed001)
+    internal static unsafe void deallocate(std.AllocatorUInt* a, uint* _Ptr, ulong __unnamed001)
     {
         Module1.delete(_Ptr);
     }
-    internal static unsafe uint* allocate(std.ir* a, ulong _Count)
+    internal static unsafe uint* allocate(std.AllocatorUInt* a, ulong _Count)
     {
-        return Module1.dxf(_Count, 0L);
+        return Module1._AllocateUInt(_Count, 0L);
     }
-    internal static unsafe ulong max_size(std.gv* a)
-    {
-        ulong num = 384307168202282325uL;
-        ulong result;
-        if (0uL < num)
-        {
-            result = num;
-        }
-        else
-        {
-            result = 1uL;
-        }
-        return result;
-    }
-    internal static unsafe ulong max_size(std.gz* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorVectorCompX* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -870,7 +856,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.hd* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorVectorDouble* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -884,7 +870,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.hh* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorVectorInt* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -898,7 +884,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe ulong max_size(std.hl* a)
+    internal static unsafe ulong max_size(std.AllocatorVectorVectorUC* a)
     {
         ulong num = 384307168202282325uL;
         ulong result;
@@ -912,102 +898,116 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void deallocate(std.kj* a, sbyte** _Ptr, ulong __unnamed001)
+    internal static unsafe ulong max_size(std.AllocatorVectorVectorUInt* a)
+    {
+        ulong num = 384307168202282325uL;
+        ulong result;
+        if (0uL < num)
+        {
+            result = num;
+        }
+        else
+        {
+            result = 1uL;
+        }
+        return result;
+    }
+    internal static unsafe void deallocate(std.AllocatorCharPtr* a, sbyte** _Ptr, ulong __unnamed001)
     {
         Module1.delete(_Ptr);
     }
-    internal static unsafe sbyte** allocate(std.kj* a, ulong _Count)
+    internal static unsafe sbyte** allocate(std.AllocatorCharPtr* a, ulong _Count)
     {
-        return Module1.dxl(_Count, 0L);
+        return Module1._AllocateCharPtr(_Count, 0L);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.cu* a, std.cu* _Right)
+    internal static unsafe bool NotEqual(std.VectorCompXConstIterator* a, std.VectorCompXConstIterator* _Right)
     {
-        return !Module1.dpm(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.cv* a, std.cv* _Right)
+    internal static unsafe bool NotEqual(std.VectorDoubleConstIterator* a, std.VectorDoubleConstIterator* _Right)
     {
-        return !Module1.dpo(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
-    internal static unsafe std.hq* Advance(std.hq* a, long _Off)
+    internal static unsafe std.VectorDoubleIterator* Advance(std.VectorDoubleIterator* a, long _Off)
     {
-        Module1.dpn((std.cv*)a, _Off);
+        Module1.Advance((std.VectorDoubleConstIterator*)a, _Off);
         return a;
     }
-    internal static unsafe std.hs* Advance(std.hs* a, long _Off)
+    internal static unsafe std.VectorIntIterator* Advance(std.VectorIntIterator* a, long _Off)
     {
-        Module1.dpp((std.cw*)a, _Off);
-        return a;
-    }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.cw* a, std.cw* _Right)
-    {
-        return !Module1.dpq(a, _Right);
-    }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.cx* a, std.cx* _Right)
-    {
-        return !Module1.dps(a, _Right);
-    }
-    internal static unsafe std.hu* Advance(std.hu* a, long _Off)
-    {
-        Module1.dpr((std.cx*)a, _Off);
+        Module1.Advance((std.VectorIntConstIterator*)a, _Off);
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.cy* a, std.cy* _Right)
+    internal static unsafe bool NotEqual(std.VectorIntConstIterator* a, std.VectorIntConstIterator* _Right)
     {
-        return !Module1.dpu(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
-    internal static unsafe std.hx* Advance(std.hx* a, long _Off)
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqual(std.VectorUCConstIterator* a, std.VectorUCConstIterator* _Right)
     {
-        Module1.dpv((std.cz*)a, _Off);
+        return !Module1.Equal(a, _Right);
+    }
+    internal static unsafe std.VectorUCIterator* Advance(std.VectorUCIterator* a, long _Off)
+    {
+        Module1.Advance((std.VectorUCConstIterator*)a, _Off);
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.da* a, std.da* _Right)
+    internal static unsafe bool NotEqual(std.VectorVectorCompXConstIterator* a, std.VectorVectorCompXConstIterator* _Right)
     {
-        return !Module1.dpx(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.db* a, std.db* _Right)
+    internal static unsafe std.VectorVectorDoubleIterator* Advance(std.VectorVectorDoubleIterator* a, long _Off)
     {
-        return !Module1.dpz(a, _Right);
-    }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.dc* a, std.dc* _Right)
-    {
-        return !Module1.dqb(a, _Right);
-    }
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.dd* a, std.dd* _Right)
-    {
-        return !Module1.dqd(a, _Right);
-    }
-    internal static unsafe std.ic* Advance(std.ic* a, long _Off)
-    {
-        Module1.dqc((std.dd*)a, _Off);
+        Module1.Advance((std.VectorVectorDoubleConstIterator*)a, _Off);
         return a;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.de* a, std.de* _Right)
+    internal static unsafe bool NotEqual(std.VectorVectorIntConstIterator* a, std.VectorVectorIntConstIterator* _Right)
     {
-        return !Module1.dqf(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.df* a, std.df* _Right)
+    internal static unsafe bool NotEqual(std.VectorVectorUCConstIterator* a, std.VectorVectorUCConstIterator* _Right)
     {
-        return !Module1.dqh(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.dg* a, std.dg* _Right)
+    internal static unsafe bool NotEqual(std.VectorVectorUIntConstIterator* a, std.VectorVectorUIntConstIterator* _Right)
     {
-        return !Module1.dqj(a, _Right);
+        return !Module1.Equal(a, _Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.dh* a, std.dh* _Right)
+    internal static unsafe bool NotEqual(std.VectorVectorVectorCompXConstIterator* a, std.VectorVectorVectorCompXConstIterator* _Right)
     {
-        return !Module1.dql(a, _Right);
+        return !Module1.Equal(a, _Right);
+    }
+    internal static unsafe std.VectorVectorVectorCompXIterator* Advance(std.VectorVectorVectorCompXIterator* a, long _Off)
+    {
+        Module1.Advance((std.VectorVectorVectorCompXConstIterator*)a, _Off);
+        return a;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqual(std.VectorVectorVectorDoubleConstIterator* a, std.VectorVectorVectorDoubleConstIterator* _Right)
+    {
+        return !Module1.Equal(a, _Right);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqual(std.VectorVectorVectorIntConstIterator* a, std.VectorVectorVectorIntConstIterator* _Right)
+    {
+        return !Module1.Equal(a, _Right);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqual(std.VectorVectorVectorUCConstIterator* a, std.VectorVectorVectorUCConstIterator* _Right)
+    {
+        return !Module1.Equal(a, _Right);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool NotEqual(std.VectorVectorVectorUIntConstIterator* a, std.VectorVectorVectorUIntConstIterator* _Right)
+    {
+        return !Module1.Equal(a, _Right);
     }
 }
