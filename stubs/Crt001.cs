@@ -1,4 +1,4 @@
-// The MSVC C runtime pieces part 001 calls: operator new, operator delete
+// A small managed replacement for the MSVC C runtime pieces part 001 calls: operator new, operator delete
 // (plain and placement) and free. One heap, the process heap of Marshal.AllocHGlobal.
 internal unsafe partial class Module1
 {

@@ -1,4 +1,4 @@
-// The MSVC C runtime pieces that part 003's STL plumbing calls:
+// A small managed replacement for the MSVC C runtime pieces that part 003's STL plumbing calls:
 // operator new and operator delete, here on the process heap (Marshal.AllocHGlobal / FreeHGlobal).
 using System;
 using System.Runtime.InteropServices;

@@ -1,4 +1,4 @@
-// The parts of the MSVC C runtime (msvcr90 / msvcm90) that part 004 reaches:
+// A small managed replacement for the parts of the MSVC C runtime (msvcr90 / msvcm90) that part 004 reaches:
 // operator new / delete, pointer encoding, _cexit, abort, the module unload registration
 // and the module load exceptions, as managed code; nothing native is loaded.
 using System;
