@@ -126,107 +126,107 @@ internal partial class Module1
     }
     internal static unsafe void Destroy(F1UC* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe byte* At(F1UC* a, int index)
     {
-        return (byte*)(*(long*)a + index);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F1D* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe double* At(F1D* a, int index)
     {
-        return (double*)(*(long*)a + index * 8L);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F2UC* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe byte* At(F2UC* a, int index)
     {
-        return (byte*)(*(long*)a + index);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F2I* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe int* At(F2I* a, int index)
     {
-        return (int*)(*(long*)a + index * 4L);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F2F* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe float* At(F2F* a, int index)
     {
-        return (float*)(*(long*)a + index * 4L);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F2D* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe double* At(F2D* a, int index)
     {
-        return (double*)(*(long*)a + index * 8L);
+        return a->Data + index;
     }
     internal static unsafe CompX* At(F2CX* a, int index)
     {
-        return (CompX*)(*(long*)a + index * 16L);
+        return a->Data + index;
     }
     internal static unsafe byte* At(F3UC* a, int index)
     {
-        return (byte*)(*(long*)a + index);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F3I* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe int* At(F3I* a, int index)
     {
-        return (int*)(*(long*)a + index * 4L);
+        return a->Data + index;
     }
     internal static unsafe float* At(F3F* a, int index)
     {
-        return (float*)(*(long*)a + index * 4L);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(F3D* a)
     {
-        if (*(long*)a != 0L)
+        if (a->Data != null)
         {
-            Module1.DeleteBuffer((void*)*(long*)a);
+            Module1.DeleteBuffer(a->Data);
         }
     }
     internal static unsafe double* At(F3D* a, int index)
     {
-        return (double*)(*(long*)a + index * 8L);
+        return a->Data + index;
     }
     internal static unsafe CompX* At(F3CX* a, int index)
     {
-        return (CompX*)(*(long*)a + index * 16L);
+        return a->Data + index;
     }
     internal static unsafe void Destroy(std.VectorValCompX* a)
     {
