@@ -169,7 +169,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -213,7 +213,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -307,7 +307,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -351,7 +351,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -439,7 +439,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -483,7 +483,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -527,7 +527,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -571,7 +571,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -615,7 +615,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -659,7 +659,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -703,7 +703,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -747,7 +747,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -799,7 +799,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -846,7 +846,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -887,7 +887,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -930,7 +930,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -971,7 +971,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1094,7 +1094,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1135,7 +1135,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1174,7 +1174,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1220,7 +1220,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1261,7 +1261,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1302,7 +1302,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1343,7 +1343,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
@@ -1384,7 +1384,7 @@ internal unsafe partial class Module1
         if (!constructed)
           Module1.delete((void*) allocated, (void*) memory);
       }
-      *(long*) self = (long) proxy;
+      self->_Myownedaux = proxy;
     }
     catch
     {
