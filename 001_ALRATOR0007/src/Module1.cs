@@ -1395,157 +1395,157 @@ internal unsafe partial class Module1
 
   internal static void deallocate(std.AllocatorVectorVectorCompX* self, std.VectorVectorCompX* _Ptr, ulong count) => Module1.delete((void*) _Ptr);
 
-  internal static std.ih* Construct(std.ih* self)
+  internal static std.RanitUC* Construct(std.RanitUC* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ii* Construct(std.ii* self)
+  internal static std.RanitCompX* Construct(std.RanitCompX* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ij* Construct(std.ij* self)
+  internal static std.RanitDouble* Construct(std.RanitDouble* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ik* Construct(std.ik* self)
+  internal static std.RanitInt* Construct(std.RanitInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.il* Construct(std.il* self)
+  internal static std.RanitVectorCompX* Construct(std.RanitVectorCompX* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.io* Construct(std.io* self)
+  internal static std.RanitVectorDouble* Construct(std.RanitVectorDouble* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ip* Construct(std.ip* self)
+  internal static std.RanitVectorInt* Construct(std.RanitVectorInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iq* Construct(std.iq* self)
+  internal static std.RanitVectorUC* Construct(std.RanitVectorUC* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ir* Construct(std.ir* self)
+  internal static std.RanitVectorUInt* Construct(std.RanitVectorUInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.it* Construct(std.it* self)
+  internal static std.RanitVectorVectorUC* Construct(std.RanitVectorVectorUC* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iu* Construct(std.iu* self)
+  internal static std.RanitVectorVectorInt* Construct(std.RanitVectorVectorInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iv* Construct(std.iv* self)
+  internal static std.RanitVectorVectorUInt* Construct(std.RanitVectorVectorUInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iw* Construct(std.iw* self)
+  internal static std.RanitVectorVectorDouble* Construct(std.RanitVectorVectorDouble* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ix* Construct(std.ix* self)
+  internal static std.IteratorWithBaseUC* Construct(std.IteratorWithBaseUC* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iy* Construct(std.iy* self)
+  internal static std.IteratorWithBaseCompX* Construct(std.IteratorWithBaseCompX* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.iz* Construct(std.iz* self)
+  internal static std.IteratorWithBaseDouble* Construct(std.IteratorWithBaseDouble* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ja* Construct(std.ja* self)
+  internal static std.IteratorWithBaseInt* Construct(std.IteratorWithBaseInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jb* Construct(std.jb* self)
+  internal static std.IteratorWithBaseVectorCompX* Construct(std.IteratorWithBaseVectorCompX* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jc* Construct(std.jc* self)
+  internal static std.IteratorWithBaseVectorDouble* Construct(std.IteratorWithBaseVectorDouble* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jd* Construct(std.jd* self)
+  internal static std.IteratorWithBaseVectorInt* Construct(std.IteratorWithBaseVectorInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.je* Construct(std.je* self)
+  internal static std.IteratorWithBaseVectorUC* Construct(std.IteratorWithBaseVectorUC* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jf* Construct(std.jf* self)
+  internal static std.IteratorWithBaseVectorUInt* Construct(std.IteratorWithBaseVectorUInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jg* Construct(std.jg* self)
+  internal static std.IteratorWithBaseVectorVectorUC* Construct(std.IteratorWithBaseVectorVectorUC* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jh* Construct(std.jh* self)
+  internal static std.IteratorWithBaseVectorVectorInt* Construct(std.IteratorWithBaseVectorVectorInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.ji* Construct(std.ji* self)
+  internal static std.IteratorWithBaseVectorVectorUInt* Construct(std.IteratorWithBaseVectorVectorUInt* self)
   {
     *(long*) self = 0L;
     return self;
   }
 
-  internal static std.jj* Construct(std.jj* self)
+  internal static std.IteratorWithBaseVectorVectorDouble* Construct(std.IteratorWithBaseVectorVectorDouble* self)
   {
     *(long*) self = 0L;
     return self;

@@ -86,18 +86,18 @@ namespace std
     internal unsafe struct ContainerBaseAuxAllocRealVectorVectorInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorUInt { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct ContainerBaseAuxAllocRealVectorVectorDouble { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealVectorVectorCompX { internal _Aux_cont* _Myownedaux; }
     internal unsafe struct VectorValUInt { internal _Aux_cont* _Myownedaux; } internal unsafe struct ContainerBaseAuxAllocRealUInt { internal _Aux_cont* _Myownedaux; }
-    // Iterator bases: the container pointer at offset 0.
-    internal unsafe struct ih { internal void* _Mycont; } internal unsafe struct ii { internal void* _Mycont; }
-    internal unsafe struct ij { internal void* _Mycont; } internal unsafe struct ik { internal void* _Mycont; }
-    internal unsafe struct il { internal void* _Mycont; } internal unsafe struct io { internal void* _Mycont; }
-    internal unsafe struct ip { internal void* _Mycont; } internal unsafe struct iq { internal void* _Mycont; }
-    internal unsafe struct ir { internal void* _Mycont; } internal unsafe struct it { internal void* _Mycont; }
-    internal unsafe struct iu { internal void* _Mycont; } internal unsafe struct iv { internal void* _Mycont; }
-    internal unsafe struct iw { internal void* _Mycont; } internal unsafe struct ix { internal void* _Mycont; }
-    internal unsafe struct iy { internal void* _Mycont; } internal unsafe struct iz { internal void* _Mycont; }
-    internal unsafe struct ja { internal void* _Mycont; } internal unsafe struct jb { internal void* _Mycont; }
-    internal unsafe struct jc { internal void* _Mycont; } internal unsafe struct jd { internal void* _Mycont; }
-    internal unsafe struct je { internal void* _Mycont; } internal unsafe struct jf { internal void* _Mycont; }
-    internal unsafe struct jg { internal void* _Mycont; } internal unsafe struct jh { internal void* _Mycont; }
-    internal unsafe struct ji { internal void* _Mycont; } internal unsafe struct jj { internal void* _Mycont; }
+    // Iterator bases by element (_Ranit, then the _Iterator_with_base under it): the container pointer at offset 0.
+    internal unsafe struct RanitUC { internal void* _Mycont; } internal unsafe struct RanitCompX { internal void* _Mycont; }
+    internal unsafe struct RanitDouble { internal void* _Mycont; } internal unsafe struct RanitInt { internal void* _Mycont; }
+    internal unsafe struct RanitVectorCompX { internal void* _Mycont; } internal unsafe struct RanitVectorDouble { internal void* _Mycont; }
+    internal unsafe struct RanitVectorInt { internal void* _Mycont; } internal unsafe struct RanitVectorUC { internal void* _Mycont; }
+    internal unsafe struct RanitVectorUInt { internal void* _Mycont; } internal unsafe struct RanitVectorVectorUC { internal void* _Mycont; }
+    internal unsafe struct RanitVectorVectorInt { internal void* _Mycont; } internal unsafe struct RanitVectorVectorUInt { internal void* _Mycont; }
+    internal unsafe struct RanitVectorVectorDouble { internal void* _Mycont; } internal unsafe struct IteratorWithBaseUC { internal void* _Mycont; }
+    internal unsafe struct IteratorWithBaseCompX { internal void* _Mycont; } internal unsafe struct IteratorWithBaseDouble { internal void* _Mycont; }
+    internal unsafe struct IteratorWithBaseInt { internal void* _Mycont; } internal unsafe struct IteratorWithBaseVectorCompX { internal void* _Mycont; }
+    internal unsafe struct IteratorWithBaseVectorDouble { internal void* _Mycont; } internal unsafe struct IteratorWithBaseVectorInt { internal void* _Mycont; }
+    internal unsafe struct IteratorWithBaseVectorUC { internal void* _Mycont; } internal unsafe struct IteratorWithBaseVectorUInt { internal void* _Mycont; }
+    internal unsafe struct IteratorWithBaseVectorVectorUC { internal void* _Mycont; } internal unsafe struct IteratorWithBaseVectorVectorInt { internal void* _Mycont; }
+    internal unsafe struct IteratorWithBaseVectorVectorUInt { internal void* _Mycont; } internal unsafe struct IteratorWithBaseVectorVectorDouble { internal void* _Mycont; }
 }
