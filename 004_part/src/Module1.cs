@@ -2688,157 +2688,157 @@ internal partial class Module1
         delete(pointer);
     }
 
-    internal unsafe static std.hg* ConstructIterator(std.hg* iterator)
+    internal unsafe static std.RanitCompX* ConstructIterator(std.RanitCompX* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hh* ConstructIterator(std.hh* iterator)
+    internal unsafe static std.RanitDouble* ConstructIterator(std.RanitDouble* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hi* ConstructIterator(std.hi* iterator)
+    internal unsafe static std.RanitInt* ConstructIterator(std.RanitInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hj* ConstructIterator(std.hj* iterator)
+    internal unsafe static std.RanitUC* ConstructIterator(std.RanitUC* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hk* ConstructIterator(std.hk* iterator)
+    internal unsafe static std.RanitVectorCompX* ConstructIterator(std.RanitVectorCompX* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hl* ConstructIterator(std.hl* iterator)
+    internal unsafe static std.RanitVectorDouble* ConstructIterator(std.RanitVectorDouble* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hm* ConstructIterator(std.hm* iterator)
+    internal unsafe static std.RanitVectorInt* ConstructIterator(std.RanitVectorInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hn* ConstructIterator(std.hn* iterator)
+    internal unsafe static std.RanitVectorUC* ConstructIterator(std.RanitVectorUC* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ho* ConstructIterator(std.ho* iterator)
+    internal unsafe static std.RanitVectorUInt* ConstructIterator(std.RanitVectorUInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hp* ConstructIterator(std.hp* iterator)
+    internal unsafe static std.RanitVectorVectorUC* ConstructIterator(std.RanitVectorVectorUC* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hq* ConstructIterator(std.hq* iterator)
+    internal unsafe static std.RanitVectorVectorInt* ConstructIterator(std.RanitVectorVectorInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hr* ConstructIterator(std.hr* iterator)
+    internal unsafe static std.RanitVectorVectorUInt* ConstructIterator(std.RanitVectorVectorUInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hs* ConstructIterator(std.hs* iterator)
+    internal unsafe static std.RanitVectorVectorDouble* ConstructIterator(std.RanitVectorVectorDouble* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ht* ConstructIterator(std.ht* iterator)
+    internal unsafe static std.IteratorWithBaseCompX* ConstructIterator(std.IteratorWithBaseCompX* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hu* ConstructIterator(std.hu* iterator)
+    internal unsafe static std.IteratorWithBaseDouble* ConstructIterator(std.IteratorWithBaseDouble* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hv* ConstructIterator(std.hv* iterator)
+    internal unsafe static std.IteratorWithBaseInt* ConstructIterator(std.IteratorWithBaseInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hw* ConstructIterator(std.hw* iterator)
+    internal unsafe static std.IteratorWithBaseUC* ConstructIterator(std.IteratorWithBaseUC* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hx* ConstructIterator(std.hx* iterator)
+    internal unsafe static std.IteratorWithBaseVectorCompX* ConstructIterator(std.IteratorWithBaseVectorCompX* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hy* ConstructIterator(std.hy* iterator)
+    internal unsafe static std.IteratorWithBaseVectorDouble* ConstructIterator(std.IteratorWithBaseVectorDouble* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.hz* ConstructIterator(std.hz* iterator)
+    internal unsafe static std.IteratorWithBaseVectorInt* ConstructIterator(std.IteratorWithBaseVectorInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ia* ConstructIterator(std.ia* iterator)
+    internal unsafe static std.IteratorWithBaseVectorUC* ConstructIterator(std.IteratorWithBaseVectorUC* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ib* ConstructIterator(std.ib* iterator)
+    internal unsafe static std.IteratorWithBaseVectorUInt* ConstructIterator(std.IteratorWithBaseVectorUInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ic* ConstructIterator(std.ic* iterator)
+    internal unsafe static std.IteratorWithBaseVectorVectorUC* ConstructIterator(std.IteratorWithBaseVectorVectorUC* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ie* ConstructIterator(std.ie* iterator)
+    internal unsafe static std.IteratorWithBaseVectorVectorInt* ConstructIterator(std.IteratorWithBaseVectorVectorInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ig* ConstructIterator(std.ig* iterator)
+    internal unsafe static std.IteratorWithBaseVectorVectorUInt* ConstructIterator(std.IteratorWithBaseVectorVectorUInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ih* ConstructIterator(std.ih* iterator)
+    internal unsafe static std.IteratorWithBaseVectorVectorDouble* ConstructIterator(std.IteratorWithBaseVectorVectorDouble* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
@@ -3067,37 +3067,37 @@ internal partial class Module1
         return iterator;
     }
 
-    internal unsafe static std.il* ConstructIterator(std.il* iterator)
+    internal unsafe static std.RanitVectorVectorCompX* ConstructIterator(std.RanitVectorVectorCompX* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.io* ConstructIterator(std.io* iterator)
+    internal unsafe static std.RanitCharPtr* ConstructIterator(std.RanitCharPtr* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ip* ConstructIterator(std.ip* iterator)
+    internal unsafe static std.RanitUInt* ConstructIterator(std.RanitUInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.iq* ConstructIterator(std.iq* iterator)
+    internal unsafe static std.IteratorWithBaseVectorVectorCompX* ConstructIterator(std.IteratorWithBaseVectorVectorCompX* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.ir* ConstructIterator(std.ir* iterator)
+    internal unsafe static std.IteratorWithBaseCharPtr* ConstructIterator(std.IteratorWithBaseCharPtr* iterator)
     {
         iterator->_Mycont = null;
         return iterator;
     }
 
-    internal unsafe static std.it* ConstructIterator(std.it* iterator)
+    internal unsafe static std.IteratorWithBaseUInt* ConstructIterator(std.IteratorWithBaseUInt* iterator)
     {
         iterator->_Mycont = null;
         return iterator;

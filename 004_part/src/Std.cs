@@ -216,38 +216,39 @@ namespace std
     internal unsafe struct VectorVectorVectorCompXIterator { public void* _Mycont; public void* _Myptr; }
     internal unsafe struct VectorUIntIterator { public void* _Mycont; public void* _Myptr; }
     internal unsafe struct VectorCharPtrIterator { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hg { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hh { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hi { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hj { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hk { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hl { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hm { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hn { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ho { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hp { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hq { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hr { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hs { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ht { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hu { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hv { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hw { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hx { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hy { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct hz { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ia { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ib { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ic { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ie { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ig { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ih { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct il { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct io { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ip { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct iq { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct ir { public void* _Mycont; public void* _Myptr; }
-    internal unsafe struct it { public void* _Mycont; public void* _Myptr; }
+    // Iterator bases by element (_Ranit, then the _Iterator_with_base under it), with the fields of the iterators above.
+    internal unsafe struct RanitCompX { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitDouble { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitUC { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorCompX { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorDouble { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorUC { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorUInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorVectorUC { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorVectorInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorVectorUInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorVectorDouble { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseCompX { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseDouble { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseUC { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorCompX { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorDouble { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorUC { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorUInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorVectorUC { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorVectorInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorVectorUInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorVectorDouble { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitVectorVectorCompX { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitCharPtr { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct RanitUInt { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseVectorVectorCompX { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseCharPtr { public void* _Mycont; public void* _Myptr; }
+    internal unsafe struct IteratorWithBaseUInt { public void* _Mycont; public void* _Myptr; }
 
     internal unsafe struct _Aux_cont { public _Container_base_aux* _Mycontainer; }
     internal unsafe struct _Container_base_aux { public _Aux_cont* _Myownedaux; }
