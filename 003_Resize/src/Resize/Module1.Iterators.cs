@@ -534,12 +534,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* dut(AllocatorAuxCont* self, AllocatorVectorInt* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorInt* allocator)
 	{
 		return self;
 	}
 
-	internal static unsafe AllocatorAuxCont* duy(AllocatorAuxCont* self, AllocatorVectorUC* allocator)
+	internal static unsafe AllocatorAuxCont* Construct(AllocatorAuxCont* self, AllocatorVectorUC* allocator)
 	{
 		return self;
 	}
