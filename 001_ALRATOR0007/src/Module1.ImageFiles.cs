@@ -17,6 +17,7 @@ internal partial class Module1
         int pos;
         int pixel;
         int gray;
+        FileStream fs = null;
 
         try
         {
@@ -27,7 +28,7 @@ internal partial class Module1
             }
 
 
-            FileStream fs = File.Open(fn, FileMode.Open, FileAccess.Read);
+            fs = File.Open(fn, FileMode.Open, FileAccess.Read);
 
             TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
                 BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
@@ -35,6 +36,7 @@ internal partial class Module1
 
             if (count < 1)
             {
+                fs.Close();
                 return false;
             }
 
@@ -430,6 +432,7 @@ internal partial class Module1
         }
         catch (Exception)
         {
+            fs?.Close();
             return false;
         }
     }
@@ -449,20 +452,23 @@ internal partial class Module1
 
     internal static unsafe bool F2UCToBmp(F2UC* TR, F2UC* TG, F2UC* TB, string fn)
     {
-        FileStream fs;
+        FileStream fs = null;
+        Bitmap bmp = null;
         
         try
         {
-            Bitmap bmp = F2UCToBmp(TR, TG, TB);
+            bmp = F2UCToBmp(TR, TG, TB);
             fs = new FileStream(fn, FileMode.Create);
             bmp.Save(fs, ImageFormat.Bmp);
 
             fs.Close();
+            bmp.Dispose();
             return true;
         }
         catch (Exception)
         {
-
+            fs?.Close();
+            bmp?.Dispose();
         }
 
         return false;
@@ -603,7 +609,7 @@ internal partial class Module1
 
                 br = new System.IO.BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
 
-                type = (int)br.BaseStream.Length / (W * H * Z);
+                type = (int)(br.BaseStream.Length / ((long)W * H * Z));
             }
             catch (EndOfStreamException)
             {
@@ -756,10 +762,17 @@ internal partial class Module1
         }
 
         FileStream fs = System.IO.File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
-            BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        int count = tiff.Frames.Count;
-        fs.Close();
+        int count;
+        try
+        {
+            TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
+                BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            count = tiff.Frames.Count;
+        }
+        finally
+        {
+            fs.Close();
+        }
 
         return count;
     }
@@ -772,12 +785,18 @@ internal partial class Module1
         }
 
         FileStream fs = System.IO.File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
-            BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        W[0] = tiff.Frames[0].PixelWidth;
-        H[0] = tiff.Frames[0].PixelHeight;
-        Z[0] = tiff.Frames.Count;
-        fs.Close();
+        try
+        {
+            TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
+                BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            W[0] = tiff.Frames[0].PixelWidth;
+            H[0] = tiff.Frames[0].PixelHeight;
+            Z[0] = tiff.Frames.Count;
+        }
+        finally
+        {
+            fs.Close();
+        }
         return true;
     }
 
@@ -790,44 +809,53 @@ internal partial class Module1
         }
 
         FileStream fs = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
-            BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+        try
+        {
+            TiffBitmapDecoder tiff = new TiffBitmapDecoder(fs,
+                BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
 
-        if (tiff.Frames.Count < 1)
+            if (tiff.Frames.Count < 1)
+            {
+                fs.Close();
+                return 0;
+            }
+
+            if (number[0] >= tiff.Frames.Count)
+            {
+                number[0] = tiff.Frames.Count - 1;
+            }
+            if (number[0] < 0)
+            {
+                number[0] = 0;
+            }
+
+            BitmapEncoder bmpEncoder;
+            BitmapSource frame = tiff.Frames[number[0]];
+            var stream = new MemoryStream();
+            bmpEncoder = new PngBitmapEncoder();
+            bmpEncoder.Frames.Add(BitmapFrame.Create(frame));
+            bmpEncoder.Save(stream);
+            stream.Seek(0, SeekOrigin.Begin);
+
+            var bmp = new Bitmap(stream);
+
+            fs.Close();
+
+            BmpToV2UC(bmp, IM, IMR, IMG, IMB);
+            bmp.Dispose();
+            stream.Dispose();
+
+            if (frame.Format == PixelFormats.Gray16)
+            {
+                return -10;
+            }
+
+            return tiff.Frames.Count;
+        }
+        finally
         {
             fs.Close();
-            return 0;
         }
-
-        if (number[0] >= tiff.Frames.Count)
-        {
-            number[0] = tiff.Frames.Count - 1;
-        }
-        if (number[0] < 0)
-        {
-            number[0] = 0;
-        }
-
-        BitmapEncoder bmpEncoder;
-        BitmapSource frame = tiff.Frames[number[0]];
-        var stream = new MemoryStream();
-        bmpEncoder = new PngBitmapEncoder();
-        bmpEncoder.Frames.Add(BitmapFrame.Create(frame));
-        bmpEncoder.Save(stream);
-        stream.Seek(0, SeekOrigin.Begin);
-
-        var bmp = new Bitmap(stream);
-
-        fs.Close();
-
-        BmpToV2UC(bmp, IM, IMR, IMG, IMB);
-
-        if (frame.Format == PixelFormats.Gray16)
-        {
-            return -10;
-        }
-
-        return tiff.Frames.Count;
     }
 
 
@@ -882,6 +910,7 @@ internal partial class Module1
         }
         catch (IOException)
         {
+            fs?.Close();
             return false;
         }
         catch (OutOfMemoryException)
@@ -896,6 +925,7 @@ internal partial class Module1
         }
         catch (ArgumentException)
         {
+            fs?.Close();
             return false;
         }
 

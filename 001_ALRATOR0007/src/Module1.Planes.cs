@@ -128,7 +128,10 @@ internal unsafe partial class Module1
             return new Bitmap(1, 1, PixelFormat.Format24bppRgb);
         }
         F2UC*[] plans = { TB, TG, TR };
-        return Remplit(iw, ih, PixelFormat.Format24bppRgb, 3, (k, x, y) => *plans[k]->At(y * iw + x)).Clone(new Rectangle(0, 0, iw, ih), PixelFormat.Format32bppPArgb);
+        Bitmap bd = Remplit(iw, ih, PixelFormat.Format24bppRgb, 3, (k, x, y) => *plans[k]->At(y * iw + x));
+        Bitmap bmp = bd.Clone(new Rectangle(0, 0, iw, ih), PixelFormat.Format32bppPArgb);
+        bd.Dispose();
+        return bmp;
     }
 
     // One plane as an 8 bpp bitmap with the grey palette.
@@ -141,7 +144,9 @@ internal unsafe partial class Module1
         }
         Bitmap bd = Remplit(iw, ih, PixelFormat.Format8bppIndexed, 1, (k, x, y) => *TR->At(y * iw + x));
         bd.Palette = GetBmpGrayScalePalette(bd.Palette);
-        return bd.Clone(new Rectangle(0, 0, iw, ih), PixelFormat.Format8bppIndexed);
+        Bitmap bmp = bd.Clone(new Rectangle(0, 0, iw, ih), PixelFormat.Format8bppIndexed);
+        bd.Dispose();
+        return bmp;
     }
 
     // Display: the output planes are WB x HB; output pixel (u, v) shows the source pixel
@@ -254,13 +259,19 @@ internal unsafe partial class Module1
         {
             return false;
         }
+        Bitmap bmp = null;
         try
         {
-            V2UCToBmp(TR, TG, TB).Save(fnOUT, ImageFormat.Bmp);
+            bmp = V2UCToBmp(TR, TG, TB);
+            bmp.Save(fnOUT, ImageFormat.Bmp);
         }
         catch (System.Runtime.InteropServices.ExternalException)
         {
             return false;
+        }
+        finally
+        {
+            bmp?.Dispose();
         }
         return true;
     }

@@ -41,10 +41,12 @@ internal partial class Module1
 		}
 		catch (System.ArgumentException)
 		{
+			fileStream?.Close();
 			return null;
 		}
 		catch (System.IO.IOException)
 		{
+			fileStream?.Close();
 			return null;
 		}
 		catch (System.OutOfMemoryException)
@@ -181,6 +183,7 @@ internal partial class Module1
 		System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fn, notnew);
 		streamWriter.WriteLine("NEWTITRE");
 		streamWriter.WriteLine(new string((sbyte*)ansiTitre));
+		System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)ansiTitre);
 		streamWriter.Close();
 	}
 	internal static unsafe void SauvegardeCUR(System.IO.StreamWriter sw, sbyte* titre)
@@ -193,6 +196,7 @@ internal partial class Module1
 		void* ansiTitre=(void*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(titre);
 		sw.WriteLine("NEWTITRE");
 		sw.WriteLine(new string((sbyte*)ansiTitre));
+		System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)ansiTitre);
 	}
 	internal static unsafe void SauvegardeCURXLegend(string fn, sbyte* legendx, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -225,6 +229,7 @@ internal partial class Module1
 		System.IntPtr intPtr=System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(legendx);
 		void* ansiLegend=intPtr.ToPointer();
 		SauvegardeCURXLegend(fn, (sbyte*)ansiLegend, notnew, center);
+		System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
 	}
 	internal static unsafe void SauvegardeCURXLegend(System.IO.StreamWriter sw, string legendx, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -238,6 +243,7 @@ internal partial class Module1
 			sw.WriteLine("NEWLEGENDX");
 		}
 		sw.WriteLine(new string((sbyte*)ansiLegend));
+		System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)ansiLegend);
 	}
 	internal static unsafe void SauvegardeCURYLegend(string fn, sbyte* legendy, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -270,6 +276,7 @@ internal partial class Module1
 		System.IntPtr intPtr=System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(legendy);
 		void* ansiLegend=intPtr.ToPointer();
 		SauvegardeCURYLegend(fn, (sbyte*)ansiLegend, notnew, center);
+		System.Runtime.InteropServices.Marshal.FreeHGlobal(intPtr);
 	}
 	internal static unsafe void SauvegardeCURYLegend(System.IO.StreamWriter sw, string legendy, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool center)
 	{
@@ -283,6 +290,7 @@ internal partial class Module1
 			sw.WriteLine("NEWLEGENDY");
 		}
 		sw.WriteLine(new string((sbyte*)ansiLegend));
+		System.Runtime.InteropServices.Marshal.FreeHGlobal((System.IntPtr)ansiLegend);
 	}
 	internal static unsafe void SauvegardeCUR(string fn, sbyte* TX, double _tt, byte tR, byte tG, byte tB, byte tA, int type, double posX, double posY, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool notnew)
 	{
