@@ -104,13 +104,19 @@ internal partial class Module1
         {
             return false;
         }
+        Bitmap bmp = null;
         try
         {
-            V2UCToBmp(TR, TG, TB).Save(fnOUT, ImageFormat.Bmp);
+            bmp = V2UCToBmp(TR, TG, TB);
+            bmp.Save(fnOUT, ImageFormat.Bmp);
         }
         catch (ExternalException)
         {
             return false;
+        }
+        finally
+        {
+            bmp?.Dispose();
         }
         return true;
     }
@@ -118,21 +124,27 @@ internal partial class Module1
     internal unsafe static void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         StreamWriter streamWriter = new StreamWriter(fn, notnew);
-        CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
-        streamWriter.WriteLine("NEW");
-        streamWriter.WriteLine((_tt == 0 ? 1 : _tt).ToString());
-        foreach (byte composante in new[] { tR, tG, tB, tA })
+        try
         {
-            streamWriter.WriteLine(composante.ToString());
-        }
-        if (tabMinute->_Mysize == tabIntensity->_Mysize)
-        {
-            for (ulong i = 0; i < tabMinute->_Mysize; i++)
+            CultureInfo cultureInfo = CultureInfo.CreateSpecificCulture("fr-FR");
+            streamWriter.WriteLine("NEW");
+            streamWriter.WriteLine((_tt == 0 ? 1 : _tt).ToString());
+            foreach (byte composante in new[] { tR, tG, tB, tA })
             {
-                streamWriter.WriteLine(tabMinute->_Myfirst[i].ToString(cultureInfo) + ' ' + tabIntensity->_Myfirst[i].ToString(cultureInfo));
+                streamWriter.WriteLine(composante.ToString());
+            }
+            if (tabMinute->_Mysize == tabIntensity->_Mysize)
+            {
+                for (ulong i = 0; i < tabMinute->_Mysize; i++)
+                {
+                    streamWriter.WriteLine(tabMinute->_Myfirst[i].ToString(cultureInfo) + ' ' + tabIntensity->_Myfirst[i].ToString(cultureInfo));
+                }
             }
         }
-        streamWriter.Close();
+        finally
+        {
+            streamWriter.Close();
+        }
     }
 
     // W*H ints row by row, each the packed ARGB of its pixel (Color.ToArgb); the caller frees the buffer with Marshal.FreeHGlobal

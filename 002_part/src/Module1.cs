@@ -104,7 +104,7 @@ internal partial class Module1
         try
         {
             binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
-            result = (int)binaryReader.BaseStream.Length / (W * H * Z);
+            result = (int)(binaryReader.BaseStream.Length / (W * H * Z));
         }
         catch (EndOfStreamException)
         {
@@ -293,8 +293,15 @@ internal partial class Module1
             return 0;
         }
         FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
-        int count = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default).Frames.Count;
-        fileStream.Close();
+        int count;
+        try
+        {
+            count = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default).Frames.Count;
+        }
+        finally
+        {
+            fileStream.Close();
+        }
         return count;
     }
 
@@ -306,11 +313,17 @@ internal partial class Module1
             return false;
         }
         FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = tiffBitmapDecoder.Frames[0].PixelWidth;
-        *H = tiffBitmapDecoder.Frames[0].PixelHeight;
-        *Z = tiffBitmapDecoder.Frames.Count;
-        fileStream.Close();
+        try
+        {
+            TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            *W = tiffBitmapDecoder.Frames[0].PixelWidth;
+            *H = tiffBitmapDecoder.Frames[0].PixelHeight;
+            *Z = tiffBitmapDecoder.Frames.Count;
+        }
+        finally
+        {
+            fileStream.Close();
+        }
         return true;
     }
 
@@ -321,34 +334,43 @@ internal partial class Module1
             return 0;
         }
         FileStream fileStream = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        if (tiffBitmapDecoder.Frames.Count < 1)
+        try
+        {
+            TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(fileStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            if (tiffBitmapDecoder.Frames.Count < 1)
+            {
+                fileStream.Close();
+                return 0;
+            }
+            if (*number >= tiffBitmapDecoder.Frames.Count)
+            {
+                *number = tiffBitmapDecoder.Frames.Count - 1;
+            }
+            if (*number < 0)
+            {
+                *number = 0;
+            }
+            BitmapSource bitmapSource = tiffBitmapDecoder.Frames[*number];
+            MemoryStream memoryStream = new MemoryStream();
+            BitmapEncoder bitmapEncoder = new PngBitmapEncoder();
+            bitmapEncoder.Frames.Add(BitmapFrame.Create(bitmapSource));
+            bitmapEncoder.Save(memoryStream);
+            memoryStream.Seek(0L, SeekOrigin.Begin);
+            Bitmap bmp = new Bitmap(memoryStream);
+            fileStream.Close();
+            BmpToV2UC(bmp, IM, IMR, IMG, IMB);
+            bmp.Dispose();
+            memoryStream.Dispose();
+            if (bitmapSource.Format == System.Windows.Media.PixelFormats.Gray16)
+            {
+                return -10;
+            }
+            return tiffBitmapDecoder.Frames.Count;
+        }
+        finally
         {
             fileStream.Close();
-            return 0;
         }
-        if (*number >= tiffBitmapDecoder.Frames.Count)
-        {
-            *number = tiffBitmapDecoder.Frames.Count - 1;
-        }
-        if (*number < 0)
-        {
-            *number = 0;
-        }
-        BitmapSource bitmapSource = tiffBitmapDecoder.Frames[*number];
-        MemoryStream memoryStream = new MemoryStream();
-        BitmapEncoder bitmapEncoder = new PngBitmapEncoder();
-        bitmapEncoder.Frames.Add(BitmapFrame.Create(bitmapSource));
-        bitmapEncoder.Save(memoryStream);
-        memoryStream.Seek(0L, SeekOrigin.Begin);
-        Bitmap bmp = new Bitmap(memoryStream);
-        fileStream.Close();
-        BmpToV2UC(bmp, IM, IMR, IMG, IMB);
-        if (bitmapSource.Format == System.Windows.Media.PixelFormats.Gray16)
-        {
-            return -10;
-        }
-        return tiffBitmapDecoder.Frames.Count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -389,14 +411,18 @@ internal partial class Module1
                 bitmap = new Bitmap(memoryStream);
                 fileStream.Close();
             }
-            return BmpToV2UC(bitmap, IM, IR, IG, IB);
+            bool result = BmpToV2UC(bitmap, IM, IR, IG, IB);
+            bitmap.Dispose();
+            return result;
         }
         catch (ArgumentException)
         {
+            fileStream?.Close();
             return false;
         }
         catch (IOException)
         {
+            fileStream?.Close();
             return false;
         }
         catch (OutOfMemoryException)
@@ -448,14 +474,18 @@ internal partial class Module1
                 bitmap = new Bitmap(memoryStream);
                 fileStream.Close();
             }
-            return BmpToI(bitmap, W, H);
+            int* result = BmpToI(bitmap, W, H);
+            bitmap.Dispose();
+            return result;
         }
         catch (ArgumentException)
         {
+            fileStream?.Close();
             return null;
         }
         catch (IOException)
         {
+            fileStream?.Close();
             return null;
         }
         catch (OutOfMemoryException)
