@@ -52,7 +52,10 @@ internal partial class Module1
 
             ifn = tb.Frames.Count;
             if (ifn < 1)
+            {
+                fs.Close();
                 return false;
+            }
 
             if (ifn == 1)
             {
@@ -405,6 +408,7 @@ internal partial class Module1
         }
         catch (Exception ex)
         {
+            fs?.Close();
             return false;
         }
     }
@@ -425,57 +429,64 @@ internal partial class Module1
 
         fs = File.Open(fn, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
-        tb = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-
-        if (tb.Frames.Count <= 1)
+        try
         {
-            fs.Close();
-            return false;
-        }
+            tb = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
 
-        ifn = tb.Frames.Count;
+            if (tb.Frames.Count <= 1)
+            {
+                fs.Close();
+                return false;
+            }
 
-        bms = tb.Frames[0];
+            ifn = tb.Frames.Count;
 
-        if (bms.Format != PixelFormats.Gray32Float)
-        {
-            fs.Close();
-            return false;
-        }
+            bms = tb.Frames[0];
 
-        ih = bms.PixelHeight;
-        iw = bms.PixelWidth;
+            if (bms.Format != PixelFormats.Gray32Float)
+            {
+                fs.Close();
+                return false;
+            }
 
-        I_F = new float[iw * ih];
-        tn = iw * ih;
+            ih = bms.PixelHeight;
+            iw = bms.PixelWidth;
 
-        bms.CopyPixels(I_F, iw * 4, 0);
-
-        Resize(I, iw, ih, ifn);
-
-        j = 0;
-        for (i = 0; i < iw * ih; i++)
-        {
-            *At(I, j) = I_F[i];
-            j++;
-        }
-
-        for (kz = 1; kz < ifn; kz++)
-        {
-            bms = tb.Frames[kz];
+            I_F = new float[iw * ih];
+            tn = iw * ih;
 
             bms.CopyPixels(I_F, iw * 4, 0);
 
+            Resize(I, iw, ih, ifn);
+
+            j = 0;
             for (i = 0; i < iw * ih; i++)
             {
                 *At(I, j) = I_F[i];
                 j++;
             }
+
+            for (kz = 1; kz < ifn; kz++)
+            {
+                bms = tb.Frames[kz];
+
+                bms.CopyPixels(I_F, iw * 4, 0);
+
+                for (i = 0; i < iw * ih; i++)
+                {
+                    *At(I, j) = I_F[i];
+                    j++;
+                }
+            }
+
+            fs.Close();
+
+            return true;
         }
-
-        fs.Close();
-
-        return true;
+        finally
+        {
+            fs.Close();
+        }
     }
     //*************************************************************************
     //                  Save FD data as TIF file  
@@ -513,6 +524,10 @@ internal partial class Module1
         catch (System.ArgumentException e)
         {
             return false;
+        }
+        finally
+        {
+            stm?.Close();
         }
 
         return true;
@@ -712,6 +727,7 @@ internal partial class Module1
         bd.UnlockBits(bmd);
 
         System.Drawing.Bitmap bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+        bd.Dispose();
 
         return bmi;
     }
@@ -771,6 +787,7 @@ internal partial class Module1
         bd.UnlockBits(bmd);
         bd.Palette = GetBmpGrayScalePalette(bd.Palette);
         System.Drawing.Bitmap bmi = bd.Clone(bt, System.Drawing.Imaging.PixelFormat.Format8bppIndexed);
+        bd.Dispose();
 
         return bmi;
     }
@@ -789,10 +806,13 @@ internal partial class Module1
             imSt = new System.IO.FileStream(fn, System.IO.FileMode.Create);
             bd.Save(imSt, ImageFormat.Bmp);
             imSt.Close();
+            bd.Dispose();
         }
 
         catch (System.Exception ex)
         {
+            imSt?.Close();
+            bd?.Dispose();
             return false;
         }
 

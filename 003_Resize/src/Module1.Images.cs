@@ -208,7 +208,14 @@ internal partial class Module1
             return false;
         }
         ByteImage m = default, r = default, g = default, b = default;
-        BmpToV2UC(bmp, &m, &r, &g, &b);
+        try
+        {
+            BmpToV2UC(bmp, &m, &r, &g, &b);
+        }
+        finally
+        {
+            bmp.Dispose();
+        }
         VersF2UC(&r, IR);
         VersF2UC(&g, IG);
         VersF2UC(&b, IB);

@@ -149,12 +149,20 @@ internal partial class Module1
             System.IO.FileAccess.Read,
             System.IO.FileShare.ReadWrite);
         System.IO.MemoryStream stream=new System.IO.MemoryStream();
-        fsA.CopyTo(stream);
-        stream.Seek(0,System.IO.SeekOrigin.Begin);
-        bmp=new Bitmap(stream);
-
-        fsA.Close();
-        return BmpToF2UC(bmp,IM,IR,IG,IB); 
+        try
+        {
+            fsA.CopyTo(stream);
+            stream.Seek(0,System.IO.SeekOrigin.Begin);
+            bmp=new Bitmap(stream);
+        }
+        finally
+        {
+            fsA.Close();
+        }
+        bool bret=BmpToF2UC(bmp,IM,IR,IG,IB);
+        bmp.Dispose();
+        stream.Dispose();
+        return bret;
     }
 
 
@@ -205,7 +213,11 @@ internal partial class Module1
         if (bmp.PixelFormat==
             System.Drawing.Imaging.PixelFormat.Format32bppPArgb) bret=true;
 
-        if (bret==false) return false;
+        if (bret==false)
+        {
+            bmp.Dispose();
+            return false;
+        }
 
         pw=bmp.Width;
         ph=bmp.Height;
@@ -287,6 +299,7 @@ internal partial class Module1
                 }
             }
             bmp.UnlockBits(BmpData);
+            bmp.Dispose();
             return true;
         }
         else if (bmp.PixelFormat==
@@ -320,11 +333,14 @@ internal partial class Module1
                 }
             }
             bmp1.UnlockBits(BmpData1);
+            bmp1.Dispose();
             bmp.UnlockBits(BmpData);
+            bmp.Dispose();
             return true;
         }
         else
             bmp.UnlockBits(BmpData);
+        bmp.Dispose();
         int len;
         len=pw*ph;
         bret=false;

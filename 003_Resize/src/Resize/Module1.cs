@@ -171,7 +171,7 @@ namespace Resize
             {
                 stream = File.Open(fnIN, FileMode.Open, FileAccess.Read);
                 reader = new BinaryReader(stream);
-                bytesPerVoxel = (int) reader.BaseStream.Length / (W * H * Z);
+                bytesPerVoxel = (int) (reader.BaseStream.Length / ((long) W * H * Z));
             }
             catch (EndOfStreamException)
             {

@@ -18,10 +18,16 @@ internal partial class Module1
             return 0;
 
         fs = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        int Z=decoder.Frames.Count;
-        fs.Close();
-        return Z;
+        try
+        {
+            TiffBitmapDecoder decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            int Z=decoder.Frames.Count;
+            return Z;
+        }
+        finally
+        {
+            fs.Close();
+        }
     }
 
     internal static unsafe bool TiffMPGetWHZ(string fn, int* W, int* H, int* Z)
@@ -33,12 +39,18 @@ internal partial class Module1
             return false;
 
         fs = File.Open(fn, FileMode.Open, FileAccess.Read);
-        decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+        try
+        {
+            decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
 
-        *W = decoder.Frames[0].PixelWidth;
-        *H = decoder.Frames[0].PixelHeight;
-        *Z = decoder.Frames.Count;
-        fs.Close();
+            *W = decoder.Frames[0].PixelWidth;
+            *H = decoder.Frames[0].PixelHeight;
+            *Z = decoder.Frames.Count;
+        }
+        finally
+        {
+            fs.Close();
+        }
 
         return true;
 
@@ -52,31 +64,41 @@ internal partial class Module1
             return 0;
 
         fs = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        if (decoder.Frames.Count < 1)
+        try
+        {
+            TiffBitmapDecoder decoder = new TiffBitmapDecoder(fs, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            if (decoder.Frames.Count < 1)
+            {
+                fs.Close();
+                return 0;
+            }
+            if (*number >= decoder.Frames.Count) *number = decoder.Frames.Count - 1;
+            if (*number < 0) *number = 0;
+            BitmapSource frame = decoder.Frames[*number];
+
+            MemoryStream ms = new MemoryStream();
+            PngBitmapEncoder pEcoder = new PngBitmapEncoder();
+            pEcoder.Frames.Add(BitmapFrame.Create(frame));
+            pEcoder.Save(ms);
+            ms.Seek(0, SeekOrigin.Begin);
+            Bitmap bitmap = new Bitmap(ms);
+            fs.Close();
+
+            BmpToV2UC(bitmap, IM, IMR, IMG, IMB);
+            bitmap.Dispose();
+            ms.Dispose();
+
+            System.Windows.Media.PixelFormat pixelFormat = frame.Format;
+            if (pixelFormat == PixelFormats.Gray16)
+            { return -10; }
+            else
+            { return decoder.Frames.Count; }
+        }
+        catch
         {
             fs.Close();
-            return 0;
+            throw;
         }
-        if (*number >= decoder.Frames.Count) *number = decoder.Frames.Count - 1;
-        if (*number < 0) *number = 0;
-        BitmapSource frame = decoder.Frames[*number];
-
-        MemoryStream ms = new MemoryStream();
-        PngBitmapEncoder pEcoder = new PngBitmapEncoder();
-        pEcoder.Frames.Add(BitmapFrame.Create(frame));
-        pEcoder.Save(ms);
-        ms.Seek(0, SeekOrigin.Begin);
-        Bitmap bitmap = new Bitmap(ms);
-        fs.Close();
-
-        BmpToV2UC(bitmap, IM, IMR, IMG, IMB);
-
-        System.Windows.Media.PixelFormat pixelFormat = frame.Format;
-        if (pixelFormat == PixelFormats.Gray16)
-        { return -10; }
-        else
-        { return decoder.Frames.Count; }
     }
 
     internal static unsafe bool V2IToTiff16bits(std.vector<std.vector<int>>* I, string fn)
@@ -98,8 +120,14 @@ internal partial class Module1
             var bitmap = BitmapSource.Create(w, h, 96, 96, PixelFormats.Gray16, BitmapPalettes.Gray16, pixels, w * 2);
             encoder.Frames.Add(BitmapFrame.Create(bitmap));
             FileStream fs = File.Create(fn);
-            encoder.Save(fs);
-            fs.Close();
+            try
+            {
+                encoder.Save(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
         catch (ArgumentException)
         {
@@ -244,15 +272,18 @@ internal partial class Module1
         }
         catch (IOException)
         {
+            fs?.Close();
             return false;
         }
         catch (ArgumentException)
         {
+            fs?.Close();
             return false;
         }
 
 
         BmpToV2UC(bmp, IM, IR, IG, IB);
+        bmp.Dispose();
         return true;
     }
 
@@ -312,10 +343,12 @@ internal partial class Module1
         }
         catch (IOException)
         {
+            fs?.Close();
             return null;
         }
         catch (ArgumentException)
         {
+            fs?.Close();
             return null;
         }
 
@@ -433,6 +466,10 @@ internal partial class Module1
         catch (System.Runtime.InteropServices.ExternalException)
         {
             return false;
+        }
+        finally
+        {
+            bmp.Dispose();
         }
 
 

@@ -300,7 +300,7 @@ unsafe internal partial class Module1
 		int ii;
 		double ui;
 		double uj;
-		uint v11 = 0, v10 = 0, v01 = 0, v00 = 0;
+		int v11 = 0, v10 = 0, v01 = 0, v00 = 0;
 		uint Value;
 
 		if (methode == Methode.ppv)
@@ -313,20 +313,20 @@ unsafe internal partial class Module1
 			jj = (int)j;
 			ui = i - ii;
 			uj = j - jj;
-			v01 = (uint)*Cell(Row(IM, (ulong)jj), (ulong)ii);
+			v01 = *Cell(Row(IM, (ulong)jj), (ulong)ii);
 			if (ui != 0)
 			{
-				v00 = (uint)*Cell(Row(IM, (ulong)jj), (ulong)(ii + 1));
+				v00 = *Cell(Row(IM, (ulong)jj), (ulong)(ii + 1));
 			}
 			if (uj != 0)
 			{
-				v11 = (uint)*Cell(Row(IM, (ulong)(jj + 1)), (ulong)ii);
+				v11 = *Cell(Row(IM, (ulong)(jj + 1)), (ulong)ii);
 			}
 			if (ui != 0 && uj != 0)
 			{
-				v10 = (uint)*Cell(Row(IM, (ulong)(jj + 1)), (ulong)(ii + 1));
+				v10 = *Cell(Row(IM, (ulong)(jj + 1)), (ulong)(ii + 1));
 			}
-			Value = (uint)((1 - ui) * (1 - uj) * v01 + ui * (1 - uj) * v00 + (1 - ui) * uj * v11 + ui * uj * v10);
+			Value = (uint)(int)((1 - ui) * (1 - uj) * v01 + ui * (1 - uj) * v00 + (1 - ui) * uj * v11 + ui * uj * v10);
 		}
 		else
 		{
@@ -1125,10 +1125,12 @@ unsafe internal partial class Module1
 		}
 		catch (ArgumentException)
 		{
+			fs?.Close();
 			return Bm;
 		}
 		catch (IOException)
 		{
+			fs?.Close();
 			return Bm;
 		}
 		catch (OutOfMemoryException)
