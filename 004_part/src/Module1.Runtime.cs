@@ -424,6 +424,10 @@ internal partial class Module1
         {
             return false;
         }
+        finally
+        {
+            bmp.Dispose();
+        }
         return true;
     }
 
@@ -467,23 +471,29 @@ internal partial class Module1
     internal static unsafe void SauvegardeCUR(string fn, std.VectorDouble* tabMinute, std.VectorDouble* tabIntensity, int _tt, byte tR, byte tG, byte tB, byte tA, [MarshalAs(UnmanagedType.U1)] bool notnew)
     {
         StreamWriter srout = new StreamWriter(fn, notnew);
-        CultureInfo culture = CultureInfo.CreateSpecificCulture("fr-FR");
-        srout.WriteLine("NEW");
-        srout.WriteLine((_tt == 0 ? 1 : _tt).ToString());
-        srout.WriteLine(tR.ToString());
-        srout.WriteLine(tG.ToString());
-        srout.WriteLine(tB.ToString());
-        srout.WriteLine(tA.ToString());
-        ulong count = Count(tabMinute, sizeof(double));
-        if (count == Count(tabIntensity, sizeof(double)))
+        try
         {
-            for (ulong i = 0; i < count; i++)
+            CultureInfo culture = CultureInfo.CreateSpecificCulture("fr-FR");
+            srout.WriteLine("NEW");
+            srout.WriteLine((_tt == 0 ? 1 : _tt).ToString());
+            srout.WriteLine(tR.ToString());
+            srout.WriteLine(tG.ToString());
+            srout.WriteLine(tB.ToString());
+            srout.WriteLine(tA.ToString());
+            ulong count = Count(tabMinute, sizeof(double));
+            if (count == Count(tabIntensity, sizeof(double)))
             {
-                double* x = (double*)*First(tabMinute) + i;
-                double* y = (double*)*First(tabIntensity) + i;
-                srout.WriteLine(x->ToString(culture) + " " + y->ToString(culture));
+                for (ulong i = 0; i < count; i++)
+                {
+                    double* x = (double*)*First(tabMinute) + i;
+                    double* y = (double*)*First(tabIntensity) + i;
+                    srout.WriteLine(x->ToString(culture) + " " + y->ToString(culture));
+                }
             }
         }
-        srout.Close();
+        finally
+        {
+            srout.Close();
+        }
     }
 }

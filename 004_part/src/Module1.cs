@@ -1079,10 +1079,16 @@ internal partial class Module1
             return 0;
         }
         FileStream stream = File.Open(fn, FileMode.Open, FileAccess.Read);
-        BitmapDecoder bitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        int count = bitmapDecoder.Frames.Count;
-        stream.Close();
-        return count;
+        try
+        {
+            BitmapDecoder bitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            int count = bitmapDecoder.Frames.Count;
+            return count;
+        }
+        finally
+        {
+            stream.Close();
+        }
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1093,11 +1099,17 @@ internal partial class Module1
             return false;
         }
         FileStream stream = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        *W = tiffBitmapDecoder.Frames[0].PixelWidth;
-        *H = tiffBitmapDecoder.Frames[0].PixelHeight;
-        *Z = tiffBitmapDecoder.Frames.Count;
-        stream.Close();
+        try
+        {
+            TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            *W = tiffBitmapDecoder.Frames[0].PixelWidth;
+            *H = tiffBitmapDecoder.Frames[0].PixelHeight;
+            *Z = tiffBitmapDecoder.Frames.Count;
+        }
+        finally
+        {
+            stream.Close();
+        }
         return true;
     }
 
@@ -1108,34 +1120,43 @@ internal partial class Module1
             return 0;
         }
         FileStream stream = File.Open(fn, FileMode.Open, FileAccess.Read);
-        TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
-        if (tiffBitmapDecoder.Frames.Count < 1)
+        try
+        {
+            TiffBitmapDecoder tiffBitmapDecoder = new TiffBitmapDecoder(stream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            if (tiffBitmapDecoder.Frames.Count < 1)
+            {
+                stream.Close();
+                return 0;
+            }
+            if (*number >= tiffBitmapDecoder.Frames.Count)
+            {
+                *number = tiffBitmapDecoder.Frames.Count - 1;
+            }
+            if (*number < 0)
+            {
+                *number = 0;
+            }
+            BitmapSource source = tiffBitmapDecoder.Frames[*number];
+            MemoryStream stream2 = new MemoryStream();
+            BitmapEncoder encoder = new PngBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create(source));
+            encoder.Save(stream2);
+            stream2.Seek(0, SeekOrigin.Begin);
+            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(stream2);
+            stream.Close();
+            BmpToV2UC(bitmap, IM, IMR, IMG, IMB);
+            bitmap.Dispose();
+            stream2.Dispose();
+            if (source.Format == PixelFormats.Gray16)
+            {
+                return -10;
+            }
+            return tiffBitmapDecoder.Frames.Count;
+        }
+        finally
         {
             stream.Close();
-            return 0;
         }
-        if (*number >= tiffBitmapDecoder.Frames.Count)
-        {
-            *number = tiffBitmapDecoder.Frames.Count - 1;
-        }
-        if (*number < 0)
-        {
-            *number = 0;
-        }
-        BitmapSource source = tiffBitmapDecoder.Frames[*number];
-        MemoryStream stream2 = new MemoryStream();
-        BitmapEncoder encoder = new PngBitmapEncoder();
-        encoder.Frames.Add(BitmapFrame.Create(source));
-        encoder.Save(stream2);
-        stream2.Seek(0, SeekOrigin.Begin);
-        System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(stream2);
-        stream.Close();
-        BmpToV2UC(bitmap, IM, IMR, IMG, IMB);
-        if (source.Format == PixelFormats.Gray16)
-        {
-            return -10;
-        }
-        return tiffBitmapDecoder.Frames.Count;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1179,10 +1200,12 @@ internal partial class Module1
         }
         catch (ArgumentException)
         {
+            stream?.Close();
             return false;
         }
         catch (IOException)
         {
+            stream?.Close();
             return false;
         }
         catch (OutOfMemoryException)
@@ -1195,7 +1218,9 @@ internal partial class Module1
             stream.Close();
             return false;
         }
-        return BmpToV2UC(bitmap, IM, IR, IG, IB);
+        bool result = BmpToV2UC(bitmap, IM, IR, IG, IB);
+        bitmap.Dispose();
+        return result;
     }
 
     internal unsafe static int* BmpToI(string fnIN, int* W, int* H)
@@ -1238,10 +1263,12 @@ internal partial class Module1
         }
         catch (ArgumentException)
         {
+            stream?.Close();
             return null;
         }
         catch (IOException)
         {
+            stream?.Close();
             return null;
         }
         catch (OutOfMemoryException)
@@ -1254,7 +1281,9 @@ internal partial class Module1
             stream.Close();
             return null;
         }
-        return BmpToI(bitmap, W, H);
+        int* result = BmpToI(bitmap, W, H);
+        bitmap.Dispose();
+        return result;
     }
 
     internal unsafe static System.Drawing.Bitmap V2UCToBmp(std.VectorVectorUC* TR)
