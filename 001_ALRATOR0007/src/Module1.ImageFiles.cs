@@ -462,10 +462,13 @@ internal partial class Module1
             bmp.Save(fs, ImageFormat.Bmp);
 
             fs.Close();
-            bmp.Dispose();
             return true;
         }
         catch (Exception)
+        {
+
+        }
+        finally
         {
             fs?.Close();
             bmp?.Dispose();

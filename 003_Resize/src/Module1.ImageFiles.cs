@@ -806,14 +806,16 @@ internal partial class Module1
             imSt = new System.IO.FileStream(fn, System.IO.FileMode.Create);
             bd.Save(imSt, ImageFormat.Bmp);
             imSt.Close();
-            bd.Dispose();
         }
 
         catch (System.Exception ex)
         {
+            return false;
+        }
+        finally
+        {
             imSt?.Close();
             bd?.Dispose();
-            return false;
         }
 
         return true;

@@ -951,7 +951,7 @@ internal partial class Module1
             try
             {
                 binaryReader = new BinaryReader(File.Open(fnIN, FileMode.Open, FileAccess.Read));
-                result = (int)binaryReader.BaseStream.Length / (W * H * Z);
+                result = (int)(binaryReader.BaseStream.Length / ((long)W * H * Z));
             }
             catch (EndOfStreamException)
             {

@@ -94,10 +94,9 @@ internal partial class Module1
             else
             { return decoder.Frames.Count; }
         }
-        catch
+        finally
         {
             fs.Close();
-            throw;
         }
     }
 
